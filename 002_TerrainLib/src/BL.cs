@@ -6,7 +6,6 @@ using System.Data;
 using System.ComponentModel;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
-using DraveLin;
 using AEC.DelaunayTriangulator;
 
 namespace TerrainLib

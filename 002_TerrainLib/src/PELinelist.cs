@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using GeometryUtility;
-using PolygonCuttingEar;
-using MessageBox;
 using System.Data.SqlClient;
 
 namespace TerrainLib
