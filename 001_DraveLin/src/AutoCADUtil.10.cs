@@ -3,6 +3,7 @@ using System.Collections;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 using System.Windows.Forms;
+using TerrainLib;
 namespace DraveLin
 {
     partial class AutoCADUtil

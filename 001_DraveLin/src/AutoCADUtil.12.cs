@@ -11,7 +11,6 @@ using System.Security.AccessControl;
 
 using System.Security.Principal;
 using System.Security.Cryptography;
-using System.Security.AccessControl;
 using TerrainLib;
 using AutoCAD = Autodesk.AutoCAD.Interop;
 

@@ -1,10 +1,9 @@
 using System;
 using System.Linq;
-using BuildingDefaults;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
-using BuildingDBase;
+using static DraveLin.BuildingDBase;
 using TerrainLib;
 using System.Data;
 

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Collections;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
-using BuildingDBase;
+using static DraveLin.BuildingDBase;
 using System.Windows.Forms;
 using System.Reflection;
 using TerrainLib;
 namespace DraveLin
 {
-    class AutoCADUtil
+    partial class AutoCADUtil
     {
         
         //Maintain the Reference Lines

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Data;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using DraveLin;
 
@@ -13,12 +12,6 @@ namespace DraveLin
     #region class AutoCADUtil
     partial class AutoCADUtil
     {
-        /// <summary>
-        /// Copies of plinth-level column and beam solids, kept so they can be deducted from the
-        /// slab. The list must be created before Draw3DColumns or Draw3DBeams runs on a Plinth
-        /// floor, since both append to it.
-        /// </summary>
-        public static List<AEC_AcadSlabSolid> DeductPlinthSlab;
         #region blk_SetGroupClosedplinesInLayer
         /// <summary>
         /// Groups identical closed column outlines inside the window into GP-n groups and labels

@@ -1,8 +1,6 @@
 #region Namespaces
 using System;
 using System.Data;
-using ProESTMDI.WorkspaceManager;
-using ProESTLib;
 using System.Security.Cryptography;
 
 using Autodesk.AutoCAD;
@@ -10,9 +8,6 @@ using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 
 using Microsoft.Win32;
-using PEService;
-using BuildingDBase;
-using BuildingDBase.Reports;
 #endregion
 
 namespace DraveLin

@@ -4,6 +4,7 @@ using System;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 using System.Windows.Forms;
+using TerrainLib;
 
 #endregion
 

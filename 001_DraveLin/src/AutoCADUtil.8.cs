@@ -4,7 +4,6 @@ using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 using Windows = System.Windows.Forms;
 using System.Windows.Forms;
-using AECCivil3DSample;
 using AEC;
 
 namespace DraveLin

@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using System.Management;
 using System.Collections;
 using System.Collections.Generic;
-using NetWorkComputers;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
-using ProESTLib_Objects;
-using CTemplate;
 using TerrainLib;
 
 namespace DraveLin

@@ -4,10 +4,9 @@ using System.Data;
 using System.Collections;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.CompilerServices;
-using BuildingDBase;
-using PEDefaults;
 using Autodesk.AutoCAD.Interop.Common;
 using Autodesk.AutoCAD.Interop;
+using TerrainLib;
 namespace DraveLin
 {
     partial class AutoCADUtil

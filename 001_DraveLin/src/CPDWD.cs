@@ -4,12 +4,10 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Input;
 using System.Data;
-using PEService;
 using System.Drawing;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 using copyLock;
-using PEFeedback;
 using Excel = Microsoft.Office.Interop.Excel;
 
 

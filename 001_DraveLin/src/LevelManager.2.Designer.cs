@@ -724,7 +724,7 @@ namespace DraveLin
             // bndRefernces
             // 
             this.bndRefernces.DataMember = "RfLines";
-            this.bndRefernces.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.bndRefernces.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // btnSpecial
             // 
@@ -1181,7 +1181,7 @@ namespace DraveLin
             // bsLevels
             // 
             this.bsLevels.DataMember = "FD";
-            this.bsLevels.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.bsLevels.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // txtCCLT
             // 
@@ -1630,7 +1630,7 @@ namespace DraveLin
             // optionsBindingSource
             // 
             this.optionsBindingSource.DataMember = "Options";
-            this.optionsBindingSource.DataSource = typeof(PEDefaults.PEDefaults);
+            this.optionsBindingSource.DataSource = typeof(PEDefaults);
             // 
             // txtBH
             // 
@@ -1645,7 +1645,7 @@ namespace DraveLin
             // dTBindingSource
             // 
             this.dTBindingSource.DataMember = "DT";
-            this.dTBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.dTBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // label59
             // 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using copyLock.CLFunctions;
 #endregion
 
 namespace DraveLin
@@ -145,7 +144,7 @@ namespace DraveLin
                 // no current item, or no FD row has that ID, an exception is thrown and the empty
                 // catch leaves all data unchanged.
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 int comp = fdRow.BT.CompareTo(Convert.ToDouble(txtSDBT.Text.ToString()));
                 if (comp != 0)
                 {
@@ -157,8 +156,8 @@ namespace DraveLin
                     {
                         // Only the beams of this storey are updated. A storey with no beams makes
                         // the loop do nothing.
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.BEAMRow[] bmRow = fdRow.GetBEAMRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.BEAMRow bm in bmRow)
+                        DraveLin.BuildingDBase.BEAMRow[] bmRow = fdRow.GetBEAMRows();
+                        foreach (DraveLin.BuildingDBase.BEAMRow bm in bmRow)
                         {
                             // The text is parsed again for each row, with the same value that
                             // passed the comparison above.
@@ -177,7 +176,7 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 // This follows the same pattern as the beam breadth handler: compare exactly, run
                 // Txt_Leve, then ask before spreading the value.
                 int comp = fdRow.WLF.CompareTo(Convert.ToDouble(txtSDWLF.Text.ToString()));
@@ -188,13 +187,13 @@ namespace DraveLin
                     {
                         // Both wall tables are updated, WALL rows and then ExtWall rows. Leaving
                         // out either loop would give the two kinds of wall different levels.
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.WALLRow[] wallRow = fdRow.GetWALLRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.WALLRow wall in wallRow)
+                        DraveLin.BuildingDBase.WALLRow[] wallRow = fdRow.GetWALLRows();
+                        foreach (DraveLin.BuildingDBase.WALLRow wall in wallRow)
                         {
                             wall.LF = Convert.ToDouble(txtSDWLF.Text.ToString());
                         }
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.ExtWallRow[] extWallRow = fdRow.GetExtWallRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.ExtWallRow wall in extWallRow)
+                        DraveLin.BuildingDBase.ExtWallRow[] extWallRow = fdRow.GetExtWallRows();
+                        foreach (DraveLin.BuildingDBase.ExtWallRow wall in extWallRow)
                         {
                             wall.LF = Convert.ToDouble(txtSDWLF.Text.ToString());
                         }
@@ -216,7 +215,7 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 // This follows the same pattern as the level-from handler. The new value goes to
                 // LT on both WALL and ExtWall rows.
                 int comp = fdRow.WLT.CompareTo(Convert.ToDouble(txtSDWLT.Text.ToString()));
@@ -225,13 +224,13 @@ namespace DraveLin
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply ToLevel to all walls in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.WALLRow[] wallRow = fdRow.GetWALLRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.WALLRow wall in wallRow)
+                        DraveLin.BuildingDBase.WALLRow[] wallRow = fdRow.GetWALLRows();
+                        foreach (DraveLin.BuildingDBase.WALLRow wall in wallRow)
                         {
                             wall.LT = Convert.ToDouble(txtSDWLT.Text.ToString());
                         }
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.ExtWallRow[] extWallRow = fdRow.GetExtWallRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.ExtWallRow wall in extWallRow)
+                        DraveLin.BuildingDBase.ExtWallRow[] extWallRow = fdRow.GetExtWallRows();
+                        foreach (DraveLin.BuildingDBase.ExtWallRow wall in extWallRow)
                         {
                             wall.LT = Convert.ToDouble(txtSDWLT.Text.ToString());
                         }
@@ -252,7 +251,7 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 // The thickness is written to field B on both wall tables, matching the field name
                 // the beam handler uses for breadth.
                 int comp = fdRow.WT.CompareTo(Convert.ToDouble((txtSDWT.Text).ToString()));
@@ -261,13 +260,13 @@ namespace DraveLin
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply Thickness to all walls in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.WALLRow[] wallRow = fdRow.GetWALLRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.WALLRow wall in wallRow)
+                        DraveLin.BuildingDBase.WALLRow[] wallRow = fdRow.GetWALLRows();
+                        foreach (DraveLin.BuildingDBase.WALLRow wall in wallRow)
                         {
                             wall.B = Convert.ToDouble(txtSDWT.Text.ToString());
                         }
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.ExtWallRow[] extWallRow = fdRow.GetExtWallRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.ExtWallRow wall in extWallRow)
+                        DraveLin.BuildingDBase.ExtWallRow[] extWallRow = fdRow.GetExtWallRows();
+                        foreach (DraveLin.BuildingDBase.ExtWallRow wall in extWallRow)
                         {
                             wall.B = Convert.ToDouble(txtSDWT.Text.ToString());
                         }
@@ -285,7 +284,7 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 // Every opening in the storey gets the same X value, so offsets that were set on
                 // individual openings are overwritten.
                 int comp = fdRow.OX.CompareTo(Convert.ToDouble(txtSDOX.Text.ToString()));
@@ -294,8 +293,8 @@ namespace DraveLin
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply X-Ord(Offset From Wall Left) to all openings in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow open in openRow)
+                        DraveLin.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
+                        foreach (DraveLin.BuildingDBase.OpensRow open in openRow)
                         {
                             open.X = Convert.ToDouble(txtSDOX.Text.ToString());
                         }
@@ -311,7 +310,7 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 // The storey default OY goes to each opening's Y field.
                 int comp = fdRow.OY.CompareTo(Convert.ToDouble(txtSDOY.Text.ToString()));
                 if (comp != 0)
@@ -319,8 +318,8 @@ namespace DraveLin
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply Z-Ord(Offset From Wall Bottom) to all openings in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow open in openRow)
+                        DraveLin.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
+                        foreach (DraveLin.BuildingDBase.OpensRow open in openRow)
                         {
                             open.Y = Convert.ToDouble(txtSDOY.Text.ToString());
                         }
@@ -336,15 +335,15 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 int comp = fdRow.OW.CompareTo(Convert.ToDouble(txtSDOW.Text.ToString()));
                 if (comp != 0)
                 {
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply Width to all openings in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow open in openRow)
+                        DraveLin.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
+                        foreach (DraveLin.BuildingDBase.OpensRow open in openRow)
                         {
                             open.W = Convert.ToDouble(txtSDOW.Text.ToString());
                         }
@@ -360,15 +359,15 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 int comp = fdRow.OH.CompareTo(Convert.ToDouble(txtSDOH.Text.ToString()));
                 if (comp != 0)
                 {
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply Height to all openings in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow open in openRow)
+                        DraveLin.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
+                        foreach (DraveLin.BuildingDBase.OpensRow open in openRow)
                         {
                             open.H = Convert.ToDouble(txtSDOH.Text.ToString());
                         }
@@ -384,15 +383,15 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 int comp = fdRow.LLO.CompareTo(Convert.ToDouble(txtSDLLO.Text.ToString()));
                 if (comp != 0)
                 {
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply Lintel Left Offset to all openings in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow open in openRow)
+                        DraveLin.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
+                        foreach (DraveLin.BuildingDBase.OpensRow open in openRow)
                         {
                             open.LO = Convert.ToDouble(txtSDLLO.Text.ToString());
                         }
@@ -408,15 +407,15 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 int comp = fdRow.LRO.CompareTo(Convert.ToDouble(txtSDLRO.Text.ToString()));
                 if (comp != 0)
                 {
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply Lintel Right Offset to all openings in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow open in openRow)
+                        DraveLin.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
+                        foreach (DraveLin.BuildingDBase.OpensRow open in openRow)
                         {
                             open.RO = Convert.ToDouble(txtSDLRO.Text.ToString());
                         }
@@ -432,15 +431,15 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 int comp = fdRow.LH.CompareTo(Convert.ToDouble(txtSDLH.Text.ToString()));
                 if (comp != 0)
                 {
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply Lintel Depth to all openings in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow open in openRow)
+                        DraveLin.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
+                        foreach (DraveLin.BuildingDBase.OpensRow open in openRow)
                         {
                             open.LH = Convert.ToDouble(txtSDLH.Text.ToString());
                         }
@@ -456,15 +455,15 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 int comp = fdRow.SST.CompareTo(Convert.ToDouble(txtSDSST.Text.ToString()));
                 if (comp != 0)
                 {
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply Sunshade Starting Thickness to all openings in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow open in openRow)
+                        DraveLin.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
+                        foreach (DraveLin.BuildingDBase.OpensRow open in openRow)
                         {
                             open.SST = Convert.ToDouble(txtSDSST.Text.ToString());
                         }
@@ -480,15 +479,15 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 int comp = fdRow.SET.CompareTo(Convert.ToDouble(txtSDSET.Text.ToString()));
                 if (comp != 0)
                 {
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply Sunshade Ending Thickness to all openings in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow open in openRow)
+                        DraveLin.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
+                        foreach (DraveLin.BuildingDBase.OpensRow open in openRow)
                         {
                             open.SET = Convert.ToDouble(txtSDSET.Text.ToString());
                         }
@@ -504,7 +503,7 @@ namespace DraveLin
             try
             {
                 DataRowView Drv = (DataRowView)bsLevels.Current;
-                DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
+                DraveLin.BuildingDBase.FDRow fdRow = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Drv["ID"]));
                 // The stored SP is compared with the text box. If the user confirms, the value
                 // goes to the SP field of every opening in the storey.
                 int comp = fdRow.SP.CompareTo(Convert.ToDouble(txtSDSP.Text.ToString()));
@@ -513,8 +512,8 @@ namespace DraveLin
                     Txt_Leve(sender, e);
                     if (PEWizard.cMsgBox("Click Yes to apply Sunshade Ending Thickness to all openings in active storey") == DialogResult.Yes)
                     {
-                        DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
-                        foreach (DraveLin.ProESTLibrary.dbBuilding.BuildingDBase.OpensRow open in openRow)
+                        DraveLin.BuildingDBase.OpensRow[] openRow = fdRow.GetOpensRows();
+                        foreach (DraveLin.BuildingDBase.OpensRow open in openRow)
                         {
                             open.SP = Convert.ToDouble(txtSDSP.Text.ToString());
                         }

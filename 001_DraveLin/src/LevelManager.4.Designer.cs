@@ -160,7 +160,7 @@ namespace DraveLin
             // pCCBindingSource
             // 
             this.pCCBindingSource.DataMember = "PCC";
-            this.pCCBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.pCCBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbFootings
             // 
@@ -286,7 +286,7 @@ namespace DraveLin
             // footingsBindingSource
             // 
             this.footingsBindingSource.DataMember = "Footings";
-            this.footingsBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.footingsBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbColumn
             // 
@@ -442,7 +442,7 @@ namespace DraveLin
             // cOLBindingSource
             // 
             this.cOLBindingSource.DataMember = "COL";
-            this.cOLBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.cOLBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbCaps
             // 
@@ -560,7 +560,7 @@ namespace DraveLin
             // cAPSBindingSource
             // 
             this.cAPSBindingSource.DataMember = "CAPS";
-            this.cAPSBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.cAPSBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbBeams
             // 
@@ -633,7 +633,7 @@ namespace DraveLin
             // bEAMBindingSource
             // 
             this.bEAMBindingSource.DataMember = "BEAM";
-            this.bEAMBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.bEAMBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbWalls
             // 
@@ -800,7 +800,7 @@ namespace DraveLin
             // wALLBindingSource
             // 
             this.wALLBindingSource.DataMember = "WALL";
-            this.wALLBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.wALLBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbExtWalls
             // 
@@ -963,7 +963,7 @@ namespace DraveLin
             // extWallBindingSource
             // 
             this.extWallBindingSource.DataMember = "ExtWall";
-            this.extWallBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.extWallBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbOpenings
             // 

@@ -103,7 +103,7 @@ namespace DraveLin
             // opensBindingSource
             // 
             this.opensBindingSource.DataMember = "Opens";
-            this.opensBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.opensBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbStaircase
             // 
@@ -338,7 +338,7 @@ namespace DraveLin
             // stairCaseBindingSource
             // 
             this.stairCaseBindingSource.DataMember = "StairCase";
-            this.stairCaseBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.stairCaseBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbSlabs
             // 
@@ -457,7 +457,7 @@ namespace DraveLin
             // sLABBindingSource
             // 
             this.sLABBindingSource.DataMember = "SLAB";
-            this.sLABBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.sLABBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbRoof
             // 
@@ -569,7 +569,7 @@ namespace DraveLin
             // 
             this.roofVallyBindingSource.AllowNew = false;
             this.roofVallyBindingSource.DataMember = "RoofVally";
-            this.roofVallyBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.roofVallyBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbRamp
             // 
@@ -685,7 +685,7 @@ namespace DraveLin
             // rampBindingSource
             // 
             this.rampBindingSource.DataMember = "Ramp";
-            this.rampBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.rampBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbDiaWall
             // 
@@ -791,7 +791,7 @@ namespace DraveLin
             // diaphramBindingSource
             // 
             this.diaphramBindingSource.DataMember = "Diaphragm";
-            this.diaphramBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.diaphramBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbPiles
             // 
@@ -888,7 +888,7 @@ namespace DraveLin
             // pilesBindingSource
             // 
             this.pilesBindingSource.DataMember = "Piles";
-            this.pilesBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.pilesBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbSpecial
             // 
@@ -1019,7 +1019,7 @@ namespace DraveLin
             // specialBindingSource
             // 
             this.specialBindingSource.DataMember = "Special";
-            this.specialBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.specialBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbRailing
             // 
@@ -1105,7 +1105,7 @@ namespace DraveLin
             // railngBindingSource
             // 
             this.railngBindingSource.DataMember = "Railng";
-            this.railngBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.railngBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // tbParapet
             // 
@@ -1162,7 +1162,7 @@ namespace DraveLin
             // pWallBindingSource
             // 
             this.pWallBindingSource.DataMember = "PWall";
-            this.pWallBindingSource.DataSource = typeof(dbBuilding.BuildingDBase);
+            this.pWallBindingSource.DataSource = typeof(DraveLin.BuildingDBase);
             // 
             // lblTabHeader
             // 

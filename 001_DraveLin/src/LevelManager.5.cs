@@ -7,8 +7,6 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using TerrainLib;
 using Microsoft.Win32;
-using PEService;
-using NetWorkComputers;
 namespace DraveLin
 {
     public partial class LevelManager : Form

@@ -4,29 +4,10 @@ using System.ComponentModel;
 using System.Management;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using dBAccounts;
 using copyLock;
-using AecLicensing;
-using AFUnit;
-using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Geometry;
 using Autodesk;
 using Autodesk.AutoCAD;
-using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.EditorInput;
-using ProBal;
-using dbUtilities;
-using dbBridgeDeck;
-using dbBuilding;
-using AebRoadBLMod;
-using dbSheeting;
-using dbExtension;
 using Microsoft.Office.Interop.Excel;
-using Microsoft.VisualBasic.CompilerServices;
-using dbRoad;
-using BLManager;
-using AutoCADCon;
-using System.Windows.Forms;
 
 namespace DraveLin
 {

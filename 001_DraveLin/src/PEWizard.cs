@@ -9,7 +9,6 @@ using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 using System.Reflection;
 using TerrainLib;
-using AEC.DelaunayTriangulator;
 using copyLock;
 
 namespace DraveLin

@@ -4,7 +4,6 @@ using System.Data;
 using Autodesk.AutoCAD.Interop;
 using Autodesk.AutoCAD.Interop.Common;
 using copyLock;
-using BuildingDefaults;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
@@ -14,6 +13,112 @@ namespace DraveLin
 {
     public partial class ProESTMDI : Form
     {
+        /// <summary>
+        /// The main window; set when it is created.
+        /// </summary>
+        public static ProESTMDI ME;
+
+        /// <summary>
+        /// The open project's building data.
+        /// </summary>
+        public BuildingDBase dsbuildingDBase = new BuildingDBase();
+
+        /// <summary>
+        /// The application defaults: the file SaveAppData writes, else the ones shipped beside
+        /// the program.
+        /// </summary>
+        public PEDefaults dsDefaults = new PEDefaults();
+
+        /// <summary>
+        /// Manifest name of the report definition the next Reports form shows.
+        /// </summary>
+        public string CurrentReport = "DraveLin.AreaBasedItems.rdlc";
+
+        private string SavePath = "";
+        // No dongle key has been issued for this copy.
+        private string DongleKey = "";
+        private bool UserLoginCk = false;
+        private bool FlgClose = false;
+        private StartUp objStartUp;
+
+        private static readonly string AppDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DraveLin", "PEDefaults.xml");
+
+        public ProESTMDI()
+        {
+            InitializeComponent();
+            ME = this;
+        }
+
+        private void ProESTMDI_Load(object sender, EventArgs e)
+        {
+            FlgClose = true;
+            lblStatus.Text = "Connecting to AutoCAD...";
+            bgFormLoad.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Connects to AutoCAD and loads the application defaults.
+        /// </summary>
+        private void bgFormLoad_DoWork(object sender, DoWorkEventArgs e)
+        {
+            Program.objACAD = new AcadApplicationClass();
+            Program.objACAD.Visible = true;
+            string path = File.Exists(AppDataPath) ? AppDataPath : Path.Combine(Application.StartupPath, "PEDefaults.xml");
+            using (FileStream file = File.OpenRead(path))
+            {
+                dsDefaults = ((ProESTDefaults)new XmlSerializer(typeof(ProESTDefaults)).Deserialize(file)).Data;
+            }
+        }
+
+        /// <summary>
+        /// Writes the application defaults for the next start.
+        /// </summary>
+        public void SaveAppData()
+        {
+            ProESTDefaults defaults = new ProESTDefaults();
+            defaults.Data = dsDefaults;
+            Directory.CreateDirectory(Path.GetDirectoryName(AppDataPath));
+            using (FileStream file = File.Create(AppDataPath))
+            {
+                new XmlSerializer(typeof(ProESTDefaults)).Serialize(file, defaults);
+            }
+        }
+
+        /// <summary>
+        /// Without a project only File, View, Tools, Window and Help apply; with one (new, open,
+        /// updated or saved) the project's commands and toolbars are enabled too.
+        /// </summary>
+        public void EnableMenuItems(MenuMode mode)
+        {
+            bool project = mode != MenuMode.Start;
+            foreach (ToolStripItem item in new ToolStripItem[] { editToolStripMenuItem, storeyToolStripMenuItem, addToolStripMenuItem, threeDToolStripMenuItem, estimateToolStripMenuItem, reportsToolStripMenuItem })
+                item.Enabled = project;
+            tbStoreyData.Enabled = project;
+            tbDraw3D.Enabled = project;
+            lblStatus.Text = "";
+        }
+
+        public void OpenFile(string path)
+        {
+            throw new NotImplementedException("OpenFile (main window jobs)");
+        }
+
+        public void CloseProject()
+        {
+            throw new NotImplementedException("CloseProject (main window jobs)");
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void bgFootings_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            lblStatus.Text = e.UserState as string;
+            pgStatus.Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
+            pgStatus.Visible = e.ProgressPercentage < 100;
+        }
 
         private void helpToolStripButton_Click(object sender, EventArgs e)
         {
@@ -942,18 +1047,18 @@ namespace DraveLin
             catch { }
         }
 
-        /// <summary>
-        /// These modes select which menu items EnableMenuItems turns on.
-        /// </summary>
-        enum MenuMode
-        {
-            Start,
-            Update,
-            Open,
-            Save,
-            New
-        }
+    }
 
+    /// <summary>
+    /// These modes select which menu items EnableMenuItems turns on.
+    /// </summary>
+    public enum MenuMode
+    {
+        Start,
+        Update,
+        Open,
+        Save,
+        New
     }
 
    

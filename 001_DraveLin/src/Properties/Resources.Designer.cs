@@ -170,6 +170,16 @@ namespace DraveLin.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap BelsaToLogosmall {
+            get {
+                object obj = ResourceManager.GetObject("BelsaToLogosmall", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap beam2 {
             get {
                 object obj = ResourceManager.GetObject("beam2", resourceCulture);

@@ -1,0 +1,13 @@
+namespace DraveLin
+{
+    /// <summary>
+    /// The edition the program runs as (Program.VersionType).
+    /// </summary>
+    public enum PEVersionType
+    {
+        Standard,
+        Professional,
+        Enterprise,
+        Acedamic
+    }
+}
