@@ -1,9 +1,9 @@
 #!/usr/bin/env bash
-# Builds TerrainLib, the stand-ins and the tests, then runs every test under Mono and Xvfb.
+# Builds DraveLin, TerrainLib, the stand-ins and the tests, then runs every test under Mono and Xvfb.
 # Extra arguments go to the xunit console runner (for example: -method "Tests.TerrainTests.*").
 set -eo pipefail
 cd "$(dirname "$0")"
 dotnet build tests/Tests.csproj -nologo -clp:ErrorsOnly
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all LC_ALL=C
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.dll -noappdomain -xml tests/bin/results.xml "$@"
+xvfb-run -a mono "$runner" tests/bin/Debug/net48/Tests.exe -noappdomain -xml tests/bin/results.xml "$@"
