@@ -23,16 +23,14 @@ namespace Tests
         {
             var trial = user.WaitFor("TrialMaker");
             Assert.Contains("7 days and 20 runs", user.On(trial, () => trial.Controls["lblLeft"].Text));
-            user.Press(trial, "btnTrial");
 
-            var main = user.WaitFor("ProESTMDI");
-            user.Until(() => Program.objACAD != null && user.On(main, () => !main.MainMenuStrip.Items["editToolStripMenuItem"].Enabled), 30, "Start mode");
+            var main = user.StartTrial();
             Assert.IsType<AcadApplicationClass>(Program.objACAD);
             Assert.True(Program.is_trial);
             Assert.Single(ProESTMDI.ME.dsDefaults.Options);
             var menus = user.On(main, () => main.MainMenuStrip.Items.Cast<ToolStripItem>().Where(i => i.Enabled).Select(i => i.Name.Replace("ToolStripMenuItem", "")).ToArray());
             Assert.Equal(new[] { "file", "view", "tools", "window", "help" }, menus);
-            user.On(main, () => main.Close());
+            user.Quit(main);
         }
 
         [Fact]

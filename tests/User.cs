@@ -62,8 +62,53 @@ namespace Tests
             form.BeginInvoke((Action)b.PerformClick);
         }
 
+        /// <summary>Does something on the form's thread without waiting for it, as a click does.</summary>
+        public void Post(Form form, Action code) => form.BeginInvoke(code);
+
+        /// <summary>Picks the named menu item (at any depth) of the form's main menu.</summary>
+        public void Click(Form form, string item)
+        {
+            var menu = On(form, () => Items(form.MainMenuStrip.Items).FirstOrDefault(i => i.Name == item))
+                ?? throw new InvalidOperationException("No menu item " + item + " on " + form.Name);
+            Post(form, menu.PerformClick);
+        }
+
+        static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) =>
+            items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripMenuItem m ? Items(m.DropDownItems) : new ToolStripItem[0]));
+
+        /// <summary>Answers the open or save file dialog with a path, then presses Open or Save.</summary>
+        public void ChooseFile(string path, string button)
+        {
+            Form dialog = null;
+            Until(() => (dialog = Open().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && f.IsHandleCreated)) != null, 30, "a file dialog");
+            On(dialog, () => All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*")).Text = path);
+            Press(dialog, button);
+        }
+
+        /// <summary>Starts a trial run and waits for the main window in Start mode.</summary>
+        public Form StartTrial()
+        {
+            Press(WaitFor("TrialMaker"), "btnTrial");
+            var main = WaitFor("ProESTMDI");
+            Until(() => DraveLin.Program.objACAD != null && On(main, () => !main.MainMenuStrip.Items["editToolStripMenuItem"].Enabled && main.MdiChildren.Any(c => c.Name == "StartUp")), 30, "Start mode");
+            return main;
+        }
+
+        /// <summary>Closes the main window; a trial run asks for feedback, which is cancelled.</summary>
+        public void Quit(Form main)
+        {
+            Post(main, main.Close);
+            Press(WaitFor("Feedback"), "Cancel");
+        }
+
         /// <summary>Types into the named text box.</summary>
-        public void Type(Form form, string box, string text) => On(form, () => { ((TextBox)form.Controls.Find(box, true)[0]).Text = text; });
+        public void Type(Form form, string box, string text) => On(form, () =>
+        {
+            var t = (TextBox)form.Controls.Find(box, true)[0];
+            t.Text = text;
+            // Leaving the box writes the text to the data it is bound to.
+            foreach (Binding b in t.DataBindings) b.WriteValue();
+        });
 
         /// <summary>Answers the next message box with the given button and returns its text.</summary>
         public string Answer(string button, int seconds = 30)
@@ -94,12 +139,15 @@ namespace Tests
         /// Starts the program in a new temporary folder and plays the scenario; the result has the
         /// program's exit code and everything the scenario said.
         /// </summary>
-        public static Run Play(Action<User> scenario, Action<string> prepare = null)
+        public static Run Play(Action<User> scenario, Action<string> prepare = null, string folder = null)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "dravelin-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            foreach (var file in Directory.GetFiles(Path.GetDirectoryName(typeof(User).Assembly.Location)))
-                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            if (folder == null)
+            {
+                folder = Path.Combine(Path.GetTempPath(), "dravelin-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                foreach (var file in Directory.GetFiles(Path.GetDirectoryName(typeof(User).Assembly.Location)))
+                    File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            }
             prepare?.Invoke(folder);
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "Tests.exe") + "\"")
             {

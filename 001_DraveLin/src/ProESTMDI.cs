@@ -41,7 +41,7 @@ namespace DraveLin
         private bool FlgClose = false;
         private StartUp objStartUp;
 
-        private static readonly string AppDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DraveLin", "PEDefaults.xml");
+        internal static readonly string AppDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "DraveLin", "PEDefaults.xml");
 
         public ProESTMDI()
         {
@@ -91,21 +91,109 @@ namespace DraveLin
         public void EnableMenuItems(MenuMode mode)
         {
             bool project = mode != MenuMode.Start;
-            foreach (ToolStripItem item in new ToolStripItem[] { editToolStripMenuItem, storeyToolStripMenuItem, addToolStripMenuItem, threeDToolStripMenuItem, estimateToolStripMenuItem, reportsToolStripMenuItem })
+            foreach (ToolStripItem item in new ToolStripItem[] { saveToolStripMenuItem, saveAsToolStripMenuItem, closeToolStripMenuItem, editToolStripMenuItem, storeyToolStripMenuItem, addToolStripMenuItem, threeDToolStripMenuItem, estimateToolStripMenuItem, reportsToolStripMenuItem })
                 item.Enabled = project;
             tbStoreyData.Enabled = project;
             tbDraw3D.Enabled = project;
             lblStatus.Text = "";
+            // The start page belongs to Start mode.
+            if (project == startUpToolStripMenuItem.Checked)
+                startUpToolStripMenuItem_Click(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Reads a project file into dsbuildingDBase and opens it in the quantity manager.
+        /// </summary>
         public void OpenFile(string path)
         {
-            throw new NotImplementedException("OpenFile (main window jobs)");
+            dsbuildingDBase = new BuildingDBase();
+            dsbuildingDBase.ReadXml(path, XmlReadMode.IgnoreSchema);
+            SavePath = path;
+            Program.ExistingProject = true;
+            LevelManager levelManager = new LevelManager();
+            levelManager.MdiParent = this;
+            levelManager.Show();
+            EnableMenuItems(MenuMode.Open);
         }
 
+        /// <summary>
+        /// Closes the project's windows and empties the project; the callers then set Start mode.
+        /// </summary>
         public void CloseProject()
         {
-            throw new NotImplementedException("CloseProject (main window jobs)");
+            foreach (Form child in MdiChildren)
+                if (child.Name != "StartUp") child.Close();
+            dsbuildingDBase = new BuildingDBase();
+            SavePath = "";
+            Program.ExistingProject = false;
+        }
+
+        /// <summary>
+        /// A new, empty project, captured from the drawing by the wizard, which ends in the
+        /// quantity manager.
+        /// </summary>
+        internal void NewProject()
+        {
+            CloseProject();
+            EnableMenuItems(MenuMode.New);
+            new PEWizard().Show();
+        }
+
+        internal void OpenProject()
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Projects (*.xml)|*.xml|All files (*.*)|*.*";
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                CloseProject();
+                OpenFile(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes the project, with its schema, to SavePath; asks for a path when there is none.
+        /// </summary>
+        private void SaveProject(bool askPath)
+        {
+            if (askPath || SavePath == "")
+            {
+                using (SaveFileDialog dialog = new SaveFileDialog())
+                {
+                    dialog.Filter = "Projects (*.xml)|*.xml";
+                    dialog.FileName = SavePath;
+                    if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                    SavePath = dialog.FileName;
+                }
+            }
+            dsbuildingDBase.WriteXml(SavePath, XmlWriteMode.WriteSchema);
+            Program.ExistingProject = true;
+            EnableMenuItems(MenuMode.Save);
+        }
+
+        private void newToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            NewProject();
+        }
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenProject();
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveProject(false);
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveProject(true);
+        }
+
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            CloseProject();
+            EnableMenuItems(MenuMode.Start);
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -122,9 +210,8 @@ namespace DraveLin
 
         private void helpToolStripButton_Click(object sender, EventArgs e)
         {
-            // The help file is expected in the same folder as the executable. Everything up to and
-            // including the last backslash of the executable path is kept.
-            Process.Start(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\") + 1) + "ProEST.chm");
+            // The help file is expected in the same folder as the executable.
+            Process.Start(Path.Combine(Application.StartupPath, "ProEST.chm"));
         }
 
         /// <summary>
@@ -790,7 +877,7 @@ namespace DraveLin
         {
                 try
                 {
-                    Process.Start(Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\") + 1) + "ProEST.chm");
+                    Process.Start(Path.Combine(Application.StartupPath, "ProEST.chm"));
                 }
                catch { }
         }
