@@ -101,6 +101,19 @@ namespace Tests
             Press(WaitFor("Feedback"), "Cancel");
         }
 
+        /// <summary>Raises an input event on a control (On + the event name), as the mouse or keyboard does.</summary>
+        public void Raise(Control control, string onEvent, EventArgs args) =>
+            On(control.FindForm(), () => control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args }));
+
+        /// <summary>Types into the named text box and leaves it for the next control, as Tab does.</summary>
+        public void TypeAndLeave(Form form, string box, string text) => Post(form, () =>
+        {
+            var t = (TextBox)form.Controls.Find(box, true)[0];
+            t.Focus();
+            t.Text = text;
+            form.SelectNextControl(t, true, true, true, true);
+        });
+
         /// <summary>Types into the named text box.</summary>
         public void Type(Form form, string box, string text) => On(form, () =>
         {
@@ -119,6 +132,7 @@ namespace Tests
             string text = box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
             Say("message: " + text.Trim());
             Press(box, button);
+            Until(() => !box.Visible || box.IsDisposed, 10, "the message box to close");
             return text;
         }
 
@@ -157,6 +171,8 @@ namespace Tests
             start.EnvironmentVariables.Remove("XDG_CONFIG_HOME");
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             start.EnvironmentVariables["ACAD_LOG"] = Path.Combine(folder, "acad.log");
+            // What the user draws and picks in AutoCAD, when the test gives it (README: session script).
+            if (File.Exists(Path.Combine(folder, "session.txt"))) start.EnvironmentVariables["ACAD_SCRIPT"] = Path.Combine(folder, "session.txt");
             start.EnvironmentVariables["SCENARIO"] = scenario.Method.DeclaringType.FullName + "." + scenario.Method.Name;
             using (var p = Process.Start(start))
             {
@@ -215,12 +231,14 @@ namespace Tests
         {
             string name = Environment.GetEnvironmentVariable("SCENARIO");
             int dot = name.LastIndexOf('.');
-            var method = typeof(User).Assembly.GetType(name.Substring(0, dot)).GetMethod(name.Substring(dot + 1), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
+            var method = typeof(User).Assembly.GetType(name.Substring(0, dot)).GetMethod(name.Substring(dot + 1), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance);
             var user = new User(Environment.CurrentDirectory);
             var programEnded = new ManualResetEvent(false);
             var player = new Thread(() =>
             {
-                try { method.Invoke(null, new object[] { user }); user.Say("scenario done"); }
+                // A scenario is a static method, or a lambda that captures nothing (kept on its class's singleton).
+                object target = method.IsStatic ? null : method.DeclaringType.GetField("<>9", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                try { method.Invoke(target, new object[] { user }); user.Say("scenario done"); }
                 catch (Exception e) { user.Say("scenario failed: " + (e.InnerException ?? e)); Environment.Exit(1); }
                 if (!programEnded.WaitOne(30000)) { user.Say("the program was still running; the test ended it"); Environment.Exit(0); }
             }) { IsBackground = true };

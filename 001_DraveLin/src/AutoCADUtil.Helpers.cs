@@ -82,9 +82,44 @@ namespace DraveLin
             throw new NotImplementedException("GetSidesOfColumn (drawing commands)");
         }
 
+        /// <summary>
+        /// Length (the longer) and breadth (the shorter) of a column outline, measured along and
+        /// across its first side, curved sides included; also the mean of its vertices
+        /// ("x;y;z;"), and its vertices and bulges as ';'-joined strings.
+        /// </summary>
         public static void AcadPLLengthBreadth(AcadLWPolyline Outline, out string Centroid, out double Length, out double Breadth, out string Coordinates, out string Radii)
         {
-            throw new NotImplementedException("AcadPLLengthBreadth (drawing commands)");
+            double[] xy = (double[])Outline.Coordinates;
+            int n = xy.Length / 2;
+            List<double[]> points = new List<double[]>();
+            double sumX = 0, sumY = 0;
+            Coordinates = "";
+            Radii = "";
+            for (int i = 0; i < n; i++)
+            {
+                double[] p = { xy[2 * i], xy[2 * i + 1] }, q = { xy[(2 * i + 2) % xy.Length], xy[(2 * i + 3) % xy.Length] };
+                double bulge = Outline.GetBulge(i);
+                Coordinates += p[0] + ";" + p[1] + ";";
+                Radii += bulge + ";";
+                sumX += p[0];
+                sumY += p[1];
+                points.Add(p);
+                // A curved side bulges out by bulge x half its chord, to the right of its direction.
+                if (bulge != 0)
+                    points.Add(new double[] { (p[0] + q[0]) / 2 + bulge * (q[1] - p[1]) / 2, (p[1] + q[1]) / 2 - bulge * (q[0] - p[0]) / 2 });
+            }
+            Centroid = sumX / n + ";" + sumY / n + ";" + Outline.Elevation + ";";
+            double side = Math.Sqrt(Math.Pow(xy[2] - xy[0], 2) + Math.Pow(xy[3] - xy[1], 2));
+            double ux = (xy[2] - xy[0]) / side, uy = (xy[3] - xy[1]) / side;
+            double minU = double.MaxValue, maxU = double.MinValue, minV = double.MaxValue, maxV = double.MinValue;
+            foreach (double[] p in points)
+            {
+                double u = p[0] * ux + p[1] * uy, v = -p[0] * uy + p[1] * ux;
+                minU = Math.Min(minU, u); maxU = Math.Max(maxU, u);
+                minV = Math.Min(minV, v); maxV = Math.Max(maxV, v);
+            }
+            Length = Math.Max(maxU - minU, maxV - minV);
+            Breadth = Math.Min(maxU - minU, maxV - minV);
         }
 
         public static void SortRefLineObjects(ref IAcadApplication objACAD, ref AcadSelectionSet SelSet, out ArrayList SortedLines)

@@ -1,14 +1,14 @@
-using System;
-using System.Windows.Forms;
-
 namespace DraveLin
 {
-    public class EditRidgeLevels : Form
+    /// <summary>
+    /// The elevations from the roof edge of the ridge lines of the roof LevelManager.CurRoofID.
+    /// </summary>
+    public class EditRidgeLevels : LevelsDialog
     {
-
         public EditRidgeLevels()
         {
-            throw new NotImplementedException("EditRidgeLevels: the ridge levels (quantity manager)");
+            Name = "EditRidgeLevels";
+            Fill("Ridge Levels - " + LevelManager.RName, ProESTMDI.ME.dsbuildingDBase.LINE.Select("Cat='Ridge' and SID=" + LevelManager.CurRoofID), "LN", "D4", "Elevation from roof edge");
         }
     }
 }

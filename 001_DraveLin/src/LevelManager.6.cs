@@ -80,9 +80,7 @@ namespace DraveLin
             dVPiles = new DataView();
             dVPiles = ProESTMDI.ME.dsbuildingDBase.Piles.DefaultView;
             dVPiles.RowFilter = "(CN LIKE '%" + EscapeFilterValue(cmbReferenceNos.Text.Trim()) + "%' OR CN LIKE '%" + EscapeFilterValue(cmbReferenceNos.Text.Trim()) + "') ";
-            // Piles are bound through the beams binding source, so the beams grid shows pile rows
-            // after this filter is applied.
-            bEAMBindingSource.DataSource = dVPiles;
+            pilesBindingSource.DataSource = dVPiles;
             break;
           case "columns":
             dVColumns = new DataView();
@@ -96,7 +94,7 @@ namespace DraveLin
             dVColumns = new DataView();
             dVColumns = ProESTMDI.ME.dsbuildingDBase.CAPS.DefaultView;
             dVColumns.RowFilter = "FID=" + (CurFloor["ID"]) + " and (CN LIKE '%" + EscapeFilterValue(cmbReferenceNos.Text.Trim()) + "%' OR CN LIKE '%" + EscapeFilterValue(cmbReferenceNos.Text.Trim()) + "') ";
-            cOLBindingSource.DataSource = dVColumns;
+            cAPSBindingSource.DataSource = dVColumns;
             break;
           case "beams":
             dVColumns = new DataView();

@@ -1,14 +1,14 @@
-using System;
-using System.Windows.Forms;
-
 namespace DraveLin
 {
-    public class RailingLevels : Form
+    /// <summary>
+    /// The heights of the profiles stacked on the railing LevelManager.CurRailID.
+    /// </summary>
+    public class RailingLevels : LevelsDialog
     {
-
         public RailingLevels()
         {
-            throw new NotImplementedException("RailingLevels: the railing levels (quantity manager)");
+            Name = "RailingLevels";
+            Fill("Railing Levels - " + LevelManager.RailName, ProESTMDI.ME.dsbuildingDBase.PLINE.Select("Cat='Railing' and Self=" + LevelManager.CurRailID), "Type", "P", "Height");
         }
     }
 }
