@@ -176,7 +176,7 @@ namespace DraveLin
                 //Manage layer Created for StairCase according to Floor Name
                 ManagerLayer(ref objACAD, dr.FN + "_StairCase", AcColor.acCyan, Program.TopLeftPoint, Program.BottomRightPoint);
                 //Setting current layer to StairCase for obvious reason
-                objACAD.ActiveDocument.ActiveLayer = objACAD.ActiveDocument.Layers.Item("BelsaTo_" + dr.FN + "_StairCase");
+                objACAD.ActiveDocument.ActiveLayer = objACAD.ActiveDocument.Layers.Item("ProEST_" + dr.FN + "_StairCase");
                 GetAcadStatus(ref objACAD);
                 AcadAcCmColor color = null;
                 color = (AcadAcCmColor)objACAD.GetInterfaceObject("AutoCAD.AcCmColor." + objACAD.Version.ToString().Substring(0, objACAD.Version.ToString().IndexOf(".")));

@@ -818,7 +818,7 @@ namespace DraveLin
                                     // type, so only lightweight polylines on this layer get
                                     // X-lines.
                                     dxfCodes[0] = 8;
-                                    dxfDatas[0] = "BelsaTo_Column";
+                                    dxfDatas[0] = "ProEST_Column";
                                     dxfCodes[1] = 0;
                                     dxfDatas[1] = "LWPolyLine";
                                     AutoCADUtil.SetXLinesThroughClosedPolyLines(ref Program.objACAD, dxfCodes, dxfDatas, Program.TopLeftPoint, Program.BottomRightPoint);
@@ -877,7 +877,7 @@ namespace DraveLin
                                     // catch then skips the whole step. Wall centre lines stay
                                     // hidden while beam lines are edited and are shown again once
                                     // the boxes below are closed.
-                                    objLayer = (AcadLayer)Program.objACAD.ActiveDocument.Layers.Item("BelsaTo_IntWallCL");
+                                    objLayer = (AcadLayer)Program.objACAD.ActiveDocument.Layers.Item("ProEST_IntWallCL");
                                     objLayer.LayerOn = false;
 
                                     AutoCADUtil.SetONScreenWindow(ref Program.objACAD, ref  Program.isSetOnScreenWinPoints, ref Program.TopLeftPoint, ref Program.BottomRightPoint);
@@ -909,7 +909,7 @@ namespace DraveLin
                                 {
                                     // Beam centre lines are hidden while walls are added and
                                     // moved; the Yes branch turns them back on after editing.
-                                    objLayer = (AcadLayer)Program.objACAD.ActiveDocument.Layers.Item("BelsaTo_BeamCL");
+                                    objLayer = (AcadLayer)Program.objACAD.ActiveDocument.Layers.Item("ProEST_BeamCL");
                                     objLayer.LayerOn = false;
                                     AutoCADUtil.SetONScreenWindow(ref Program.objACAD, ref  Program.isSetOnScreenWinPoints, ref Program.TopLeftPoint, ref Program.BottomRightPoint);
                                     if (cMsgBox("Click YES to create additional walls") == DialogResult.Yes)
@@ -1183,7 +1183,7 @@ namespace DraveLin
         private void SetColumnGrid()
         {
             string[] strHelp = {
-                                        "3. Alternatively you may draw a closed polyline and set the Layer of this item to BelsaTo_Column.",
+                                        "3. Alternatively you may draw a closed polyline and set the Layer of this item to ProEST_Column.",
 
                                         "2. You will have clear picture of your column arrangement drawn in the original drawing. If you wish the arrangement is not the one you expected, you may redraw closed polylines and resume Identify Column… step of this wizard by pressing Back button.",
 
@@ -1275,7 +1275,7 @@ namespace DraveLin
             short[] dxfCodes = new short[2];
             object[] dxfDatas = new object[2];
             dxfCodes[0] = 8;
-            dxfDatas[0] = "BelsaTo_Column";
+            dxfDatas[0] = "ProEST_Column";
             dxfCodes[1] = 0;
             dxfDatas[1] = "LWPolyline";
 
@@ -1312,7 +1312,7 @@ namespace DraveLin
             // Beams
 
             dxfCodes[0] = 8;
-            dxfDatas[0] = "BelsaTo_BeamCL";
+            dxfDatas[0] = "ProEST_BeamCL";
             dxfCodes[1] = 0;
             dxfDatas[1] = "Polyline";
 
