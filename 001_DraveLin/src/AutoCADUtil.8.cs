@@ -81,8 +81,8 @@ namespace DraveLin
                         foreach (AcadLine objline in ssRefName)
                         {
                             // Only the first two reference lines crossing the outline make up the
-                            // pile ID, for example "R3R7". Each one's name is appended when the ID
-                            // built so far matches a key in the sorted reference list.
+                            // pile ID, for example "R3R7". Each one's name is appended from its key
+                            // in the sorted reference list, for example "A1".
                             if (itempcount < 2)
                             {
                                 itempcount++;
@@ -94,7 +94,7 @@ namespace DraveLin
                                 strPID = strPID + "R" + oData[1].ToString();
                                 foreach (AEC_AcadSort kvp in htRL)
                                 {
-                                    if (strPID == kvp.Key.ToString().Trim())
+                                    if ("R" + oData[1].ToString() == kvp.Key.ToString().Trim())
                                         strColName = strColName + kvp.Value.ToString();
                                 }
                             }
@@ -198,7 +198,7 @@ namespace DraveLin
                                 strPID = strPID + "R" + oData[1].ToString();
                                 foreach (AEC_AcadSort kvp in htRL)
                                 {
-                                    if (strPID == kvp.Key.ToString().Trim())
+                                    if ("R" + oData[1].ToString() == kvp.Key.ToString().Trim())
                                         strColName = strColName + kvp.Value.ToString();
                                 }
                             }
@@ -456,7 +456,6 @@ namespace DraveLin
                 // volume before the total is written to Vol.
                 TotalVolume += DrawRamp(ref objACAD, rowArc, drSpecal.CY, 50, drSpecal.CX, drSpecal.B2X, drSpecal.LF, drSpecal.LT, Program.TopLeftPoint);
                 drSpecal.Vol = TotalVolume ;
-                ArcSel.Delete();
                 ArcSel.Delete();
                 objreg1.Delete();
                 objreg.Delete();

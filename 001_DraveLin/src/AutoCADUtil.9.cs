@@ -428,7 +428,7 @@ namespace DraveLin {
                 Autodesk.AutoCAD.Interop.Common.AcadRegion regionObj = null;
                 Object[] varRegion = null;
                 //Create a region from the profile polyline
-                rcCPoly = ConvertPLineRowToAcadLWPolyline(ref objACAD, ref drPLRow, drCol.LF, drCol.LT);
+                rcCPoly = ConvertPLineRowToAcadLWPolyline(ref objACAD, ref drPLRow, drPLRow.BZ, drCol.LT);
                 Autodesk.AutoCAD.Interop.Common.AcadEntity[] entities = { (Autodesk.AutoCAD.Interop.Common.AcadEntity)rcCPoly };
                 varRegion = (Object[])objACAD.ActiveDocument.ModelSpace.AddRegion(entities);                
                 

@@ -26,7 +26,7 @@ namespace DraveLin
             BuildingDBase.FDRow storey = ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(Program.CurrentFloor));
             BuildingDBase.LINERow line = null;
             BuildingDBase.ARCRow arc = null;
-            AutoCADUtil.ManagerLayer(ref Program.objACAD, "Ramp", AcColor.acCyan, Program.TopLeftPoint, Program.BottomRightPoint);
+            Program.objACAD.ActiveDocument.Layers.Add("ProEST_Ramp").color = AcColor.acCyan;
             while (line == null && arc == null)
             {
                 try
@@ -35,7 +35,6 @@ namespace DraveLin
                     PEWizard.iMsgBox("Select the line or arc along the centre of the ramp.");
                     Program.objACAD.ActiveDocument.Utility.GetEntity(out picked, out point, "Select the centre line or arc of the ramp");
                     AcadEntity entity = (AcadEntity)picked;
-                    entity.Layer = "ProEST_Ramp";
                     if (entity.ObjectName == "AcDbLine")
                     {
                         AcadLine acadLine = (AcadLine)entity;
@@ -48,6 +47,7 @@ namespace DraveLin
                         double[] c = (double[])acadArc.Center;
                         arc = ProESTMDI.ME.dsbuildingDBase.ARC.AddARCRow("Ramp", acadArc.StartAngle, acadArc.EndAngle, acadArc.Radius, c[0], c[1], c[2], "", Controls["txtName"].Text, acadArc.Handle, acadArc.ArcLength, 0, 0, 0, "", "", "", "", "", 0, 0, 0, acadArc.TotalAngle, 0, false, false, true);
                     }
+                    entity.Layer = "ProEST_Ramp";
                 }
                 catch
                 {
