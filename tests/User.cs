@@ -81,7 +81,7 @@ namespace Tests
         {
             Form dialog = null;
             Until(() => (dialog = Open().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && f.IsHandleCreated)) != null, 30, "a file dialog");
-            On(dialog, () => All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*")).Text = path);
+            On(dialog, () => All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path);
             Press(dialog, button);
         }
 

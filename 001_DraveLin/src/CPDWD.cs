@@ -31,6 +31,9 @@ namespace DraveLin
         private void CPDWD_Load(object sender, EventArgs e)
         {
             iPCBOQBindingSource.DataSource = ProESTMDI.ME.dsbuildingDBase.IPC_BOQ;
+            // Mono's grid maps its columns to the table only when it is bound again.
+            dgvCpwd.DataSource = null;
+            dgvCpwd.DataSource = iPCBOQBindingSource;
             Reports f = new Reports();
             f.BuildingReportingCpdwds();
         }
@@ -312,11 +315,11 @@ namespace DraveLin
 
         /// <summary>
         /// Because this handler is attached, the grid's own error dialog is not shown. Only format
-        /// errors produce a message.
+        /// errors produce a message (Mono's grid wraps them in an ArgumentException).
         /// </summary>
         private void dgvCpwd_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            if (e.Exception.GetType() == typeof(System.FormatException))
+            if (e.Exception.GetBaseException().GetType() == typeof(System.FormatException))
             {
                 PEWizard.wMsgBox("Invalid Data.");
             }

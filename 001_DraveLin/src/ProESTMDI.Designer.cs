@@ -98,6 +98,7 @@ namespace DraveLin
             this.footingExcavationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contractorDetailsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.assignActivitiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cPDWDToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cPWDToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.billingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.summeryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -227,6 +228,7 @@ namespace DraveLin
             this.estimateToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.contractorDetailsToolStripMenuItem,
             this.assignActivitiesToolStripMenuItem,
+            this.cPDWDToolStripMenuItem,
             this.cPWDToolStripMenuItem,
             this.billingToolStripMenuItem});
             this.estimateToolStripMenuItem.Name = "estimateToolStripMenuItem";
@@ -642,6 +644,12 @@ namespace DraveLin
             this.assignActivitiesToolStripMenuItem.Text = "&Assign Activities";
             this.assignActivitiesToolStripMenuItem.Click += new System.EventHandler(this.assignActivitiesToolStripMenuItem_Click);
             // 
+            // cPDWDToolStripMenuItem
+            // 
+            this.cPDWDToolStripMenuItem.Name = "cPDWDToolStripMenuItem";
+            this.cPDWDToolStripMenuItem.Text = "CPWD &Abstract...";
+            this.cPDWDToolStripMenuItem.Click += new System.EventHandler(this.cPDWDToolStripMenuItem_Click);
+            // 
             // cPWDToolStripMenuItem
             // 
             this.cPWDToolStripMenuItem.Name = "cPWDToolStripMenuItem";
@@ -889,6 +897,7 @@ namespace DraveLin
         private System.Windows.Forms.ToolStripMenuItem footingExcavationToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem contractorDetailsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem assignActivitiesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cPDWDToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem cPWDToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem billingToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem summeryToolStripMenuItem;

@@ -933,11 +933,10 @@ namespace DraveLin
                 try
                 {
                     // When a project path is known, Proman.xml is written beside the project file
-                    // with no prompt. The part of SavePath up to and including its last backslash
-                    // gives the folder.
+                    // with no prompt.
                     if (!string.IsNullOrEmpty(SavePath))
                     {
-                        string sPath = SavePath.Substring(0, SavePath.LastIndexOf("\\") + 1);
+                        string sPath = Path.GetDirectoryName(SavePath) + Path.DirectorySeparatorChar;
                         Report dlg = new Report();
                         DataSet ds = dlg.WebReport();
                         if (ds != null)
@@ -969,6 +968,19 @@ namespace DraveLin
             catch { }
         }
 
+        /// <summary>
+        /// The CPWD abstract of estimate: the bill of quantities with rates and amounts.
+        /// </summary>
+        private void cPDWDToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                CPDWD dlg = new CPDWD();
+                dlg.ShowDialog(this);
+            }
+            catch { }
+        }
+
         private void contractorDetailsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
@@ -993,8 +1005,8 @@ namespace DraveLin
                     if (!di.Exists) di.Create();
                     // The chosen name is used as a folder. For example, C:\Jobs\Tower creates the
                     // folder C:\Jobs\Tower and writes C:\Jobs\Tower\Tower.xml.
-                    string _ProjName = sf.FileName.Substring(sf.FileName.LastIndexOf("\\") + 1, sf.FileName.Length - sf.FileName.LastIndexOf("\\") - 1);
-                    sf.FileName += "\\";
+                    string _ProjName = Path.GetFileName(sf.FileName);
+                    sf.FileName += Path.DirectorySeparatorChar;
                     SavePath = sf.FileName + _ProjName + ".xml";
                     System.IO.FileInfo fi = new System.IO.FileInfo(SavePath);
                     if (fi.Exists)

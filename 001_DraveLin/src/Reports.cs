@@ -1968,7 +1968,7 @@ namespace DraveLin
                         }
                         desc = FindDescription("Slab");
                         ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.AddIPC_BOQRow("Slab", desc, "", "Cum.", sumQty);
-                        if (srow.FDRow.FN == "Plinth")
+                        if (fdrow.FN == "Plinth")
                         {
                             desc = FindDescription("Earth Filling");
                             ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.AddIPC_BOQRow("Foundation", desc, "", "Cum.", sumQty2);

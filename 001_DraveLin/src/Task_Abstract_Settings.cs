@@ -1,14 +1,72 @@
 using System;
+using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace DraveLin
 {
+    /// <summary>
+    /// Which task of the abstract (Cpdwd.xml, beside the program) describes each bill item: the
+    /// AbsId of the item's TaskSettings row. OK keeps the choice with the application defaults.
+    /// </summary>
     public class Task_Abstract_Settings : Form
     {
+        private DataGridView dgvTasks = new DataGridView();
 
         public Task_Abstract_Settings()
         {
-            throw new NotImplementedException("Task_Abstract_Settings: the task and abstract settings (reports)");
+            Button btnOK = new Button(), btnCancel = new Button();
+            DataSet tasks = new DataSet();
+            using (XmlReader reader = XmlReader.Create(System.IO.Path.Combine(Application.StartupPath, "Cpdwd.xml")))
+            {
+                tasks.ReadXml(reader);
+            }
+            DataGridViewComboBoxColumn task = new DataGridViewComboBoxColumn();
+            task.Name = "Task";
+            task.HeaderText = "Task of the abstract";
+            task.ValueMember = "Id";
+            task.DisplayMember = "Text";
+            DataTable choices = new DataTable();
+            choices.Columns.Add("Id", typeof(int));
+            choices.Columns.Add("Text", typeof(string));
+            foreach (DataRow row in tasks.Tables[0].Rows)
+                choices.Rows.Add(Convert.ToInt32(row["SNo"]), row["SNo"] + " " + row["task"]);
+            task.DataSource = choices;
+            task.Width = 420;
+            dgvTasks.Name = "dgvTasks";
+            dgvTasks.Location = new Point(12, 12);
+            dgvTasks.Size = new Size(660, 320);
+            dgvTasks.AllowUserToAddRows = false;
+            dgvTasks.Columns.Add("Item", "Item");
+            dgvTasks.Columns[0].ReadOnly = true;
+            dgvTasks.Columns[0].Width = 180;
+            dgvTasks.Columns.Add(task);
+            foreach (PEDefaults.TaskSettingsRow row in ProESTMDI.ME.dsDefaults.TaskSettings)
+                dgvTasks.Rows.Add(row.Item, row.AbsId);
+            btnOK.Name = "btnOK";
+            btnOK.Text = "OK";
+            btnOK.Location = new Point(516, 340);
+            btnOK.Click += new EventHandler(btnOK_Click);
+            btnCancel.Text = "Cancel";
+            btnCancel.Location = new Point(597, 340);
+            btnCancel.DialogResult = DialogResult.Cancel;
+            Controls.AddRange(new Control[] { dgvTasks, btnOK, btnCancel });
+            CancelButton = btnCancel;
+            Name = "Task_Abstract_Settings";
+            Text = "Task / Abstract Settings";
+            ClientSize = new Size(684, 375);
+            StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            dgvTasks.EndEdit();
+            for (int i = 0; i < dgvTasks.Rows.Count; i++)
+                ProESTMDI.ME.dsDefaults.TaskSettings[i].AbsId = Convert.ToInt32(dgvTasks.Rows[i].Cells[1].Value);
+            ProESTMDI.ME.dsDefaults.AcceptChanges();
+            ProESTMDI.ME.SaveAppData();
+            DialogResult = DialogResult.OK;
         }
     }
 }

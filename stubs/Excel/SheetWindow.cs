@@ -23,7 +23,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public SheetWindow()
         {
-            Text = "Excel";
+            Name = Text = "Excel";
             Size = new Size(900, 600);
             grid = new DataGridView
             {
