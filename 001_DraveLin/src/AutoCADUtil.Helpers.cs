@@ -301,44 +301,300 @@ namespace DraveLin
             return Math.Abs((b[0] - a[0]) * (a[1] - p[1]) - (a[0] - p[0]) * (b[1] - a[1])) / Math.Sqrt((b[0] - a[0]) * (b[0] - a[0]) + (b[1] - a[1]) * (b[1] - a[1]));
         }
 
+        /// <summary>
+        /// Setup's diagram spot: the plan inside the window is reduced to its line diagram. Text,
+        /// dimensions, hatches and everything else but lines, arcs, circles and polylines are
+        /// erased, so that the later steps read only the outlines and centre lines.
+        /// </summary>
         public static void CreateLineDiagramFile(ref IAcadApplication objACAD, ref object TopLeftPoint, ref object BottomRightPoint)
         {
-            throw new NotImplementedException("CreateLineDiagramFile (drawing wizard)");
+            AcadSelectionSet plan = CreateSelectionSet(ref objACAD, "SELDIAGRAM");
+            plan.Select(AcSelect.acSelectionSetCrossing, TopLeftPoint, BottomRightPoint);
+            List<AcadEntity> notLines = new List<AcadEntity>();
+            foreach (AcadEntity entity in plan)
+                if (Array.IndexOf(new string[] { "AcDbLine", "AcDbArc", "AcDbCircle", "AcDbPolyline" }, entity.ObjectName) < 0)
+                    notLines.Add(entity);
+            foreach (AcadEntity entity in notLines)
+                entity.Delete();
         }
 
+        /// <summary>
+        /// Set Column Grid: a horizontal and a vertical X-line through the centre of each column
+        /// outline the filter selects, one X-line for columns that line up, on ProEST_XLines.
+        /// </summary>
         public static void SetXLinesThroughClosedPolyLines(ref IAcadApplication objACAD, short[] FilterType, object[] FilterData, object TopLeftPoint, object BottomRightPoint)
         {
-            throw new NotImplementedException("SetXLinesThroughClosedPolyLines (drawing wizard)");
+            ManagerLayer(ref objACAD, "XLines", AcColor.acRed, TopLeftPoint, BottomRightPoint);
+            AcadSelectionSet columns = null;
+            SelectEntitiesOnScreen_MultipleFilter(ref objACAD, ref columns, "SELXLINES", FilterType, FilterData, TopLeftPoint, BottomRightPoint, AcSelect.acSelectionSetCrossing);
+            List<double> xs = new List<double>(), ys = new List<double>();
+            foreach (AcadLWPolyline column in columns)
+            {
+                object min, max;
+                column.GetBoundingBox(out min, out max);
+                double x = Math.Round((((double[])min)[0] + ((double[])max)[0]) / 2, 4), y = Math.Round((((double[])min)[1] + ((double[])max)[1]) / 2, 4);
+                if (!xs.Contains(x))
+                {
+                    xs.Add(x);
+                    objACAD.ActiveDocument.ModelSpace.AddXline(new double[] { x, y, 0 }, new double[] { x, y + 1, 0 }).Layer = "ProEST_XLines";
+                }
+                if (!ys.Contains(y))
+                {
+                    ys.Add(y);
+                    objACAD.ActiveDocument.ModelSpace.AddXline(new double[] { x, y, 0 }, new double[] { x + 1, y, 0 }).Layer = "ProEST_XLines";
+                }
+            }
         }
 
+        /// <summary>
+        /// Draw Reference Lines: each X-line kept on ProEST_XLines becomes a line across the window
+        /// on ProEST_RefLines, numbered R1, R2 … and named from ReferenceNames (changeSetXData).
+        /// </summary>
         public static void SetReferenceLines(ref IAcadApplication objACAD, object TopLeftPoint, object BottomRightPoint)
         {
-            throw new NotImplementedException("SetReferenceLines (drawing wizard)");
+            ManagerLayer(ref objACAD, "RefLines", AcColor.acYellow, TopLeftPoint, BottomRightPoint);
+            double[] tl = (double[])TopLeftPoint, br = (double[])BottomRightPoint;
+            AcadLWPolyline window = objACAD.ActiveDocument.ModelSpace.AddLightWeightPolyline(new double[] { tl[0], tl[1], br[0], tl[1], br[0], br[1], tl[0], br[1] });
+            window.Closed = true;
+            AcadSelectionSet xlines = CreateSelectionSet(ref objACAD, "SELXLINES");
+            xlines.Select(AcSelect.acSelectionSetAll, System.Reflection.Missing.Value, System.Reflection.Missing.Value, new short[] { 8, 0 }, new object[] { "ProEST_XLines", "XLINE" });
+            List<AcadEntity> kept = new List<AcadEntity>();
+            foreach (AcadEntity xline in xlines) kept.Add(xline);
+            foreach (AcadEntity xline in kept)
+            {
+                double[] ends = (double[])xline.IntersectWith(window, AcExtendOption.acExtendNone);
+                if (ends.Length >= 6)
+                    objACAD.ActiveDocument.ModelSpace.AddLine(new double[] { ends[0], ends[1], 0 }, new double[] { ends[ends.Length - 3], ends[ends.Length - 2], 0 }).Layer = "ProEST_RefLines";
+                xline.Delete();
+            }
+            window.Delete();
+            changeSetXData(ref objACAD, ReferenceNames.htRefLines, TopLeftPoint, BottomRightPoint);
         }
 
+        /// <summary>
+        /// The beam and wall centre lines between the columns along each reference line
+        /// (IdentifyColumnIntersectionPts_AndDrawGap3Dpolies_Beams), with their LINE rows; the
+        /// storeys' BEAM and WALL rows are made from these when the storeys are created.
+        /// </summary>
         public static void PickUp_ReferenceLines_and_DrawBeams_Walls(ref IAcadApplication objACAD, string CurrentFloor, object TopLeftPoint, object BottomRightPoint)
         {
-            throw new NotImplementedException("PickUp_ReferenceLines_and_DrawBeams_Walls (drawing wizard)");
+            ManagerLayer(ref objACAD, "BeamCL", AcColor.acCyan, TopLeftPoint, BottomRightPoint);
+            ManagerLayer(ref objACAD, "IntWallCL", AcColor.acWhite, TopLeftPoint, BottomRightPoint);
+            AcadSelectionSet refLines = null;
+            SelectEntitiesOnScreen_MultipleFilter(ref objACAD, ref refLines, "SELREFLINES", new short[] { 8, 0 }, new object[] { "ProEST_RefLines", "LINE" }, TopLeftPoint, BottomRightPoint, AcSelect.acSelectionSetCrossing);
+            List<AcadLine> lines = new List<AcadLine>();
+            foreach (AcadLine line in refLines) lines.Add(line);
+            foreach (AcadLine line in lines)
+            {
+                double[] s = (double[])line.StartPoint, e = (double[])line.EndPoint;
+                AcadSelectionSet columns = CreateSelectionSet(ref objACAD, "SELCOLUMNS");
+                columns.SelectByPolygon(AcSelect.acSelectionSetFence, new double[] { s[0], s[1], 0, e[0], e[1], 0 }, new short[] { 8, 0 }, new object[] { "ProEST_Column", "LWPOLYLINE" });
+                IdentifyColumnIntersectionPts_AndDrawGap3Dpolies_Beams(ref objACAD, line, ref columns, htRefLine);
+            }
         }
 
+        /// <summary>
+        /// Footings and Capitals: each column outline on ProEST_Column becomes a "Column" PLINE row
+        /// named from the reference lines crossing it, and gets a footing, a levelling course
+        /// (PCC) and an excavation, each its own offset (FOfset) wider than the one above, at the
+        /// project defaults' foundation levels below the datum. The storeys' columns and capitals
+        /// are made from the column rows when the storeys are created.
+        /// </summary>
         public static void DrawFootings(ref IAcadApplication objACAD, string CurrentFloor, object TopLeftPoint, object BottomRightPoint)
         {
-            throw new NotImplementedException("DrawFootings (drawing wizard)");
+            PEDefaults.DefaultsRow drDef = ProESTMDI.ME.dsDefaults.Defaults[0];
+            PEDefaults.OptionsRow drOpt = ProESTMDI.ME.dsDefaults.Options[0];
+            ManagerLayer(ref objACAD, "Footings", AcColor.acGreen, TopLeftPoint, BottomRightPoint);
+            ManagerLayer(ref objACAD, "PCC", AcColor.acWhite, TopLeftPoint, BottomRightPoint);
+            ManagerLayer(ref objACAD, "Excavation", AcColor.acRed, TopLeftPoint, BottomRightPoint);
+            double footingTop = drOpt.Datam - drDef.FLvl, footingBottom = footingTop - drDef.FHt, pccBottom = footingBottom - drDef.PCCHt;
+            AcadSelectionSet columns = null;
+            SelectEntitiesOnScreen_MultipleFilter(ref objACAD, ref columns, "SELCOLUMNS", new short[] { 8, 0 }, new object[] { "ProEST_Column", "LWPOLYLINE" }, TopLeftPoint, BottomRightPoint, AcSelect.acSelectionSetCrossing);
+            List<AcadLWPolyline> outlines = new List<AcadLWPolyline>();
+            foreach (AcadLWPolyline column in columns) outlines.Add(column);
+            int number = 0;
+            foreach (AcadLWPolyline column in outlines)
+            {
+                number++;
+                AcadSelectionSet crossing = null;
+                SelectEntitiesOnScreen_MultipleFilter(ref objACAD, ref crossing, "SELSETRefName", (AcadEntity)column, new short[] { 8, 0 }, new object[] { "ProEST_RefLines", "LINE" }, AcSelect.acSelectionSetCrossing);
+                string name = "";
+                foreach (AcadLine refLine in crossing)
+                    if (htRefLine.ContainsKey(refLine.Handle)) name += htRefLine[refLine.Handle].ToString();
+                if (name == "") name = "C" + number;
+                string centroid, coordinates, radii;
+                double length, breadth;
+                AcadPLLengthBreadth(column, out centroid, out length, out breadth, out coordinates, out radii);
+                OutlineRow("Column", column, length, breadth, name);
+                AcadLWPolyline footing = Wider(column, drDef.FOfset, "ProEST_Footings");
+                BuildingDBase.PLINERow drFooting = OutlineRow("Footing", footing, 0, 0, name + " Footing 1");
+                ProESTMDI.ME.dsbuildingDBase.Footings.AddFootingsRow(name + " Footing 1", "Footing", footing.Area, footingBottom, footingTop, 0, drOpt.RFSlab, 0, drFooting, true);
+                AcadLWPolyline pcc = Wider(footing, drDef.FOfset, "ProEST_PCC");
+                ProESTMDI.ME.dsbuildingDBase.PCC.AddPCCRow(name, pcc.Area, pccBottom, footingBottom, OutlineRow("PCC", pcc, 0, 0, name), true);
+                AcadLWPolyline excavation = Wider(pcc, drDef.FOfset, "ProEST_Excavation");
+                ProESTMDI.ME.dsbuildingDBase.Excavation.AddExcavationRow(name, excavation.Area, pccBottom, drOpt.Datam, 0, true, OutlineRow("Excavation", excavation, 0, 0, name));
+            }
         }
 
-        public static void DrawExtraBeams(ref IAcadApplication objACAD, string CurrentFloor, object TopLeftPoint, object BottomRightPoint, bool Prompt)
+        /// <summary>A copy of the outline the distance wider on every side, on the layer.</summary>
+        private static AcadLWPolyline Wider(AcadLWPolyline outline, double distance, string layer)
         {
-            throw new NotImplementedException("DrawExtraBeams (drawing wizard)");
+            AcadLWPolyline wider = (AcadLWPolyline)((object[])outline.Offset(distance))[0];
+            if (wider.Area < outline.Area)
+            {
+                wider.Delete();
+                wider = (AcadLWPolyline)((object[])outline.Offset(-distance))[0];
+            }
+            wider.Layer = layer;
+            return wider;
         }
 
+        /// <summary>The outline's PLINE row: its vertices and bulges, area and perimeter.</summary>
+        private static BuildingDBase.PLINERow OutlineRow(string category, AcadLWPolyline outline, double length, double breadth, string name)
+        {
+            double[] xy = (double[])outline.Coordinates;
+            string vertices = "", bulges = "";
+            for (int i = 0; i < xy.Length; i++)
+            {
+                vertices += xy[i] + ";";
+                if (i % 2 == 0) bulges += outline.GetBulge(i / 2) + ";";
+            }
+            return ProESTMDI.ME.dsbuildingDBase.PLINE.AddPLINERow(category, vertices, bulges, outline.Handle, outline.Area, outline.Length, length, breadth,
+                "", "", "", 0, "", 0, 0, 0, 0, 0, false, true, "G1", name, true);
+        }
+
+        /// <summary>
+        /// The counterpart of DrawExtraWalls for beams: every line and arc drawn on the scratch pad
+        /// inside the window becomes a beam centre line "Ex.Beam N" on ProEST_BeamCL, with its
+        /// LINE or ARC row and a label; with ExternalCall, also the BEAM row of the storey whose ID
+        /// is CurrentFloor.
+        /// </summary>
+        public static void DrawExtraBeams(ref IAcadApplication objACAD, string CurrentFloor, object TopLeftPoint, object BottomRightPoint, bool ExternalCall)
+        {
+            try
+            {
+                Top_View(ref objACAD);
+                ManagerLayer(ref objACAD, "ScratchPad", AcColor.acMagenta, TopLeftPoint, BottomRightPoint);
+                objACAD.ActiveDocument.ActiveLayer = objACAD.ActiveDocument.Layers.Item("ProEST_ScratchPad");
+                PEDefaults.OptionsRow drOptions = ProESTMDI.ME.dsDefaults.Options[0];
+                BuildingDBase.FDRow drFD = ExternalCall ? ProESTMDI.ME.dsbuildingDBase.FD.FindByID(Convert.ToInt32(CurrentFloor)) : null;
+                PEWizard.iMsgBox("Draw Line(s).");
+                PEWizard.sMsgBox("Do not press OK/Close this Dialogbox until editing your drawing." + Environment.NewLine
+                    + "Current Step: Draw extra beam lines.");
+                AcadSelectionSet SelSet = null;
+                SelectEntitiesOnScreen_MultipleFilter(ref objACAD, ref SelSet, "SELSETTemp", new short[] { 8 }, new object[] { "ProEST_ScratchPad" },
+                    TopLeftPoint, BottomRightPoint, AcSelect.acSelectionSetCrossing);
+                int iLastBeamNo = 0;
+                foreach (BuildingDBase.LINERow dr in ProESTMDI.ME.dsbuildingDBase.LINE.Rows)
+                    if (dr.LN.StartsWith("Ex.Beam ")) iLastBeamNo = Math.Max(iLastBeamNo, Convert.ToInt32(dr.LN.Replace("Ex.Beam ", "")));
+                foreach (BuildingDBase.ARCRow dr in ProESTMDI.ME.dsbuildingDBase.ARC.Rows)
+                    if (dr.LN.StartsWith("Ex.Beam ")) iLastBeamNo = Math.Max(iLastBeamNo, Convert.ToInt32(dr.LN.Replace("Ex.Beam ", "")));
+                foreach (AcadEntity objAcadEnt in SelSet)
+                {
+                    string strBeamName = "Ex.Beam " + (iLastBeamNo + 1);
+                    double[] start, end;
+                    int id;
+                    string table;
+                    double length, angle;
+                    if (objAcadEnt.ObjectName == "AcDbLine")
+                    {
+                        AcadLine objAcadLine = (AcadLine)objAcadEnt;
+                        getEndPtsLine(objAcadLine, out start, out end);
+                        id = ProESTMDI.ME.dsbuildingDBase.LINE.AddLINERow("Beam", start[0], start[1], start[2], end[0], end[1], end[2], "", strBeamName,
+                            objAcadLine.Handle, objAcadLine.Length, 0, 0, 0, "", "", "", "", "", objAcadLine.Angle, 0, 0, 0, 0, false, false, true).ID;
+                        table = "Line";
+                        length = objAcadLine.Length;
+                        angle = objAcadLine.Angle;
+                    }
+                    else if (objAcadEnt.ObjectName == "AcDbArc")
+                    {
+                        AcadArc objAcadArc = (AcadArc)objAcadEnt;
+                        double[] center = (double[])objAcadArc.Center;
+                        start = (double[])objAcadArc.StartPoint;
+                        end = (double[])objAcadArc.EndPoint;
+                        id = ProESTMDI.ME.dsbuildingDBase.ARC.AddARCRow("Beam", objAcadArc.StartAngle, objAcadArc.EndAngle, objAcadArc.Radius, center[0], center[1], center[2], "", strBeamName,
+                            objAcadArc.Handle, objAcadArc.ArcLength, 0, 0, 0, "", "", "", "", "", 0, 0, 0, 0, 0, false, false, true).ID;
+                        table = "Arc";
+                        length = objAcadArc.ArcLength;
+                        angle = objAcadArc.StartAngle;
+                    }
+                    else continue;
+                    iLastBeamNo++;
+                    objAcadEnt.Layer = "ProEST_BeamCL";
+                    objAcadEnt.SetXData(new short[] { 1001, 1071 }, new object[] { "Line", (short)id });
+                    if (ExternalCall)
+                        ProESTMDI.ME.dsbuildingDBase.BEAM.AddBEAMRow(drFD, strBeamName, table, id, length, drFD.BT, drFD.BLF, drFD.BLT, 0, drOptions.RFBeams, true);
+                    double[] label = { (start[0] + end[0]) / 2 + 0.3, (start[1] + end[1]) / 2 + 0.3, 0 };
+                    objACAD.ActiveDocument.ModelSpace.AddText(strBeamName, label, drOptions.TextSize).Rotate(label, angle);
+                }
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// The openings of the walls, by type: lines the user draws across the wall centre lines
+        /// mark doors (sill at the floor, as high as a window's head) and windows (the project
+        /// defaults' sill and height); DrawOpenings records them as Opening rows.
+        /// </summary>
         public static void OpeningType(ref IAcadApplication objACAD, object TopLeftPoint, object BottomRightPoint)
         {
-            throw new NotImplementedException("OpeningType (drawing wizard)");
+            PEDefaults.DefaultsRow drDef = ProESTMDI.ME.dsDefaults.Defaults[0];
+            if (PEWizard.cMsgBox("Click Yes to mark door openings on the walls.") == DialogResult.Yes)
+                DrawOpenings(ref objACAD, TopLeftPoint, BottomRightPoint, drDef.OY + drDef.OH, "Door", 0);
+            if (PEWizard.cMsgBox("Click Yes to mark window openings on the walls.") == DialogResult.Yes)
+                DrawOpenings(ref objACAD, TopLeftPoint, BottomRightPoint, drDef.OH, "Window", drDef.OY);
         }
 
+        /// <summary>
+        /// Floors: the closed polylines the user draws on the scratch pad become the slab outlines
+        /// ("Slab" PLINE rows), and those lying inside an outline its sky openings and staircase
+        /// pits ("SKO" rows tied to it, with their area negated), on ProEST_SlabLines. The
+        /// storeys' SLAB rows are made from them when the storeys are created.
+        /// </summary>
         public static void FindSlab(ref IAcadApplication objACAD, object TopLeftPoint, object BottomRightPoint)
         {
-            throw new NotImplementedException("FindSlab (drawing wizard)");
+            ManagerLayer(ref objACAD, "ScratchPad", AcColor.acMagenta, TopLeftPoint, BottomRightPoint);
+            ManagerLayer(ref objACAD, "SlabLines", AcColor.acRed, TopLeftPoint, BottomRightPoint);
+            objACAD.ActiveDocument.ActiveLayer = objACAD.ActiveDocument.Layers.Item("ProEST_ScratchPad");
+            PEWizard.iMsgBox("Draw closed polylines for the slab boundary, then for its sky openings and staircase pits.");
+            Top_View(ref objACAD);
+            PEWizard.sMsgBox("Do not press OK/Close this message until you edit the drawing." + Environment.NewLine + "Current Step: Draw Slab boundary.");
+            AcadSelectionSet drawn = null;
+            SelectEntitiesOnScreen_MultipleFilter(ref objACAD, ref drawn, "SELSETTemp", new short[] { 8, 0 }, new object[] { "ProEST_ScratchPad", "LWPOLYLINE" }, TopLeftPoint, BottomRightPoint, AcSelect.acSelectionSetCrossing);
+            List<AcadLWPolyline> outlines = new List<AcadLWPolyline>();
+            foreach (AcadLWPolyline outline in drawn) outlines.Add(outline);
+            outlines.Sort((a, b) => b.Area.CompareTo(a.Area));
+            List<KeyValuePair<AcadLWPolyline, BuildingDBase.PLINERow>> slabs = new List<KeyValuePair<AcadLWPolyline, BuildingDBase.PLINERow>>();
+            foreach (AcadLWPolyline outline in outlines)
+            {
+                outline.Closed = true;
+                outline.Layer = "ProEST_SlabLines";
+                BuildingDBase.PLINERow slab = slabs.Find(s => Inside(outline, s.Key)).Value;
+                if (slab == null)
+                {
+                    BuildingDBase.PLINERow row = OutlineRow("Slab", outline, 0, 0, "Slab" + SlabCnt);
+                    row.Type = "Slab" + SlabCnt++;
+                    slabs.Add(new KeyValuePair<AcadLWPolyline, BuildingDBase.PLINERow>(outline, row));
+                }
+                else
+                {
+                    int openings = ProESTMDI.ME.dsbuildingDBase.PLINE.Select("Self=" + slab.ID).Length + 1;
+                    BuildingDBase.PLINERow row = OutlineRow("SKO", outline, 0, 0, slab.Type + "-SkyOpen " + openings);
+                    row.A = -row.A;
+                    row.Self = slab.ID;
+                    row.Type = row.PN;
+                }
+            }
+        }
+
+        /// <summary>Whether the outline's bounding box lies within the other's.</summary>
+        private static bool Inside(AcadLWPolyline outline, AcadLWPolyline other)
+        {
+            object min, max, otherMin, otherMax;
+            outline.GetBoundingBox(out min, out max);
+            other.GetBoundingBox(out otherMin, out otherMax);
+            double[] a = (double[])min, b = (double[])max, c = (double[])otherMin, d = (double[])otherMax;
+            return a[0] >= c[0] && a[1] >= c[1] && b[0] <= d[0] && b[1] <= d[1];
         }
 
         /// <summary>

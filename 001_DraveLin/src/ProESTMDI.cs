@@ -353,6 +353,7 @@ namespace DraveLin
         /// </summary>
         private void bgFormLoad_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {   
+            bgTerrian.RunWorkerAsync();
             // get the first command line parameter
             string[] args = System.Environment.GetCommandLineArgs();
 
