@@ -44,24 +44,13 @@ namespace Tests
             foreach (string step in steps)
             {
                 if (step.StartsWith("="))
-                {
-                    Form box = null;
-                    user.Until(() => (box = OpenForms().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Text == Program.Version && f.Visible && f.IsHandleCreated)) != null, 30, "the input box");
-                    user.On(box, () => User.All(box).OfType<TextBox>().First().Text = step.Substring(1));
-                    user.Press(box, "OK");
-                    user.Until(() => !box.Visible || box.IsDisposed, 10, "the input box to close");
-                }
+                    user.Input(step.Substring(1));
                 else
                 {
                     string[] parts = step.Split('|');
                     Assert.Contains(parts[1], user.Answer(parts[0]));
                 }
             }
-        }
-
-        static Form[] OpenForms()
-        {
-            lock (Application.OpenForms) return Application.OpenForms.Cast<Form>().ToArray();
         }
 
         static T[] Rows<T>(System.Data.DataTable table) => table.Rows.Cast<T>().ToArray();

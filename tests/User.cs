@@ -136,10 +136,20 @@ namespace Tests
             return text;
         }
 
+        /// <summary>Types the text into the next input box (a plain form titled with the program's version) and confirms it.</summary>
+        public void Input(string text)
+        {
+            Form box = null;
+            Until(() => (box = Open().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Text == DraveLin.Program.Version && f.Visible && f.IsHandleCreated)) != null, 30, "the input box");
+            On(box, () => All(box).OfType<TextBox>().First().Text = text);
+            Press(box, "OK");
+            Until(() => !box.Visible || box.IsDisposed, 10, "the input box to close");
+        }
+
         public static IEnumerable<Control> All(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
-        static List<Form> Open()
+        public static List<Form> Open()
         {
             lock (Application.OpenForms) return Application.OpenForms.Cast<Form>().ToList();
         }

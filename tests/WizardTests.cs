@@ -74,17 +74,11 @@ select 10A
             {
                 if (action is Action draw)
                 {
-                    user.Until(() => Open().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible), 30, "the message to draw under");
+                    user.Until(() => User.Open().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible), 30, "the message to draw under");
                     draw();
                 }
                 else if (((string)action).StartsWith("="))
-                {
-                    Form box = null;
-                    user.Until(() => (box = Open().FirstOrDefault(f => f.GetType() == typeof(Form) && f.Text == Program.Version && f.Visible && f.IsHandleCreated)) != null, 30, "the input box");
-                    user.On(box, () => User.All(box).OfType<TextBox>().First().Text = ((string)action).Substring(1));
-                    user.Press(box, "OK");
-                    user.Until(() => !box.Visible || box.IsDisposed, 10, "the input box to close");
-                }
+                    user.Input(((string)action).Substring(1));
                 else
                 {
                     string[] parts = ((string)action).Split('|');
@@ -93,11 +87,6 @@ select 10A
             }
             user.Until(() => user.On(wizard, () => Command(wizard).Enabled), 60, "the step " + step);
             Assert.Contains(step, user.On(wizard, () => User.All(wizard).OfType<Label>().First(l => l.Name == "lblStatus").Text));
-        }
-
-        static Form[] Open()
-        {
-            lock (Application.OpenForms) return Application.OpenForms.Cast<Form>().ToArray();
         }
 
         static string[] Lines(string category) => Data.LINE.Cast<BuildingDBase.LINERow>().Where(l => l.Cat == category).Select(l => l.LN).OrderBy(n => n).ToArray();
