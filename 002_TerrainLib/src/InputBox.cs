@@ -10,6 +10,7 @@ namespace TerrainLib
     {
         public static InputBoxResult Show(string prompt, string title, string defaultText)
         {
+            if (XMessageBox.OnWindowsThread(() => Show(prompt, title, defaultText), out InputBoxResult shown)) return shown;
             using (Form form = new Form())
             {
                 Label label = new Label { Text = prompt, Location = new Point(9, 9), Size = new Size(372, 36) };
