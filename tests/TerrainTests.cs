@@ -40,6 +40,9 @@ namespace Tests
         static List<Point> Grid(int n, double step, Func<double, double, double> z) =>
             (from i in Enumerable.Range(0, n) from j in Enumerable.Range(0, n) select new Point(i * step, j * step, z(i * step, j * step))).ToList();
 
+        // The plane z = 100 + 0.05x + 0.02y on a 5 m grid over 0..30 x 0..25 (42 points).
+        static List<Point> Plane() => Grid(7, 5, (x, y) => 100 + 0.05 * x + 0.02 * y).Where(p => p.Y <= 25).ToList();
+
         [Fact]
         public void ImportPoints_reads_the_file_and_the_terrain_is_drawn_as_faces()
         {
@@ -60,6 +63,79 @@ namespace Tests
             Assert.All(faces, f => Assert.Contains("layer=Terrain", f));
             Assert.Equal(100, progress.Last());
             File.Delete(file);
+        }
+
+        [Fact]
+        public void GenerateTerrain_draws_a_contour_through_data_points_to_the_terrain_edge()
+        {
+            // The README's calls. Levels 100, 100.75, 101.5: 0.75 does not divide 1 (as 0.3 does not),
+            // and 101.5 passes through data points (as 101 does at 0.5, from (20,0) to (10,25)).
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, Plane().Select((p, i) => $"P{i},{p.Y},{p.X},{p.Z}"));
+            ArrayList groups = null;
+
+            BL.ImportPoints(ref groups, "PNEZ", new[] { file }, worker);
+            BL.GenerateTerrain(ref groups, true, BL.GetAcadAcCmColor(162, 190, 0), "Terrain", 0.75, worker);
+
+            // 0.05x + 0.02y = 1.5 runs from the data point (30,0) to the data point (20,25), in one piece.
+            var contour = Assert.Single(Log("layer POLYLINE").Where(l => l.Contains("layer=Contours 101.5 ")));
+            var v = contour.Substring(contour.IndexOf('[') + 1).TrimEnd(']').Split(' ');
+            Assert.Equal(new[] { "(20,25,101.5)", "(30,0,101.5)" }, new[] { v.First(), v.Last() }.OrderBy(p => p));
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void GetProfiles_writes_the_drawn_chainages_and_levels_to_the_coordinates_file()
+        {
+            string script = Path.GetTempFileName(), file = Path.GetTempFileName();
+            File.WriteAllText(script, "at 100,0");   // the profile's draw position
+            Environment.SetEnvironmentVariable("ACAD_SCRIPT", script);
+            BL.objACAD = new AcadApplicationClass();
+            Environment.SetEnvironmentVariable("ACAD_SCRIPT", null);
+            BL.TriangleList = new DelaunayTriangulation2d().Triangulate(Plane(), "202019042007");
+            var line = BL.objACAD.ActiveDocument.ModelSpace.AddLightWeightPolyline(new double[] { 0, 10, 30, 10 });
+            BL.dsTerrainData.ProfilesBoundary.AddProfilesBoundaryRow(line.Handle, 10, 0, 1, 1, "Interval");
+
+            var player = User.Beside(u => u.Answer("OK"));
+            BL.GetProfiles(worker, file);
+            player.Join();
+
+            // Along y = 10 the ground is 100.2 + 0.05x.
+            Assert.Equal(new[] { "0 100.2", "10 100.7", "20 101.2", "30 101.7" },
+                File.ReadAllLines(file).Select(l => l.Split(',')).Select(c => c[0] + " " + Math.Round(double.Parse(c[3]), 6)));
+            File.Delete(script); File.Delete(file);
+        }
+
+        [Fact]
+        public void CutBoundaries_levels_the_pad_at_the_boundary_rows_level()
+        {
+            BL.PointsList = Plane();
+            BL.objACAD.ActiveDocument.Layers.Add("CrossSections");
+            BL.objACAD.ActiveDocument.Layers.Add("TAEC_Boundary");
+            var pad = BL.objACAD.ActiveDocument.ModelSpace.AddLightWeightPolyline(new double[] { 5, 5, 15, 5, 15, 10, 5, 10 });
+            pad.Closed = true;
+            pad.Layer = "TAEC_Boundary";
+            // As SelectBoundaries fills it (name, handle, low, high, level, cut, fill, area), at level 100.3.
+            var row = BL.dsTerrainData.Boundary.AddBoundaryRow("B1", pad.Handle, 100.35, 100.95, 100.3, 1, 2, pad.Area);
+
+            BL.CutBoundaries(ref pad, row);
+
+            // The sections at y = 5, 8, 10 over x = 5..15 cut the integral of 0.05x + 0.02y - 0.3.
+            Assert.Equal(new[] { "3.000", "3.600", "4.000" }, row.GetCrossSectionRows().Where(r => r.Name.StartsWith("CS ")).Select(r => r.CutArea));
+        }
+
+        [Fact]
+        public void GetCutFillArea_measures_the_cut_and_the_fill_of_a_crossing_ground_line()
+        {
+            var space = BL.objACAD.ActiveDocument.ModelSpace;
+            int count = 0;
+            double cut = 0, fill = 0;
+
+            BL.GetCutFillArea(ref count, space.AddLightWeightPolyline(new double[] { 0, 0, 2, 1, 5, -1, 10, 0 }), space.AddLightWeightPolyline(new double[] { 0, 0, 10, 0 }), ref cut, ref fill);
+
+            // The ground crosses the formation at (3.5,0): 3.5 x 1 / 2 above, 6.5 x 1 / 2 below.
+            Assert.Equal(1.75, cut, 9);
+            Assert.Equal(3.25, fill, 9);
         }
 
         [Fact]

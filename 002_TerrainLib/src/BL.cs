@@ -509,9 +509,9 @@ namespace TerrainLib
                     int cntStep = 0;
                     Acad3DPolyline objPoly_Line = null;
 
-                    // This walks the levels from the top down. The key built here must match the
-                    // keys stored during the triangle pass.
-                    for (double i = (int)MaxLevel; i >= MinLevel; i -= ContourIntervel)
+                    // This walks the levels on the same steps as the triangle pass, so the key built
+                    // here matches the keys stored there.
+                    for (double i = (int)MinLevel; i <= MaxLevel; i += ContourIntervel)
                     {
                         Level = System.Convert.ToDouble(i);
                         //For Layer Create
@@ -769,8 +769,10 @@ namespace TerrainLib
             double[] NewPoint3 = null;
 
             double Distance1 = 0;
+            // A vertex exactly on the level is a crossing of the side that starts at it (<= at a
+            // side's start, < at its end), so it counts once and the contour goes on through it.
             //For First Step
-            if (Point1[2] < Level && Level < Point2[2] || Point2[2] < Level && Level < Point1[2])
+            if (Point1[2] <= Level && Level < Point2[2] || Point2[2] < Level && Level <= Point1[2])
             {
                 if (Point1[2] < Level && Level < Point2[2])
                 {
@@ -784,7 +786,7 @@ namespace TerrainLib
                 }
             }
 
-            if (Point2[2] < Level && Level < Point3[2] || Point3[2] < Level && Level < Point2[2])
+            if (Point2[2] <= Level && Level < Point3[2] || Point3[2] < Level && Level <= Point2[2])
             {
                 if (Point2[2] < Level && Level < Point3[2])
                 {
@@ -798,7 +800,7 @@ namespace TerrainLib
                 }
             }
 
-            if (Point3[2] < Level && Level < Point1[2] || Point1[2] < Level && Level < Point3[2])
+            if (Point3[2] <= Level && Level < Point1[2] || Point1[2] < Level && Level <= Point3[2])
             {
                 if (Point3[2] < Level && Level < Point1[2])
                 {
@@ -1053,9 +1055,9 @@ namespace TerrainLib
             {
                 objEnt = objPOy;
 
-                // Fixed level 94, cut 4, fill 0.03, berm 6 and section interval 3 are used for
-                // every boundary.
-                LevelPad(ref ListNewTriangles, ref NewTrPoints, drBoundary, ref objEnt, 94, 4, 0.03, 6, 3);
+                // The boundary row gives the pad level and the cut and fill slopes; berm 6 and
+                // section interval 3 are fixed.
+                LevelPad(ref ListNewTriangles, ref NewTrPoints, drBoundary, ref objEnt, drBoundary.Level, drBoundary.Cut, drBoundary.Fill, 6, 3);
             }
         }
         #endregion
@@ -3016,6 +3018,8 @@ namespace TerrainLib
             double[] tpltPnt = new double[3];
 
             double FirstLevel = 0, LowestLevel = double.MaxValue;
+            double Xprev = 0, Yprev = 0, xVar = 0;
+            string StrSW = "";
             
             foreach (TerrainData.ProfilesBoundaryRow boundaryRow in dsTerrainData.ProfilesBoundary.Rows)
             {
@@ -3107,7 +3111,9 @@ namespace TerrainLib
                         if (MathFunctions.GetPlaneInnerPoint(ref ProfilePnts, TriangleList, ScanRadius))
                         {
                             if (k == 0) FirstLevel = ProfilePnts[2];
-                            if (ProfilePnts[2] < LowestLevel) LowestLevel = ProfilePnts[2];
+                            // This keeps the lowest level and writes the chainage and level drawn
+                            // here to the coordinates file (angle 0: the profile gives none).
+                            GetPointLevel(VerScale, HozScale, CoordinatesFilePath, new System.Collections.ArrayList(), ref LowestLevel, ref Xprev, ref Yprev, ref xVar, new List<double>(), tpltPnt[1], FirstLevel, StartChainage + y * BottomPoints1[k], ref StrSW, 0, ref ProfilePnts);
                             ProfilePoints.Add(tpltPnt[0] + (BottomPoints1[k]) * HozScale);
                             // The vertical offset from the first level uses VerScale × HozScale.
                             // Example: a 2 m rise with VerScale 10 and HozScale 1 plots 20 units
