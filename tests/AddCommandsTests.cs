@@ -249,37 +249,31 @@ namespace Tests
         }
 
         [Fact]
-        public void A_staircase_is_taken_off_from_its_pit_and_flight()
+        public void A_staircase_is_taken_off_from_its_pit_and_flights_numbered_past_a_wrong_pick()
         {
             var run = Play(user =>
             {
-                // The flights' and pits' layer, as the wizard leaves it.
-                var main = Add(user, "addStaircaseToolStripMenuItem", () => Program.objACAD.ActiveDocument.Layers.Add("ProEST_StairCaseLines"));
+                var main = Add(user, "addStaircaseToolStripMenuItem");
                 Prompts(user, "Yes|draw staircase pit", "OK|Draw staircase pit boundary", "OK|Select staircase pit boundary",
                     "OK|Draw staircase flights", "OK|Current Step: Draw staircase flights", "OK|Select staircase flight",
-                    "No|another flight", "No|another staircase pit");
-                user.Until(() => Data.StairCase.Count == 1, 10, "the staircase");
+                    "Retry|not a Line", "Yes|another flight", "No|another flight", "No|another staircase pit");
+                user.Until(() => Data.StairCase.Count == 2, 10, "the staircase");
                 var pit = Plines("SCO").Single();
-                Assert.Equal(new[] { -6, 10.0 }, new[] { pit.A, pit.P });
+                Assert.Equal(new[] { -24, 20.0 }, new[] { pit.A, pit.P });
                 Assert.Equal("Slab0-StairCase 1", pit.Type);
                 var slab = Rows<BuildingDBase.SLABRow>(Data.SLAB).Single();
                 Assert.Equal(new[] { "SCO", "Staircase Open" }, new[] { slab.Cat, slab.Desc });
-                Assert.Equal(new[] { 3.45, 3.6, 10, -6 }, new[] { slab.LF, slab.LT, slab.P, slab.A }, new Near());
-                // -(SLF - SLT) x the negative area: -(-0.15 x -6).
-                Assert.Equal(-0.9, slab.Vol, 6);
-                var flight = Rows<BuildingDBase.LINERow>(Data.LINE).Single(l => l.Cat == "StairCase");
-                Assert.Equal(new[] { 2.5, 2.2, 2.5, 4.8, 2.6 }, new[] { flight.SX, flight.SY, flight.EX, flight.EY, flight.L }, new Near());
-                Assert.Equal(pit.ID, flight.SID);
-                var stair = Rows<BuildingDBase.StairCaseRow>(Data.StairCase).Single();
-                Assert.Equal(new[] { "Flight1Of Slab0-StairCase1", "Slab0-StairCase 1" }, new[] { stair.SCN, stair.GP });
-                Assert.Equal(flight, stair.LINERow);
-                var dt = Data.DT[0];
-                Assert.Equal(new[] { 2.6, 1, 1, 0.45, 3.6, dt.RZR, dt.TRD }, new[] { stair.FL, stair.FW, stair.LW, stair.LF, stair.LT, stair.R, stair.T }, new Near());
+                // -(SLF - SLT) x the negative area: -(-0.15 x -24).
+                Assert.Equal(new[] { 3.45, 3.6, 20, -24, -3.6 }, new[] { slab.LF, slab.LT, slab.P, slab.A, slab.Vol }, new Near());
+                var stairs = Rows<BuildingDBase.StairCaseRow>(Data.StairCase);
+                Assert.Equal(new[] { "Flight1Of Slab0-StairCase1", "Flight2Of Slab0-StairCase1" }, stairs.Select(s => s.SCN));
+                Assert.All(stairs, s => Assert.Equal(pit.ID, s.LINERow.SID));
+                Assert.All(stairs, s => Assert.Equal(new[] { 5, 1, 1, 0.45, 3.6, 0.15, 0.25 }, new[] { s.FL, s.FW, s.LW, s.LF, s.LT, s.R, s.T }, new Near()));
                 user.Quit(main);
-            }, "pline 2,2 4,2 4,5 2,5 closed\npick last\nline 2.5,2.2 2.5,4.8\npick last\n");
+            }, "pline 0,0 6,0 6,4 0,4 closed\npick last\npick last\nline 0.5,1 5.5,1\npick last\nline 5.5,3 0.5,3\npick last\n");
             run.Passed();
-            Drawn(run, "layer LWPOLYLINE", "ProEST_StairCaseLines", "area=6 length=10");
-            Drawn(run, "layer LINE", "ProEST_StairCaseLines", "(2.5,2.2,0)-(2.5,4.8,0)");
+            Drawn(run, "layer LWPOLYLINE", "ProEST_StairCaseLines", "area=24 length=20");
+            Drawn(run, "layer LINE", "ProEST_StairCaseLines", "(5.5,3,0)-(0.5,3,0)");
         }
 
         [Fact]

@@ -223,46 +223,46 @@ namespace Tests
             Assert.DoesNotContain(run.Log, l => l.StartsWith("erase"));
         }
 
-        /// <summary>A staircase pit with one flight on each upper storey, as Add ▸ Staircase writes it.</summary>
+        /// <summary>A staircase pit with two 5 m flights on each upper storey, as Add ▸ Staircase writes them, rising 2.87.</summary>
         static void Staircases(BuildingDBase ds)
         {
             foreach (var fd in ds.FD.Cast<BuildingDBase.FDRow>().Where(f => f.FN != "Plinth"))
             {
                 var pit = ds.PLINE.AddPLINERow("SCO", "39;39;42;39;42;46;39;46;", "0;0;0;0;", "", -21, 20, 0, 0, "Slab0-StairCase 1", "", "", 1, "", 0, 0, 0, 0, 0, false, false, "G1", "Slab0-StairCase 1", true);
-                var flight = ds.LINE.AddLINERow("StairCase", 40, 40, 0, 40, 45.5, 0, "Slab0-StairCase 1", "Flight1Of Slab0-StairCase1", "", 5.5, pit.ID, 0, 0, "", "", "", "", "", 0, 0, 0, 0, 0, false, false, true);
-                // The riser 0.15 and tread 0.25 are the project's defaults.
-                ds.StairCase.AddStairCaseRow(fd, flight.LN, flight.GP, flight.L, fd.FW, fd.LW, fd.CLF, fd.SLT, 0.15, 1, 0.25, fd.WSW, fd.WST, 0.2, 0.6, "Right", "Continuous", 0.08, 0.08, flight, null, 80, 0.15, 0, true, 0, 0);
+                for (int i = 1; i <= 2; i++)
+                {
+                    var flight = ds.LINE.AddLINERow("StairCase", 40, 40, 0, 40, 45, 0, "Slab0-StairCase 1", "Flight" + i + "Of Slab0-StairCase1", "", 5, pit.ID, 0, 0, "", "", "", "", "", 0, 0, 0, 0, 0, false, false, true);
+                    // The riser 0.15 and tread 0.25 are the project's defaults.
+                    ds.StairCase.AddStairCaseRow(fd, flight.LN, flight.GP, flight.L, fd.FW, fd.LW, fd.CLF, fd.CLF + 2.87, 0.15, 1, 0.25, fd.WSW, fd.WST, 0.2, 0.6, "Right", "Continuous", 0.08, 0.08, flight, null, 80, 0.15, 0, true, 0, 0);
+                }
             }
         }
 
         [Fact]
-        public void Staircase_railing_sets_the_riser_and_tread_and_inserts_the_steps_and_rails()
+        public void Staircase_railing_builds_its_block_sets_the_riser_and_tread_and_inserts_the_steps_and_rails()
         {
             var run = Play(user =>
             {
                 var main = Start(user);
-                // The railing's block, as 3D ▸ Railing leaves it.
-                Program.objACAD.ActiveDocument.Blocks.Add(new double[3], "Railing");
                 user.Click(main, "addStailcaseRailingToolStripMenuItem");
                 var dialog = user.WaitFor("StairCase");
                 Assert.Equal(new object[] { "Slab0-StairCase 1" }, user.On(dialog, () => Get<ComboBox>(dialog, "cmbStair").Items.Cast<object>().ToArray()));
                 user.Press(dialog, "btnOK");
                 var stairs = Data.StairCase.Cast<BuildingDBase.StairCaseRow>().ToArray();
-                user.Until(() => stairs[0].T != 0.25, 10, "the tread");
-                // A rise of 3.15 in 22 risers; the flight of 5.5 over as many treads.
-                Assert.Equal(("G (+0)", 0.14318), (stairs[0].FDRow.FN, stairs[0].R));
-                Near(5.5 / (3.15 / 0.14318), stairs[0].T);
-                Assert.Equal((0.15, 0.25), (stairs[1].R, stairs[1].T));
+                user.Until(() => stairs[1].R != 0.15, 10, "the second flight's riser");
+                user.On(main, () => { });
+                // A rise of 2.87 in round(2.87 / 0.15) + 1 = 20 risers; 5 m over as many treads.
+                Assert.All(stairs.Take(2), s => { Assert.Equal(0.1435, s.R); Near(0.25, s.T); });
+                Assert.Equal((0.15, 0.25), (stairs[2].R, stairs[2].T));
                 user.Quit(main);
             }, "", Staircases);
             run.Passed();
             var steps = run.Log.Where(l => l.StartsWith("add INSERT") && l.Contains("Flight1Of Slab0-StairCase1 at")).ToArray();
-            var rails = run.Log.Where(l => l.StartsWith("add INSERT") && l.Contains(" Railing at")).ToArray();
-            Assert.Equal((22, 22), (steps.Length, rails.Length));
+            var rails = run.Log.Where(l => l.StartsWith("add INSERT") && l.Contains(" Slab0-StairCase 1Railing at")).ToArray();
+            Assert.Equal((20, 40), (steps.Length, rails.Length));
             Assert.EndsWith("at (40,40,0.45)", steps[0]);
-            Assert.EndsWith("at (40,45.2499,3.4568)", steps[21]);
             // The rail runs on the right, the core 0.05 in from the flight's side, a riser up.
-            Assert.EndsWith("at (40.45,40,0.5932)", rails[0]);
+            Assert.EndsWith("at (40.45,40,0.5935)", rails[0]);
         }
 
         [Fact]

@@ -213,16 +213,16 @@ namespace Tests
                 var house = Data.RoofVally[0];
                 var added = Data.RoofVally[1];
                 Assert.Contains("extrudes all roofs", Pick(user, main, "addRoofToolStripMenuItem"));
-                // Six faces (two trapezoids split in two, two triangles); the stand-in measures a
-                // region in plan: 60, each extruded 0.15 (T) up.
-                Near(60, added.A);
-                Near(9, added.V);
+                // Six faces (two trapezoids split in two, two triangles), each sloping sqrt(13) over
+                // 3 in plan: 20 sqrt(13) = 72.11, each swept 0.15 (T) up.
+                Near(72.111, added.A);
+                Near(72.111 * 0.15, added.V);
                 Assert.Equal(0, house.V);
                 Assert.Contains("extrudes all Roofs", Pick(user, main, "roofToolStripMenuItem1"));
-                // The gable's two slopes, 3 x 8 each in plan; its upright ends measure nothing in plan.
-                Near(48, house.A);
-                Near(7.2, house.V);
-                Near(9, added.V);
+                // The gable's two slopes, sqrt(13) x 8 each, and its upright ends, 6 x 2 / 2 each.
+                Near(16 * Math.Sqrt(13) + 12, house.A);
+                Near((16 * Math.Sqrt(13) + 12) * 0.15, house.V);
+                Near(72.111 * 0.15, added.V);
                 user.Quit(main);
             }, Roofs);
             run.Passed();
@@ -257,7 +257,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Tapered_and_general_columns_are_extruded_3_up_with_their_taper()
+        public void Tapered_and_general_columns_are_extruded_from_their_base_to_their_top_with_their_taper()
         {
             var run = Play(user =>
             {
@@ -265,22 +265,23 @@ namespace Tests
                 var columns = Storey(Data, "G (+0)").GetCOLRows();
                 PickQuietly(user, main, "taperedColumnsToolStripMenuItem1");
                 PickQuietly(user, main, "generalColumnsToolStripMenuItem1");
-                // 1 x 1 leaning in 5 degrees over 3: a frustum up to (1 - 6 tan 5)^2.
-                double top = Math.Pow(1 - 6 * Math.Tan(5 * Math.PI / 180), 2);
-                Near(1 + top + Math.Sqrt(top), columns.First(c => c.CN == "Tapered Columns1").D5);
-                Near(0.16 * 3, columns.First(c => c.CN == "General Columns1").D5);
+                // 1 x 1 leaning in 5 degrees over 3.5: a frustum up to (1 - 7 tan 5)^2.
+                double top = Math.Pow(1 - 7 * Math.Tan(5 * Math.PI / 180), 2);
+                Near(3.5 / 3 * (1 + top + Math.Sqrt(top)), columns.First(c => c.CN == "Tapered Columns1").D5);
+                Near(0.7, columns.First(c => c.CN == "General Columns1").D5);
                 user.Quit(main);
             }, ds =>
             {
                 var fd = Storey(ds, "G (+0)");
-                foreach (var (type, side, taper) in new[] { ("Tapered", 1.0, 5.0), ("General", 0.4, 0.0) })
+                foreach (var (type, w, h, taper) in new[] { ("Tapered", 1.0, 1.0, 5.0), ("General", 0.4, 0.5, 0.0) })
                 {
-                    var outline = Outline(ds, type + " Columns", type + " Columns", true, 20, 30, 20 + side, 30, 20 + side, 30 + side, 20, 30 + side);
-                    ds.COL.AddCOLRow(fd, type + " Columns1", fd.CLF, fd.CLT, outline.A, outline.Vtx, outline, 20 + side / 2, 30 + side / 2, 0, taper, "", "", type, "", "", side, side, 0, 160, 0, false, false, true);
+                    var outline = Outline(ds, type + " Columns", type + " Columns", true, 20, 30, 20 + w, 30, 20 + w, 30 + h, 20, 30 + h);
+                    ds.COL.AddCOLRow(fd, type + " Columns1", 3.0, 6.5, outline.A, outline.Vtx, outline, 20 + w / 2, 30 + h / 2, 0, taper, "", "", type, "", "", w, h, 0, 160, 0, false, false, true);
                 }
             });
             run.Passed();
             Assert.Equal(2, Solids(run).Length);
+            Assert.Contains(run.Log, l => l.StartsWith("add 3DSOLID") && l.EndsWith(" (20,30,3)-(20.4,30.5,6.5) volume=0.7"));
         }
 
         [Fact]
@@ -384,8 +385,8 @@ namespace Tests
             {
                 var main = Open(user, "G (+0)");
                 user.Click(main, "taperedColumnsToolStripMenuItem1");
-                // 3 tan 10 reaches half the 1 side; atan(1 / 6) is 9.462 degrees.
-                Assert.EndsWith("shall fall within  9.461", user.Answer("OK"));
+                // 3.15 tan 10 reaches half the 1 side; atan(1 / 6.3) is 9.019 degrees.
+                Assert.EndsWith("shall fall within  9.018", user.Answer("OK"));
                 Assert.Equal(0, Storey(Data, "G (+0)").GetCOLRows().First(c => c.CN == "Tapered Columns1").D5);
                 user.Quit(main);
             }, ds =>

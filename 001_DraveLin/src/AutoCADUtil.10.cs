@@ -37,9 +37,9 @@ namespace DraveLin
             acadRegin = (AcadRegion)objregion[0];
             // Ta is held in degrees, but Math.Tan and AddExtrudedSolid work in radians.
             taperAngle = drCol.Ta * PI / 180;
-            // The extrusion height is fixed at 3, so both the steepness check and the stored
-            // volume assume a solid of height 3.
-            height = 3;
+            // The extrusion height is the column's own, LT - LF, so both the steepness check and
+            // the stored volume are for the whole column.
+            height = drCol.LT - drCol.LF;
             points[0] = drCol.CX;
             points[1] = drCol.CY;
             points[2] = drCol.LF;

@@ -41,6 +41,8 @@ namespace DraveLin
             // Answering No skips the whole staircase process.
             if (PEWizard.cMsgBox("Click Yes to draw staircase pit boundary?") == DialogResult.Yes)
             {
+                // The picks are moved onto this layer, so it is made first (Add keeps an existing one).
+                objACAD.ActiveDocument.Layers.Add("ProEST_StairCaseLines");
                 dStairCase = true;
             }
             while (dStairCase)
@@ -143,7 +145,6 @@ namespace DraveLin
                                 }
                                 else
                                 {
-                                    iFlightNo = iFlightNo - 1;
                                     dResult = PEWizard.ariMsgBox("Selected object is not a Line, Pick up correct one." + Environment.NewLine + "If not already created draw one to select before pressing RETRY.");
                                     if (dResult == DialogResult.Cancel)
                                     {

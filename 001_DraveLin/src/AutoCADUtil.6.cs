@@ -12,7 +12,7 @@ namespace DraveLin
         public static void RailingStaircase(ref IAcadApplication objACAD)
         {
             AcadLine s = null;
-            double Radius = 0.0F, slope = 0.0F;
+            double Radius = 0.0F, slope = 0.0F, gap = 0;
             double[] startpoint = new double[3], endpoint = new double[3];
             double[] corepoint = new double[3], bottomRail = new double[3];
 
@@ -32,6 +32,9 @@ namespace DraveLin
                 String strGroup = Stair.StairName;
                 try
                 {
+                    // The rails are the group's railing block, built first from the staircase
+                    // railing profiles, as straightflightStaircase does.
+                    Railing3D(ref objACAD, strGroup, out gap);
                     // Single quotes in the group name are doubled so the DataTable filter string
                     // stays valid.
                     DataRow[] mRows = ProESTMDI.ME.dsbuildingDBase.StairCase.Select("GP='" + (strGroup ?? "").Replace("'", "''") + "' and FID='" + intCurrentFloor + "'");
@@ -127,14 +130,14 @@ namespace DraveLin
                                 startpoint[2] = startpoint[2] + mStairCaseRow.R;
                                 if (Stair.Continous)
                                 {
-                                    AddBlock_step(ref objACAD, bottomRail, "Railing", mStairCaseRow.FW, 1, 1, slope);
+                                    AddBlock_step(ref objACAD, bottomRail, strGroup + "Railing", mStairCaseRow.FW, 1, 1, slope);
                                     bottomRail[0] = bottomRail[0] + mStairCaseRow.T * Math.Cos(s.Angle); //Incrementing the x,y,z point since a block has been Made
                                     bottomRail[1] = bottomRail[1] + mStairCaseRow.T * Math.Sin(s.Angle);
                                     bottomRail[2] = bottomRail[2] + mStairCaseRow.R;
                                 }
                                 else if (Stair.OneInterval)
                                 {
-                                    AddBlock_step(ref objACAD, bottomRail, "Railing", mStairCaseRow.FW, 1, 1, slope);
+                                    AddBlock_step(ref objACAD, bottomRail, strGroup + "Railing", mStairCaseRow.FW, 1, 1, slope);
                                     bottomRail[0] = bottomRail[0] + mStairCaseRow.T * Math.Cos(s.Angle); //Incrementing the x,y,z point since a block has been Made
                                     // A rail post is placed on every second step. The extra j++
                                     // together with the loop increment skips one step, and Y and Z
@@ -145,7 +148,7 @@ namespace DraveLin
                                 }
                                 else
                                 {
-                                    AddBlock_step(ref objACAD, bottomRail, "Railing", mStairCaseRow.FW, 1, 1, slope);
+                                    AddBlock_step(ref objACAD, bottomRail, strGroup + "Railing", mStairCaseRow.FW, 1, 1, slope);
                                     bottomRail[0] = bottomRail[0] + mStairCaseRow.T * Math.Cos(s.Angle); //Incrementing the x,y,z point since a block has been Made
                                     // A rail post is placed on every third step. j advances by 3
                                     // per post, and Y and Z move three steps' worth.
