@@ -214,15 +214,15 @@ namespace Tests
                 var added = Data.RoofVally[1];
                 Assert.Contains("extrudes all roofs", Pick(user, main, "addRoofToolStripMenuItem"));
                 // Six faces (two trapezoids split in two, two triangles), each sloping sqrt(13) over
-                // 3 in plan: 20 sqrt(13) = 72.11, each swept 0.15 (T) up.
+                // 3 in plan: 20 sqrt(13) = 72.11; swept 0.15 (T) up, the plan's 60 make 9.
                 Near(72.111, added.A);
-                Near(72.111 * 0.15, added.V);
+                Near(9, added.V);
                 Assert.Equal(0, house.V);
                 Assert.Contains("extrudes all Roofs", Pick(user, main, "roofToolStripMenuItem1"));
                 // The gable's two slopes, sqrt(13) x 8 each, and its upright ends, 6 x 2 / 2 each.
                 Near(16 * Math.Sqrt(13) + 12, house.A);
-                Near((16 * Math.Sqrt(13) + 12) * 0.15, house.V);
-                Near(72.111 * 0.15, added.V);
+                Near(7.2, house.V);
+                Near(9, added.V);
                 user.Quit(main);
             }, Roofs);
             run.Passed();
