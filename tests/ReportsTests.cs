@@ -63,6 +63,34 @@ namespace Tests
             }, folder => Write(folder, SlabAndFooting)).Passed();
         }
 
+        /// <summary>Four pits 1.6 square below the house, each 2.1 deep (LF, as the Excavation grid asks).</summary>
+        static void Pits(BuildingDBase ds)
+        {
+            for (int i = 0; i < 4; i++)
+            {
+                var pit = ds.PLINE.AddPLINERow("Excavation", $"{5 * i};0;{5 * i + 1.6};0;{5 * i + 1.6};1.6;{5 * i};1.6;", "0;0;0;0;", "", 2.56, 6.4, 1.6, 1.6, "", "", "", 0, "", 0, 0, 0, 0, 0, false, true, "et", "P" + i, true);
+                ds.Excavation.AddExcavationRow("P" + i, 2.56, 2.1, 0, 0, true, pit);
+            }
+        }
+
+        [Fact]
+        public void The_bill_digs_and_backfills_the_pits_as_deep_as_the_report()
+        {
+            User.Play(user =>
+            {
+                Open(user, out var main);
+                var rows = Report(user, main, "DraveLin.VolumeSummary.rdlc").Select(r => r.Split(new[] { " | " }, StringSplitOptions.None)).Where(r => r[0] == "Foundation").ToArray();
+                double Measured(string item) => rows.Where(r => r[1].StartsWith(item)).Sum(r => double.Parse(r[5]));
+                var bill = user.On(main, () => new Report().WebReport()).Tables[0].Select("Activity = 'Foundation'");
+                double Billed(string words) => Convert.ToDouble(bill.First(r => ((string)r["Desc"]).StartsWith(words))["Quantity"]);
+                // 4 pits x 2.56 m² x 2.1 m = 21.504.
+                Assert.Equal(21.504, Measured("Excavation in Foundation"), 6);
+                Assert.Equal(21.504, Billed("Excavating foundation pits"), 6);
+                Assert.Equal(Measured("Foundation Backfilling"), Billed("Refilling the excavated earth"), 6);
+                user.Quit(main);
+            }, folder => Write(folder, Pits)).Passed();
+        }
+
         [Fact]
         public void The_flg_parameter_follows_the_edition_and_the_academic_edition_hides_export_and_print()
         {

@@ -162,7 +162,7 @@ select 10A
             from x in new[] { -10, 10, 30 } from y in new[] { -10, 10, 30 } select $"P{x}{y},{y},{x},{10 + 0.1 * x}");
 
         [Fact]
-        public void With_the_terrain_Setup_lays_it_under_the_plan_and_the_last_step_takes_the_area_excavation()
+        public void With_the_terrain_Setup_lays_it_under_the_plan_the_pits_are_measured_in_it_also_when_reopened_and_the_last_step_takes_the_area_excavation()
         {
             Play(user =>
             {
@@ -179,21 +179,54 @@ select 10A
                 Assert.Contains("boundary polyline", user.Answer("OK"));
                 user.Until(() => user.On(wizard, () => Command(wizard).Enabled), 60, "the setup");
                 var levels = Data.Points.Cast<BuildingDBase.PointsRow>().GroupBy(p => (Math.Round(p.X, 6), Math.Round(p.Y, 6))).ToDictionary(g => g.Key, g => g.First().Z);
-                Assert.Equal(10, levels[(0, 0)], 6);
-                Assert.Equal(10.6, levels[(6, 5)], 6);
-                Assert.Equal(10.2, levels[(2, 0)], 6);
+                Assert.Equal(9.9, levels[(-1, -1)], 6);
+                Assert.Equal(10.7, levels[(7, 6)], 6);
+                Assert.Equal(10.1, levels[(1, -1)], 6);
 
-                for (int i = 0; i < 7; i++) user.Press(wizard, "btnNext");
+                // The squares (GP-1) and the round column (GP-5) get footings, levelling courses and pits 1.9 deep.
+                Run(user, wizard, "Identifying Columns", "OK|Top Left", "OK|Bottom Right");
+                user.On(wizard, () => User.All(wizard).OfType<CheckBox>().Where(c => c.Text == "GP-1" || c.Text == "GP-5").ToList().ForEach(c => c.Checked = true));
+                Run(user, wizard, "Delete Unchecked Groups");
+                Run(user, wizard, "Set Column Grid", "OK|Keep required X-Lines");
+                Run(user, wizard, "Draw Reference Lines");
+                Run(user, wizard, "Footings and Capitals");
+                var round = Data.Footings.Cast<BuildingDBase.FootingsRow>().Single(f => f.PLINERow.Blg.StartsWith("1;1;"));
+                Assert.Equal(Math.PI * 0.35 * 0.35, round.A, 3);
+                Assert.Equal(Math.PI * 0.5 * 0.5, Data.PCC.Cast<BuildingDBase.PCCRow>().Single(p => p.CN + " Footing 1" == round.CN).A, 3);
+                Assert.Equal(new[] { 1.9 }, Data.Excavation.Cast<BuildingDBase.ExcavationRow>().Select(e => Math.Round(e.LF, 6)).Distinct());
+
+                for (int i = 0; i < 2; i++) user.Press(wizard, "btnNext");
                 user.Until(() => user.On(wizard, () => Command(wizard).Text) == "Floors, Roof and Staircases", 10, "the last step");
-                Run(user, wizard, "Floors, Roof and Staircases", "OK|Top Left", "OK|Bottom Right", "OK|slab boundary", Outline(0, 0, 6, 0, 6, 5, 0, 5), "OK|Do not press", "No|Roof Structure",
+                Run(user, wizard, "Floors, Roof and Staircases", "OK|slab boundary", Outline(0, 0, 6, 0, 6, 5, 0, 5), "OK|Do not press", "No|Roof Structure",
                     "OK|Open Area Excavation", Outline(1, 1, 3, 1, 3, 4, 1, 4), "OK|Do not press");
                 var region = Data.AreaExcavation[0];
                 Assert.Equal(6, region.A, 6);
                 Assert.Equal(10.1, region.L, 6);
                 Assert.Equal(10.1, ProESTMDI.ME.dsDefaults.Options[0].Datam, 6);
                 Assert.True(Data.Temp[0].Terrain);
+                user.Press(wizard, "Finish");
+                user.WaitFor("LevelManager");
+
+                // A 1.2 x 1.2 pit 1.9 below the lowest ground, which rises 0.12 across it: 1.44 x (1.9 + 0.06) = 2.822.
+                string[] Volumes()
+                {
+                    user.Click(main, "footingExcavationToolStripMenuItem");
+                    user.On(main, () => { });
+                    return File.ReadAllLines(Path.Combine(user.Folder, "acad.log")).Where(l => l.StartsWith("add TEXT") && l.Contains("Vol: ")).Select(l => l.Split('"')[1]).ToArray();
+                }
+                string[] volumes = Volumes();
+                Assert.Equal(4, volumes.Count(v => Math.Abs(double.Parse(v.Substring("Vol: ".Length)) - 2.822) < 0.01));
+                string path = Path.Combine(user.Folder, "terrain.xml");
+                user.Click(main, "saveToolStripMenuItem");
+                user.ChooseFile(path, "Save");
+                user.Until(() => File.Exists(path), 10, "the project file");
+                user.Click(main, "closeToolStripMenuItem");
+                user.Click(main, "openToolStripMenuItem");
+                user.ChooseFile(path, "Open");
+                user.WaitFor("LevelManager");
+                Assert.Equal(volumes, Volumes().Skip(volumes.Length));
                 user.Quit(main);
-            }, Plan.Substring(0, Plan.IndexOf("at ")) + "pline 0,0 6,0 6,5 0,5 closed\nat -2,7\nat 8,-2\npick last\nat -2,7\nat 8,-2\n", Terrain).Passed();
+            }, Plan.Substring(0, Plan.IndexOf("at ")) + "circle 2.65,4.15 0.2\npline -1,-1 7,-1 7,6 -1,6 closed\nat -2,7\nat 8,-2\npick last\nat -2,7\nat 8,-2\n", Terrain).Passed();
         }
 
         [Fact]

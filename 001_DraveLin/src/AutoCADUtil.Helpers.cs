@@ -432,7 +432,7 @@ namespace DraveLin
                 AcadLWPolyline pcc = Wider(footing, drDef.FOfset, "ProEST_PCC");
                 ProESTMDI.ME.dsbuildingDBase.PCC.AddPCCRow(name, pcc.Area, pccBottom, footingBottom, OutlineRow("PCC", pcc, 0, 0, name), true);
                 AcadLWPolyline excavation = Wider(pcc, drDef.FOfset, "ProEST_Excavation");
-                ProESTMDI.ME.dsbuildingDBase.Excavation.AddExcavationRow(name, excavation.Area, pccBottom, drOpt.Datam, 0, true, OutlineRow("Excavation", excavation, 0, 0, name));
+                ProESTMDI.ME.dsbuildingDBase.Excavation.AddExcavationRow(name, excavation.Area, drOpt.Datam - pccBottom, drOpt.Datam, 0, true, OutlineRow("Excavation", excavation, 0, 0, name));
             }
         }
 

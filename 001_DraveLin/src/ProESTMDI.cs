@@ -114,6 +114,11 @@ namespace DraveLin
             levelManager.MdiParent = this;
             levelManager.Show();
             EnableMenuItems(MenuMode.Open);
+            // The terrain the wizard saved goes back to the terrain library: its points and their triangles.
+            TerrainLib.BL.PointsList = new System.Collections.Generic.List<AEC.DelaunayTriangulator.Point>();
+            foreach (BuildingDBase.PointsRow drPt in dsbuildingDBase.Points.Rows)
+                TerrainLib.BL.AddAECPoint(ref TerrainLib.BL.PointsList, drPt.X, drPt.Y, drPt.Z);
+            TerrainLib.BL.TriangleList = new AEC.DelaunayTriangulator.DelaunayTriangulation2d().Triangulate(TerrainLib.BL.PointsList, "202019042007");
         }
 
         /// <summary>

@@ -1273,10 +1273,9 @@ namespace DraveLin
                         {
                             if (erow.ACT == true)
                             {
-                                // Depth here is LT - LF, whereas the report uses LF alone. For a
-                                // positive depth the staged sum equals A × (LT - LF): 2.5 in bands
-                                // of 1.5 gives 1.5A + 1.0A = 2.5A.
-                                double Depth = erow.LT - erow.LF;
+                                // Depth is LF, as in the report. For a positive depth the staged
+                                // sum equals A × LF: 2.5 in bands of 1.5 gives 1.5A + 1.0A = 2.5A.
+                                double Depth = erow.LF;
                                 // Here ExcavationLT takes the LT of the last active excavation
                                 // row.
                                 ExcavationLT = erow.LT;
@@ -1292,16 +1291,15 @@ namespace DraveLin
                                     }
                                     else
                                     {
-                                        sumQty += erow.A * (erow.LT - erow.LF - stages);
+                                        sumQty += erow.A * (erow.LF - stages);
                                         Depth = 0;
                                     }
                                     stages = stages + this.drOptions.ExcvStages;
                                 } while (Depth > 0);
                                 sumArea += erow.A;
-                                sumQty3 += erow.A * (erow.LT - erow.LF);
-                                // DPC total is the bottom A × DPC plus the sides P × |LT - LF| ×
-                                // DPC.
-                                sumQty2 += erow.A * this.drOptions.DPC + erow.PLINERow.P * Math.Abs(erow.LT - erow.LF) * this.drOptions.DPC;
+                                sumQty3 += erow.A * erow.LF;
+                                // DPC total is the bottom A × DPC plus the sides P × |LF| × DPC.
+                                sumQty2 += erow.A * this.drOptions.DPC + erow.PLINERow.P * Math.Abs(erow.LF) * this.drOptions.DPC;
                             }
                         }
                         desc = FindDescription("Anti-Termite to Excavation");

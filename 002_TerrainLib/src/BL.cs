@@ -2647,10 +2647,10 @@ namespace TerrainLib
                         Ptptpt1[1] = PoinZ[n - 2];
                         Ptptpt1[2] = PoinZ[n - 1];
 
-                        // The ground is probed 4 × slope × depth out along that direction to get a
-                        // ground line for the intersection below.
-                        Ptptpt2[0] = PoinZ[n - 3] + 4 * SlopeDef * SlopeH * Math.Cos(slopAngle);
-                        Ptptpt2[1] = PoinZ[n - 2] + 4 * SlopeDef * SlopeH * Math.Sin(slopAngle);
+                        // The ground is probed 4 × slope × depth out along that direction (4 × depth
+                        // for upright sides, slope 0) to get a ground line for the intersection below.
+                        Ptptpt2[0] = PoinZ[n - 3] + 4 * (SlopeDef > 0 ? SlopeDef : 1) * SlopeH * Math.Cos(slopAngle);
+                        Ptptpt2[1] = PoinZ[n - 2] + 4 * (SlopeDef > 0 ? SlopeDef : 1) * SlopeH * Math.Sin(slopAngle);
                         Ptptpt2[2] = PoinZ[n - 1];
                         MathFunctions.GetPlaneInnerPoint(ref Ptptpt1, TriangleList, ScanRadius);
                         MathFunctions.GetPlaneInnerPoint(ref Ptptpt2, TriangleList, ScanRadius);

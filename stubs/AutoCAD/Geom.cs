@@ -204,13 +204,18 @@ namespace Autodesk.AutoCAD.Interop.Common
             for (int i = 0; i < n; i++)
             {
                 bool hasPrev = closed || i > 0, hasNext = closed || i < n - 1;
-                double[] nPrev = hasPrev ? RightNormalAt(v[(i - 1 + n) % n], v[i], bulge[(i - 1 + n) % n], false) : null;
-                double[] nNext = hasNext ? RightNormalAt(v[i], v[(i + 1) % n], bulge[i], true) : null;
+                // The sides before and after the vertex, past zero-length sides (a last vertex that repeats the first).
+                int ip = (i - 1 + n) % n, iq = (i + 1) % n;
+                while (ip != i && (closed || ip > 0) && Dist2D(v[ip], v[i]) < Eps) ip = (ip - 1 + n) % n;
+                while (iq != i && (closed || iq < n - 1) && Dist2D(v[iq], v[i]) < Eps) iq = (iq + 1) % n;
+                int bq = (iq - 1 + n) % n;
+                double[] nPrev = hasPrev ? RightNormalAt(v[ip], v[i], bulge[ip], false) : null;
+                double[] nNext = hasNext ? RightNormalAt(v[i], v[iq], bulge[bq], true) : null;
                 double[] p;
-                if (nPrev != null && nNext != null && Math.Abs(bulge[(i - 1 + n) % n]) < Eps && Math.Abs(bulge[i]) < Eps)
+                if (nPrev != null && nNext != null && Math.Abs(bulge[ip]) < Eps && Math.Abs(bulge[bq]) < Eps)
                 {
-                    double[] a1 = { v[(i - 1 + n) % n][0] + nPrev[0] * d, v[(i - 1 + n) % n][1] + nPrev[1] * d, 0 }, a2 = { v[i][0] + nPrev[0] * d, v[i][1] + nPrev[1] * d, 0 };
-                    double[] b1 = { v[i][0] + nNext[0] * d, v[i][1] + nNext[1] * d, 0 }, b2 = { v[(i + 1) % n][0] + nNext[0] * d, v[(i + 1) % n][1] + nNext[1] * d, 0 };
+                    double[] a1 = { v[ip][0] + nPrev[0] * d, v[ip][1] + nPrev[1] * d, 0 }, a2 = { v[i][0] + nPrev[0] * d, v[i][1] + nPrev[1] * d, 0 };
+                    double[] b1 = { v[i][0] + nNext[0] * d, v[i][1] + nNext[1] * d, 0 }, b2 = { v[iq][0] + nNext[0] * d, v[iq][1] + nNext[1] * d, 0 };
                     p = LineLine(a1, a2, b1, b2) ?? a2;
                 }
                 else
