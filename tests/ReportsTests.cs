@@ -98,7 +98,16 @@ namespace Tests
                 // The bill is filled while the dialog opens; it is whole once its count stops growing.
                 user.Until(() => { int n = user.On(bill, () => boq.Count); System.Threading.Thread.Sleep(500); return n > 0 && n == user.On(bill, () => boq.Count); }, 30, "the whole bill");
                 int count = ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Count;
-                user.On(bill, () => { grid.ClearSelection(); grid.Rows[0].Selected = true; grid.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Name == "addToolStripMenuItem").PerformClick(); });
+                Func<int> columnsRow = () => user.On(bill, () => grid.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells[0].Value) == "G (+0)" && Convert.ToString(r.Cells[1].Value).StartsWith("Reinforced cement concrete in columns")));
+                int columns = columnsRow();
+                Assert.True(columns > 0, "the bill has the columns of G (+0)");
+                Assert.Equal(2 * 0.2835, user.On(bill, () => Convert.ToDouble(grid.Rows[columns].Cells[4].Value)), 6);
+                Edit(user, bill, "dgvCpwd", columns, 3, "2500");
+                Assert.Equal(Math.Round(2500 * 2 * 0.2835, 3), user.On(bill, () => Convert.ToDouble(grid.Rows[columns].Cells[5].Value)), 6);
+                // A cell made current adds no line to the bill.
+                Assert.Equal(count, boq.Count);
+
+                user.On(bill, () => { grid.CurrentCell = grid.Rows[0].Cells[0]; grid.ClearSelection(); grid.Rows[0].Selected = true; grid.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Name == "addToolStripMenuItem").PerformClick(); });
                 Assert.Equal(count + 1, ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Count);
                 Assert.Equal("", ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows[1]["Activity"].ToString());
 
@@ -113,11 +122,8 @@ namespace Tests
                     user.Raise(grid, "OnDragDrop", new DragEventArgs(new DataObject(grid.Rows[2]), 1, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move));
                 });
                 Assert.Equal(moved, boq.Rows[5].ItemArray);
-
-                int columns = user.On(bill, () => grid.Rows.Cast<DataGridViewRow>().ToList().FindIndex(r => Convert.ToString(r.Cells[0].Value) == "G (+0)" && Convert.ToString(r.Cells[1].Value).StartsWith("Reinforced cement concrete in columns")));
-                Assert.True(columns > 0, "the bill has the columns of G (+0)");
-                Assert.Equal(2 * 0.2835, user.On(bill, () => Convert.ToDouble(grid.Rows[columns].Cells[4].Value)), 6);
-                Edit(user, bill, "dgvCpwd", columns, 3, "2500");
+                // The amount stays with its item after the lines moved.
+                columns = columnsRow();
                 Assert.Equal(Math.Round(2500 * 2 * 0.2835, 3), user.On(bill, () => Convert.ToDouble(grid.Rows[columns].Cells[5].Value)), 6);
 
                 user.Post(bill, () => { grid.CurrentCell = grid.Rows[columns + 1].Cells[4]; grid.BeginEdit(true); grid.EditingControl.Text = "many"; grid.EndEdit(); });

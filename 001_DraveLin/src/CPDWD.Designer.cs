@@ -85,6 +85,7 @@ namespace DraveLin
             // dgvCpwd
             // 
             this.dgvCpwd.AllowDrop = true;
+            this.dgvCpwd.AllowUserToAddRows = false;
             this.dgvCpwd.AutoGenerateColumns = false;
             this.dgvCpwd.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvCpwd.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {

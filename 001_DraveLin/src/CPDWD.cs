@@ -26,7 +26,9 @@ namespace DraveLin
 
         /// <summary>
         /// Binds the grid to the shared IPC_BOQ table, so rows added, moved or edited here change
-        /// that table itself and not a copy.
+        /// that table itself and not a copy. The grid has no new-row line (AllowUserToAddRows is
+        /// off): under Mono it added blank lines to the bill once a cell became current; lines
+        /// are added with Insert.
         /// </summary>
         private void CPDWD_Load(object sender, EventArgs e)
         {
@@ -73,6 +75,13 @@ namespace DraveLin
                 // puts the new row at index 3.
                 int rowIndex = dgvCpwd.SelectedRows[0].Index;
                 ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.InsertAt(dr, rowIndex + 1);
+                // Mono's grid keeps the unbound amounts by row index when lines move, so each
+                // line's amount is worked out again from its own rate and quantity.
+                foreach (DataGridViewRow row in dgvCpwd.Rows)
+                {
+                    row.Cells["Amount"].Value = null;
+                    dgvCpwd_CellEndEdit(dgvCpwd, new DataGridViewCellEventArgs(3, row.Index));
+                }
             }
             catch
             {
@@ -271,6 +280,11 @@ namespace DraveLin
                 
                 ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.RemoveAt(rowIndexFromMouseDown);
                 ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.InsertAt(dr, rowIndexOfItemUnderMouseToDrop);
+                foreach (DataGridViewRow row in dgvCpwd.Rows)
+                {
+                    row.Cells["Amount"].Value = null;
+                    dgvCpwd_CellEndEdit(dgvCpwd, new DataGridViewCellEventArgs(3, row.Index));
+                }
             }
             catch { }
         }
@@ -303,7 +317,8 @@ namespace DraveLin
                     double dRate = Convert.ToDouble(dgvCpwd.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                     double dQuantity = Convert.ToDouble(dgvCpwd.Rows[e.RowIndex].Cells[e.ColumnIndex + 1].Value);
                     // The amount is rounded to three places, e.g. 12.5 × 4.2 = 52.5. Amount has no
-                    // DataPropertyName, so the result is held in the grid only.
+                    // DataPropertyName, so the result is held in the grid only (and worked out
+                    // again when lines are inserted or moved).
                     dgvCpwd.Rows[e.RowIndex].Cells[e.ColumnIndex + 2].Value = Math.Round((dRate * dQuantity), 3);
                 }
             }
