@@ -216,6 +216,8 @@ namespace Tests
                 Assert.Equal(datum - dt.FLvl, Storey("Plinth").CLF, 6);
                 Assert.Equal(new[] { "G (+2)", "G (+1)", "G (+0)", "Plinth" }, user.On(lm, () => Tree(lm).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray()));
                 Assert.Equal(new[] { "4", "3", "2", "1" }, user.On(lm, () => Tree(lm).Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray()));
+                // The grids hold the selected storey's rows only, as after a click on its node.
+                Assert.Equal(Storey("Plinth").GetCOLRows().Select(c => c.CN), Grid(user, lm, "dgvColumns", "CN"));
                 user.Quit(main);
             }, ds => { ds.Opens.Clear(); ds.COL.Clear(); ds.CAPS.Clear(); ds.BEAM.Clear(); ds.WALL.Clear(); ds.ExtWall.Clear(); ds.FD.Clear(); }).Passed();
         }
