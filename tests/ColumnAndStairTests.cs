@@ -266,6 +266,23 @@ namespace Tests
         }
 
         [Fact]
+        public void The_staircase_railing_options_shown_from_the_Storey_menu_close_on_OK_and_Cancel()
+        {
+            Play(user =>
+            {
+                var main = Start(user);
+                foreach (string button in new[] { "btnOK", "btnCancel" })
+                {
+                    user.Click(main, "form1ToolStripMenuItem");
+                    var dialog = user.WaitFor("StairCase");
+                    user.Press(dialog, button);
+                    user.Until(() => dialog.IsDisposed || !dialog.Visible, 10, "the dialog to close on " + button);
+                }
+                user.Quit(main);
+            }, "", Staircases).Passed();
+        }
+
+        [Fact]
         public void Helical_staircase_ramp_and_staircase_railing_refuse_a_wrong_pick_or_choice_and_Cancel_adds_nothing()
         {
             var run = Play(user =>

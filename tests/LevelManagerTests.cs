@@ -229,10 +229,15 @@ namespace Tests
                 user.Press(lm, "btnAppDefaults");
                 user.Until(() => user.On(lm, () => Get<Button>(lm, "btnADCancel").Visible), 10, "the application defaults");
                 double before = ProESTMDI.ME.dsDefaults.Defaults[0].FLvl;
-                user.Type(lm, "txtADFoundDepth", "9.5");
-                user.Press(lm, "btnADCancel");
-                user.Until(() => user.On(lm, () => Get<TextBox>(lm, "txtADFoundDepth").Text) == before.ToString(), 10, "the old value");
-                Assert.Equal(before, ProESTMDI.ME.dsDefaults.Defaults[0].FLvl);
+                foreach (double kept in new[] { before, 2.2 })
+                {
+                    // The second time after an Apply.
+                    if (kept != before) { user.Type(lm, "txtADFoundDepth", "2.2"); user.Press(lm, "btnADApply"); }
+                    user.Type(lm, "txtADFoundDepth", "9.5");
+                    user.Press(lm, "btnADCancel");
+                    user.Until(() => user.On(lm, () => Get<TextBox>(lm, "txtADFoundDepth").Text) == kept.ToString(), 10, "the kept value");
+                    Assert.Equal(kept, ProESTMDI.ME.dsDefaults.Defaults[0].FLvl);
+                }
                 user.Quit(main);
             }).Passed();
         }

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -16,6 +17,13 @@ namespace Tests
             ds.Temp.AddTempRow("0;100;0;", "100;0;0;", 0, 0, "", true, false);
             foreach (string storey in new[] { "Plinth", "G (+0)", "G (+1)" })
                 ds.FD.AddFDRow(storey, 2.7, 3, 0.23, 0, 3, 1, 0.15, 0.15, 0.15, 0.15, 1, 1.2, 1.2, 0.6, 0.9, 0.075, 2.85, 3, 0.6, 0.1, 0, 2.7, 0.15, 1, 0.23);
+        }
+
+        static void WriteThreeStoreys(string folder)
+        {
+            var ds = new BuildingDBase();
+            ThreeStoreys(ds);
+            ds.WriteXml(Path.Combine(folder, "house.xml"), System.Data.XmlWriteMode.WriteSchema);
         }
 
         [Fact]
@@ -72,14 +80,44 @@ namespace Tests
         }
 
         [Fact]
+        public void A_file_that_is_not_a_project_is_refused_and_leaves_Start_mode()
+        {
+            User.Play(OpenNotAProject, folder =>
+            {
+                WriteThreeStoreys(folder);
+                File.WriteAllText(Path.Combine(folder, "notes.txt"), "Not a project.");
+            }).Passed();
+            User.Play(MissingOnTheCommandLine, null, null, "missing.xml").Passed();
+        }
+
+        static void StartMode(User user, Form main) =>
+            user.Until(() => ProESTMDI.ME.dsbuildingDBase.FD.Count == 0 && user.On(main, () => !main.MainMenuStrip.Items["addToolStripMenuItem"].Enabled && main.MdiChildren.Single().Name == "StartUp" && main.MdiChildren[0].Visible), 10, "Start mode");
+
+        static void OpenNotAProject(User user)
+        {
+            var main = user.StartTrial();
+            user.Click(main, "openToolStripMenuItem");
+            user.ChooseFile(Path.Combine(user.Folder, "house.xml"), "Open");
+            user.WaitFor("LevelManager");
+            user.Click(main, "openToolStripMenuItem");
+            user.ChooseFile(Path.Combine(user.Folder, "notes.txt"), "Open");
+            Assert.Contains("root level is invalid", user.Answer("OK"));
+            StartMode(user, main);
+            user.Quit(main);
+        }
+
+        static void MissingOnTheCommandLine(User user)
+        {
+            var main = user.StartTrial();
+            Assert.Contains("missing.xml", user.Answer("OK"));
+            StartMode(user, main);
+            user.Quit(main);
+        }
+
+        [Fact]
         public void Defaults_saved_from_the_quantity_manager_are_loaded_at_the_next_start()
         {
-            var run = User.Play(SaveADefault, folder =>
-            {
-                var ds = new BuildingDBase();
-                ThreeStoreys(ds);
-                ds.WriteXml(Path.Combine(folder, "house.xml"), System.Data.XmlWriteMode.WriteSchema);
-            });
+            var run = User.Play(SaveADefault, WriteThreeStoreys);
             run.Passed();
             User.Play(ReadTheDefault, null, run.Folder).Passed();
         }
@@ -117,6 +155,8 @@ namespace Tests
             var startUp = user.WaitFor("StartUp");
             user.Click(main, "startUpToolStripMenuItem");
             user.Until(() => !startUp.Visible, 10, "the start page to hide");
+            // The user reaches the item again through its menu, which stays enabled.
+            Assert.True(user.On(main, () => main.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(m => m.DropDownItems.ContainsKey("startUpToolStripMenuItem")).Enabled));
             user.Click(main, "startUpToolStripMenuItem");
             user.Until(() => startUp.Visible, 10, "the start page to show");
             user.Quit(main);
@@ -188,6 +228,31 @@ namespace Tests
             Assert.False(other.LayerOn);
             user.Click(main, "dEnableToolStripMenuItem");
             user.Until(() => !layer.LayerOn, 10, "the 3D layer off");
+            user.Quit(main);
+        }
+
+        [Fact]
+        public void Help_and_Tutorials_hand_the_help_file_to_the_desktops_opener()
+        {
+            var run = User.Play(OpenHelp, folder =>
+            {
+                // An opener of the test's own, first on the path: it notes what it is asked to open.
+                File.WriteAllText(Path.Combine(folder, "xdg-open"), "#!/bin/sh\necho \"$@\" >> \"$(dirname \"$0\")/opened.txt\"\n");
+                Process.Start("chmod", "+x \"" + Path.Combine(folder, "xdg-open") + "\"").WaitForExit();
+            });
+            run.Passed();
+            string help = Path.Combine(run.Folder, "ProEST.chm");
+            Assert.Equal(new[] { help, help }, File.ReadAllLines(Path.Combine(run.Folder, "opened.txt")));
+        }
+
+        static void OpenHelp(User user)
+        {
+            var main = user.StartTrial();
+            string opened = Path.Combine(user.Folder, "opened.txt");
+            user.Click(main, "tutorialsToolStripMenuItem");
+            user.Until(() => File.Exists(opened), 10, "the opener");
+            user.Post(main, () => ((ToolStrip)main.Controls.Find("tbProject", true)[0]).Items["helpToolStripButton"].PerformClick());
+            user.Until(() => File.ReadAllLines(opened).Length == 2, 10, "the opener again");
             user.Quit(main);
         }
 

@@ -181,11 +181,14 @@ namespace Tests
                 int beams = user.On(main, () => tasks.First(t => t.Item == "Beams").AbsId);
                 user.Click(main, "cToolStripMenuItem");
                 var settings = user.WaitFor("Task_Abstract_Settings");
-                user.On(settings, () =>
+                string shown = user.On(settings, () =>
                 {
-                    var grid = Get<DataGridView>(settings, "dgvTasks");
-                    grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Columns").Cells[1].Value = beams;
+                    var cell = Get<DataGridView>(settings, "dgvTasks").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Columns").Cells[1];
+                    cell.Value = beams;
+                    return (string)cell.FormattedValue;
                 });
+                // The cell shows the task's text, as it is painted.
+                Assert.StartsWith(beams + " Reinforced cement concrete in beams", shown);
                 user.Press(settings, "btnOK");
                 user.Until(() => user.On(main, () => tasks.First(t => t.Item == "Columns").AbsId == beams), 10, "the new task");
                 string kept = File.ReadAllText(Path.Combine(user.Folder, ".config", "DraveLin", "PEDefaults.xml"));

@@ -12,11 +12,11 @@ namespace Tests
 {
     /// <summary>
     /// Runs the whole program as a user would, in a process of its own: the test assembly is
-    /// copied with the program into a temporary folder and started there with no arguments, the
-    /// program's own Main runs, and a scenario (a static method of a test class) plays the user on
-    /// another thread: it waits for a window, presses its buttons and menu items, and checks what
-    /// it sees with Assert. The files the program writes (trial files, defaults, projects) stay in
-    /// that folder, which is also the user's home.
+    /// copied with the program into a temporary folder and started there with the arguments the
+    /// test gives (none by default), the program's own Main runs, and a scenario (a static method
+    /// of a test class) plays the user on another thread: it waits for a window, presses its
+    /// buttons and menu items, and checks what it sees with Assert. The files the program writes
+    /// (trial files, defaults, projects) stay in that folder, which is also the user's home.
     /// </summary>
     public class User
     {
@@ -163,7 +163,7 @@ namespace Tests
         /// Starts the program in a new temporary folder and plays the scenario; the result has the
         /// program's exit code and everything the scenario said.
         /// </summary>
-        public static Run Play(Action<User> scenario, Action<string> prepare = null, string folder = null)
+        public static Run Play(Action<User> scenario, Action<string> prepare = null, string folder = null, string arguments = "")
         {
             if (folder == null)
             {
@@ -173,11 +173,13 @@ namespace Tests
                     File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
             }
             prepare?.Invoke(folder);
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "Tests.exe") + "\"")
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(folder, "Tests.exe") + "\" " + arguments)
             {
                 UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = folder
             };
             start.EnvironmentVariables["HOME"] = folder;
+            // Programs a test leaves in the folder (a stand-in for the desktop's opener) come first.
+            start.EnvironmentVariables["PATH"] = folder + Path.PathSeparator + start.EnvironmentVariables["PATH"];
             start.EnvironmentVariables.Remove("XDG_CONFIG_HOME");
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             start.EnvironmentVariables["ACAD_LOG"] = Path.Combine(folder, "acad.log");

@@ -551,12 +551,13 @@ namespace DraveLin
         /// <remarks></remarks>
         private void btnADCancel_Click(System.Object sender, EventArgs e)
         {
-            // CancelEdit drops only an edit that has not yet been ended. Values already accepted
-            // by Apply stay.
+            // CancelEdit drops an edit that has not yet been ended. After an Apply, Mono writes the
+            // next edit straight to the row, so RejectChanges takes it back to what Apply accepted.
             defaultsBindingSource.CancelEdit();
-            // ResetCurrentItem makes the bound controls read the current item again, so they show
-            // the restored values instead of the discarded text.
-            defaultsBindingSource.ResetCurrentItem();
+            if (ProESTMDI.ME.dsDefaults.Defaults[0].RowState == DataRowState.Modified) ProESTMDI.ME.dsDefaults.Defaults[0].RejectChanges();
+            // ResetBindings makes the bound controls read the item again, so they show the
+            // restored values instead of the discarded text.
+            defaultsBindingSource.ResetBindings(false);
         }
 
         // Mouse Wheel

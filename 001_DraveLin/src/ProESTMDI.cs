@@ -146,7 +146,8 @@ namespace DraveLin
                 dialog.Filter = "Projects (*.xml)|*.xml|All files (*.*)|*.*";
                 if (dialog.ShowDialog(this) != DialogResult.OK) return;
                 CloseProject();
-                OpenFile(dialog.FileName);
+                try { OpenFile(dialog.FileName); }
+                catch (Exception ex) { CloseProject(); EnableMenuItems(MenuMode.Start); PEWizard.iMsgBox(ex.Message); }
             }
         }
 
@@ -211,7 +212,10 @@ namespace DraveLin
         private void helpToolStripButton_Click(object sender, EventArgs e)
         {
             // The help file is expected in the same folder as the executable.
-            Process.Start(Path.Combine(Application.StartupPath, "ProEST.chm"));
+            string help = Path.Combine(Application.StartupPath, "ProEST.chm");
+            // Mono would try to run the file itself, so on Unix the desktop's opener shows it.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + help + "\"");
+            else Process.Start(help);
         }
 
         /// <summary>
@@ -367,7 +371,8 @@ namespace DraveLin
             else
             {
                 SavePath = args[1];
-                OpenFile(SavePath);
+                try { OpenFile(SavePath); }
+                catch (Exception ex) { CloseProject(); EnableMenuItems(MenuMode.Start); PEWizard.iMsgBox(ex.Message); }
             }
         }
 
@@ -878,7 +883,7 @@ namespace DraveLin
         {
                 try
                 {
-                    Process.Start(Path.Combine(Application.StartupPath, "ProEST.chm"));
+                    helpToolStripButton_Click(sender, e);
                 }
                catch { }
         }

@@ -33,6 +33,8 @@ namespace DraveLin
             foreach (DataRow row in tasks.Tables[0].Rows)
                 choices.Rows.Add(Convert.ToInt32(row["SNo"]), row["SNo"] + " " + row["task"]);
             task.DataSource = choices;
+            // Mono's grid paints a combo cell's value, not its display member, so the text is given here.
+            dgvTasks.CellFormatting += (s, e) => { if (e.ColumnIndex == 1 && e.Value is int) { e.Value = choices.Select("Id = " + e.Value)[0]["Text"]; e.FormattingApplied = true; } };
             task.Width = 420;
             dgvTasks.Name = "dgvTasks";
             dgvTasks.Location = new Point(12, 12);

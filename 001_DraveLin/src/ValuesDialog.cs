@@ -67,6 +67,8 @@ namespace DraveLin
             btnCancel.Text = "Cancel";
             btnCancel.Location = new Point(215, nextTop + 8);
             btnCancel.DialogResult = DialogResult.Cancel;
+            // DialogResult alone closes only a dialog shown with ShowDialog; Close ends a modeless one too.
+            btnCancel.Click += delegate { Close(); };
             Controls.Add(btnOK);
             Controls.Add(btnCancel);
             AcceptButton = btnOK;
@@ -91,7 +93,7 @@ namespace DraveLin
                     return;
                 }
             }
-            if (Accept()) DialogResult = DialogResult.OK;
+            if (Accept()) { DialogResult = DialogResult.OK; Close(); }
         }
 
         /// <summary>
