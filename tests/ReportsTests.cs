@@ -238,7 +238,7 @@ namespace Tests
         {
             User.Play(user =>
             {
-                var main = user.StartTrial();
+                Open(user, out var main);
                 user.Click(main, "contractorDetailsToolStripMenuItem");
                 var details = user.WaitFor("ContractorDetails");
                 user.Type(details, "txtName", "Raman Builders");
@@ -250,7 +250,7 @@ namespace Tests
                 Assert.Equal(new[] { "Raman Builders", "", "0471 2345678" }, user.On(details, () => new[] { "txtName", "txtAddress", "txtContact" }.Select(b => Get<TextBox>(details, b).Text).ToArray()));
                 user.Press(details, "btnCancel");
                 user.Quit(main);
-            }).Passed();
+            }, folder => Write(folder)).Passed();
         }
     }
 }
