@@ -75,13 +75,7 @@ namespace DraveLin
                 // puts the new row at index 3.
                 int rowIndex = dgvCpwd.SelectedRows[0].Index;
                 ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.InsertAt(dr, rowIndex + 1);
-                // Mono's grid keeps the unbound amounts by row index when lines move, so each
-                // line's amount is worked out again from its own rate and quantity.
-                foreach (DataGridViewRow row in dgvCpwd.Rows)
-                {
-                    row.Cells["Amount"].Value = null;
-                    dgvCpwd_CellEndEdit(dgvCpwd, new DataGridViewCellEventArgs(3, row.Index));
-                }
+                RecomputeAmounts();
             }
             catch
             {
@@ -258,6 +252,19 @@ namespace DraveLin
         }
 
         /// <summary>
+        /// Works out each line's amount again from its own rate and quantity, once lines have
+        /// moved: Mono's grid keeps the unbound amounts by row index.
+        /// </summary>
+        private void RecomputeAmounts()
+        {
+            foreach (DataGridViewRow row in dgvCpwd.Rows)
+            {
+                row.Cells["Amount"].Value = null;
+                dgvCpwd_CellEndEdit(dgvCpwd, new DataGridViewCellEventArgs(3, row.Index));
+            }
+        }
+
+        /// <summary>
         /// Grid row indexes are used directly as IPC_BOQ row indexes. That only holds while the
         /// binding shows the table in its own order, unsorted and unfiltered.
         /// </summary>
@@ -280,11 +287,7 @@ namespace DraveLin
                 
                 ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.RemoveAt(rowIndexFromMouseDown);
                 ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.InsertAt(dr, rowIndexOfItemUnderMouseToDrop);
-                foreach (DataGridViewRow row in dgvCpwd.Rows)
-                {
-                    row.Cells["Amount"].Value = null;
-                    dgvCpwd_CellEndEdit(dgvCpwd, new DataGridViewCellEventArgs(3, row.Index));
-                }
+                RecomputeAmounts();
             }
             catch { }
         }

@@ -102,23 +102,28 @@ namespace DraveLin
         }
 
         /// <summary>
-        /// Reads a project file into dsbuildingDBase and opens it in the quantity manager.
+        /// Reads a project file into dsbuildingDBase and opens it in the quantity manager; a file
+        /// that can't be read as a project is shown as an error and leaves Start mode.
         /// </summary>
         public void OpenFile(string path)
         {
-            dsbuildingDBase = new BuildingDBase();
-            dsbuildingDBase.ReadXml(path, XmlReadMode.IgnoreSchema);
-            SavePath = path;
-            Program.ExistingProject = true;
-            LevelManager levelManager = new LevelManager();
-            levelManager.MdiParent = this;
-            levelManager.Show();
-            EnableMenuItems(MenuMode.Open);
-            // The terrain the wizard saved goes back to the terrain library: its points and their triangles.
-            TerrainLib.BL.PointsList = new System.Collections.Generic.List<AEC.DelaunayTriangulator.Point>();
-            foreach (BuildingDBase.PointsRow drPt in dsbuildingDBase.Points.Rows)
-                TerrainLib.BL.AddAECPoint(ref TerrainLib.BL.PointsList, drPt.X, drPt.Y, drPt.Z);
-            TerrainLib.BL.TriangleList = new AEC.DelaunayTriangulator.DelaunayTriangulation2d().Triangulate(TerrainLib.BL.PointsList, "202019042007");
+            try
+            {
+                dsbuildingDBase = new BuildingDBase();
+                dsbuildingDBase.ReadXml(path, XmlReadMode.IgnoreSchema);
+                SavePath = path;
+                Program.ExistingProject = true;
+                LevelManager levelManager = new LevelManager();
+                levelManager.MdiParent = this;
+                levelManager.Show();
+                EnableMenuItems(MenuMode.Open);
+                // The terrain the wizard saved goes back to the terrain library: its points and their triangles.
+                TerrainLib.BL.PointsList = new System.Collections.Generic.List<AEC.DelaunayTriangulator.Point>();
+                foreach (BuildingDBase.PointsRow drPt in dsbuildingDBase.Points.Rows)
+                    TerrainLib.BL.AddAECPoint(ref TerrainLib.BL.PointsList, drPt.X, drPt.Y, drPt.Z);
+                TerrainLib.BL.TriangleList = new AEC.DelaunayTriangulator.DelaunayTriangulation2d().Triangulate(TerrainLib.BL.PointsList, "202019042007");
+            }
+            catch (Exception ex) { CloseProject(); EnableMenuItems(MenuMode.Start); PEWizard.iMsgBox(ex.Message); }
         }
 
         /// <summary>
@@ -151,8 +156,7 @@ namespace DraveLin
                 dialog.Filter = "Projects (*.xml)|*.xml|All files (*.*)|*.*";
                 if (dialog.ShowDialog(this) != DialogResult.OK) return;
                 CloseProject();
-                try { OpenFile(dialog.FileName); }
-                catch (Exception ex) { CloseProject(); EnableMenuItems(MenuMode.Start); PEWizard.iMsgBox(ex.Message); }
+                OpenFile(dialog.FileName);
             }
         }
 
@@ -376,8 +380,7 @@ namespace DraveLin
             else
             {
                 SavePath = args[1];
-                try { OpenFile(SavePath); }
-                catch (Exception ex) { CloseProject(); EnableMenuItems(MenuMode.Start); PEWizard.iMsgBox(ex.Message); }
+                OpenFile(SavePath);
             }
         }
 

@@ -153,14 +153,7 @@ namespace Autodesk.AutoCAD.Interop.Common
         /// <summary>Area-weighted centroid of a planar polygon in space, and its unit normal.</summary>
         public static double[] Centroid(IList<double[]> pts, out double[] normal)
         {
-            normal = new double[3];
-            for (int i = 0; i < pts.Count; i++)
-            {
-                var p = pts[i]; var q = pts[(i + 1) % pts.Count];
-                normal[0] += (p[1] - q[1]) * (p[2] + q[2]);
-                normal[1] += (p[2] - q[2]) * (p[0] + q[0]);
-                normal[2] += (p[0] - q[0]) * (p[1] + q[1]);
-            }
+            normal = Newell(pts);
             double nl = Math.Sqrt(normal[0] * normal[0] + normal[1] * normal[1] + normal[2] * normal[2]);
             if (nl < Eps) { normal = new double[] { 0, 0, 1 }; return Mean(pts); }
             for (int k = 0; k < 3; k++) normal[k] /= nl;
@@ -176,6 +169,20 @@ namespace Autodesk.AutoCAD.Interop.Common
             if (Math.Abs(tot) < Eps) return Mean(pts);
             for (int k = 0; k < 3; k++) c[k] /= tot;
             return c;
+        }
+
+        /// <summary>Newell's normal of a polygon in space: its length is twice the polygon's area.</summary>
+        public static double[] Newell(IList<double[]> pts)
+        {
+            var normal = new double[3];
+            for (int i = 0; i < pts.Count; i++)
+            {
+                var p = pts[i]; var q = pts[(i + 1) % pts.Count];
+                normal[0] += (p[1] - q[1]) * (p[2] + q[2]);
+                normal[1] += (p[2] - q[2]) * (p[0] + q[0]);
+                normal[2] += (p[0] - q[0]) * (p[1] + q[1]);
+            }
+            return normal;
         }
 
         public static double[] Mean(IList<double[]> pts) =>
