@@ -255,6 +255,7 @@ namespace Tests
             {
                 var main = Add(user, "addStaircaseToolStripMenuItem");
                 Prompts(user, "Yes|draw staircase pit", "OK|Draw staircase pit boundary", "OK|Select staircase pit boundary",
+                    "Retry|not a Closed Polyline", "OK|Draw staircase pit boundary", "OK|Select staircase pit boundary",
                     "OK|Draw staircase flights", "OK|Current Step: Draw staircase flights", "OK|Select staircase flight",
                     "Retry|not a Line", "Yes|another flight", "No|another flight", "No|another staircase pit");
                 user.Until(() => Data.StairCase.Count == 2, 10, "the staircase");
@@ -270,7 +271,7 @@ namespace Tests
                 Assert.All(stairs, s => Assert.Equal(pit.ID, s.LINERow.SID));
                 Assert.All(stairs, s => Assert.Equal(new[] { 5, 1, 1, 0.45, 3.6, 0.15, 0.25 }, new[] { s.FL, s.FW, s.LW, s.LF, s.LT, s.R, s.T }, new Near()));
                 user.Quit(main);
-            }, "pline 0,0 6,0 6,4 0,4 closed\npick last\npick last\nline 0.5,1 5.5,1\npick last\nline 5.5,3 0.5,3\npick last\n");
+            }, "line 9,9 9.5,9\npick last\npline 0,0 6,0 6,4 0,4 closed\npick last\npick last\nline 0.5,1 5.5,1\npick last\nline 5.5,3 0.5,3\npick last\n");
             run.Passed();
             Drawn(run, "layer LWPOLYLINE", "ProEST_StairCaseLines", "area=24 length=20");
             Drawn(run, "layer LINE", "ProEST_StairCaseLines", "(5.5,3,0)-(0.5,3,0)");

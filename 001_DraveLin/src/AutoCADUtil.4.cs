@@ -194,7 +194,6 @@ namespace DraveLin
                     }
                     else
                     {
-                        iLevel = iLevel - 1;
                         dResult = PEWizard.ariMsgBox("Selected object is not a Closed Polyline, Pick up correct one." + Environment.NewLine + "If not already created draw one to select before pressing RETRY.");
                         if (dResult == DialogResult.Cancel)
                         {
