@@ -231,7 +231,8 @@ namespace Tests
                 var pit = ds.PLINE.AddPLINERow("SCO", "39;39;42;39;42;46;39;46;", "0;0;0;0;", "", -21, 20, 0, 0, "Slab0-StairCase 1", "", "", 1, "", 0, 0, 0, 0, 0, false, false, "G1", "Slab0-StairCase 1", true);
                 for (int i = 1; i <= 2; i++)
                 {
-                    var flight = ds.LINE.AddLINERow("StairCase", 40, 40, 0, 40, 45, 0, "Slab0-StairCase 1", "Flight" + i + "Of Slab0-StairCase1", "", 5, pit.ID, 0, 0, "", "", "", "", "", 0, 0, 0, 0, 0, false, false, true);
+                    // The first flight runs up y, the second along x.
+                    var flight = ds.LINE.AddLINERow("StairCase", 40, 40, 0, i == 1 ? 40 : 45, i == 1 ? 45 : 40, 0, "Slab0-StairCase 1", "Flight" + i + "Of Slab0-StairCase1", "", 5, pit.ID, 0, 0, "", "", "", "", "", 0, 0, 0, 0, 0, false, false, true);
                     // The riser 0.15 and tread 0.25 are the project's defaults.
                     ds.StairCase.AddStairCaseRow(fd, flight.LN, flight.GP, flight.L, fd.FW, fd.LW, fd.CLF, fd.CLF + 2.87, 0.15, 1, 0.25, fd.WSW, fd.WST, 0.2, 0.6, "Right", "Continuous", 0.08, 0.08, flight, null, 80, 0.15, 0, true, 0, 0);
                 }
@@ -247,6 +248,7 @@ namespace Tests
                 user.Click(main, "addStailcaseRailingToolStripMenuItem");
                 var dialog = user.WaitFor("StairCase");
                 Assert.Equal(new object[] { "Slab0-StairCase 1" }, user.On(dialog, () => Get<ComboBox>(dialog, "cmbStair").Items.Cast<object>().ToArray()));
+                user.On(dialog, () => Get<ComboBox>(dialog, "cmbPosts").SelectedIndex = 1);
                 user.Press(dialog, "btnOK");
                 var stairs = Data.StairCase.Cast<BuildingDBase.StairCaseRow>().ToArray();
                 user.Until(() => stairs[1].R != 0.15, 10, "the second flight's riser");
@@ -259,10 +261,13 @@ namespace Tests
             run.Passed();
             var steps = run.Log.Where(l => l.StartsWith("add INSERT") && l.Contains("Flight1Of Slab0-StairCase1 at")).ToArray();
             var rails = run.Log.Where(l => l.StartsWith("add INSERT") && l.Contains(" Slab0-StairCase 1Railing at")).ToArray();
-            Assert.Equal((20, 40), (steps.Length, rails.Length));
+            Assert.Equal((20, 20), (steps.Length, rails.Length));
             Assert.EndsWith("at (40,40,0.45)", steps[0]);
-            // The rail runs on the right, the core 0.05 in from the flight's side, a riser up.
+            // The rail runs on the right, the core 0.05 in from the flight's side, a riser up,
+            // with a post on every second step: two treads and risers apart up y, then along x.
             Assert.EndsWith("at (40.45,40,0.5935)", rails[0]);
+            Assert.EndsWith("at (40.45,40.5,0.8805)", rails[1]);
+            Assert.EndsWith("at (40.95,40,0.8805)", rails[11]);
         }
 
         [Fact]

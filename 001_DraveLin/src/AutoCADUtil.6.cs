@@ -137,24 +137,22 @@ namespace DraveLin
                                 }
                                 else if (Stair.OneInterval)
                                 {
-                                    AddBlock_step(ref objACAD, bottomRail, strGroup + "Railing", mStairCaseRow.FW, 1, 1, slope);
+                                    // A rail post is placed on every second step; every step is
+                                    // still drawn, and the rail base moves one step's worth.
+                                    if (j % 2 == 0)
+                                        AddBlock_step(ref objACAD, bottomRail, strGroup + "Railing", mStairCaseRow.FW, 1, 1, slope);
                                     bottomRail[0] = bottomRail[0] + mStairCaseRow.T * Math.Cos(s.Angle); //Incrementing the x,y,z point since a block has been Made
-                                    // A rail post is placed on every second step. The extra j++
-                                    // together with the loop increment skips one step, and Y and Z
-                                    // move two steps' worth.
-                                    bottomRail[1] = bottomRail[1] + 2 * (mStairCaseRow.T * Math.Sin(s.Angle));
-                                    bottomRail[2] = bottomRail[2] + 2 * mStairCaseRow.R;
-                                    j++;
+                                    bottomRail[1] = bottomRail[1] + mStairCaseRow.T * Math.Sin(s.Angle);
+                                    bottomRail[2] = bottomRail[2] + mStairCaseRow.R;
                                 }
                                 else
                                 {
-                                    AddBlock_step(ref objACAD, bottomRail, strGroup + "Railing", mStairCaseRow.FW, 1, 1, slope);
+                                    // A rail post is placed on every third step.
+                                    if (j % 3 == 0)
+                                        AddBlock_step(ref objACAD, bottomRail, strGroup + "Railing", mStairCaseRow.FW, 1, 1, slope);
                                     bottomRail[0] = bottomRail[0] + mStairCaseRow.T * Math.Cos(s.Angle); //Incrementing the x,y,z point since a block has been Made
-                                    // A rail post is placed on every third step. j advances by 3
-                                    // per post, and Y and Z move three steps' worth.
-                                    bottomRail[1] = bottomRail[1] + 3 * (mStairCaseRow.T * Math.Sin(s.Angle));
-                                    bottomRail[2] = bottomRail[2] + 3 * mStairCaseRow.R;
-                                    j = j + 2;
+                                    bottomRail[1] = bottomRail[1] + mStairCaseRow.T * Math.Sin(s.Angle);
+                                    bottomRail[2] = bottomRail[2] + mStairCaseRow.R;
                                 }
                             }
                         } while (k != 2);
