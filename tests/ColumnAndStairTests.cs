@@ -248,7 +248,7 @@ namespace Tests
                 user.Click(main, "addStailcaseRailingToolStripMenuItem");
                 var dialog = user.WaitFor("StairCase");
                 Assert.Equal(new object[] { "Slab0-StairCase 1" }, user.On(dialog, () => Get<ComboBox>(dialog, "cmbStair").Items.Cast<object>().ToArray()));
-                user.On(dialog, () => Get<ComboBox>(dialog, "cmbPosts").SelectedIndex = 1);
+                user.On(dialog, () => { Get<ComboBox>(dialog, "cmbSide").SelectedIndex = 2; Get<ComboBox>(dialog, "cmbPosts").SelectedIndex = 1; });
                 user.Press(dialog, "btnOK");
                 var stairs = Data.StairCase.Cast<BuildingDBase.StairCaseRow>().ToArray();
                 user.Until(() => stairs[1].R != 0.15, 10, "the second flight's riser");
@@ -261,13 +261,17 @@ namespace Tests
             run.Passed();
             var steps = run.Log.Where(l => l.StartsWith("add INSERT") && l.Contains("Flight1Of Slab0-StairCase1 at")).ToArray();
             var rails = run.Log.Where(l => l.StartsWith("add INSERT") && l.Contains(" Slab0-StairCase 1Railing at")).ToArray();
-            Assert.Equal((20, 20), (steps.Length, rails.Length));
+            // The steps are drawn once, also with rails on both sides.
+            Assert.Equal((20, 40), (steps.Length, rails.Length));
             Assert.EndsWith("at (40,40,0.45)", steps[0]);
-            // The rail runs on the right, the core 0.05 in from the flight's side, a riser up,
-            // with a post on every second step: two treads and risers apart up y, then along x.
+            Assert.EndsWith("at (40,44.75,3.1765)", steps[19]);
+            // The rails run on the right and then on the left, the core 0.05 in from the flight's
+            // side, a riser up, with a post on every second step: two treads and risers apart up
+            // y, then along x.
             Assert.EndsWith("at (40.45,40,0.5935)", rails[0]);
             Assert.EndsWith("at (40.45,40.5,0.8805)", rails[1]);
-            Assert.EndsWith("at (40.95,40,0.8805)", rails[11]);
+            Assert.EndsWith("at (39.55,40,0.5935)", rails[10]);
+            Assert.EndsWith("at (40.95,40,0.8805)", rails[21]);
         }
 
         [Fact]

@@ -124,10 +124,14 @@ namespace DraveLin
                                 // angle, so its width lies across the direction of travel.
                                 slope = s.Angle - 1.5707963267948966;
                                 GetAcadStatus(ref objACAD);
-                                AddBlock_step(ref objACAD, startpoint, mStairCaseRow.SCN, mStairCaseRow.FW, mStairCaseRow.T, mStairCaseRow.R, slope);
-                                startpoint[0] = startpoint[0] + mStairCaseRow.T * Math.Cos(s.Angle); //Incrementing the x,y,z point since a block has been Made
-                                startpoint[1] = startpoint[1] + mStairCaseRow.T * Math.Sin(s.Angle);
-                                startpoint[2] = startpoint[2] + mStairCaseRow.R;
+                                // The steps are drawn once; the second pass of two sides adds the left rail only.
+                                if (!(Stair.TwoSides && k == 2))
+                                {
+                                    AddBlock_step(ref objACAD, startpoint, mStairCaseRow.SCN, mStairCaseRow.FW, mStairCaseRow.T, mStairCaseRow.R, slope);
+                                    startpoint[0] = startpoint[0] + mStairCaseRow.T * Math.Cos(s.Angle); //Incrementing the x,y,z point since a block has been Made
+                                    startpoint[1] = startpoint[1] + mStairCaseRow.T * Math.Sin(s.Angle);
+                                    startpoint[2] = startpoint[2] + mStairCaseRow.R;
+                                }
                                 if (Stair.Continous)
                                 {
                                     AddBlock_step(ref objACAD, bottomRail, strGroup + "Railing", mStairCaseRow.FW, 1, 1, slope);
