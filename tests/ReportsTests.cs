@@ -215,12 +215,15 @@ namespace Tests
                 int beams = user.On(main, () => tasks.First(t => t.Item == "Beams").AbsId);
                 user.Click(main, "cToolStripMenuItem");
                 var settings = user.WaitFor("Task_Abstract_Settings");
-                string shown = user.On(settings, () =>
-                {
-                    var cell = Get<DataGridView>(settings, "dgvTasks").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Columns").Cells[1];
-                    cell.Value = beams;
-                    return (string)cell.FormattedValue;
-                });
+                // The Columns row is clicked and the beams' task chosen in the box below the grid.
+                var grid = Get<DataGridView>(settings, "dgvTasks");
+                var box = Get<ComboBox>(settings, "cmbTask");
+                var columns = user.On(settings, () => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "Columns"));
+                user.On(settings, () => { grid.CurrentCell = columns.Cells[0]; });
+                Assert.Equal(user.On(main, () => tasks.First(t => t.Item == "Columns").AbsId), user.On(settings, () => box.SelectedValue));
+                user.On(settings, () => { box.SelectedValue = beams; });
+                user.Raise(box, "OnSelectionChangeCommitted", EventArgs.Empty);
+                string shown = user.On(settings, () => (string)columns.Cells[1].FormattedValue);
                 // The cell shows the task's text, as it is painted.
                 Assert.StartsWith(beams + " Reinforced cement concrete in beams", shown);
                 user.Press(settings, "btnOK");

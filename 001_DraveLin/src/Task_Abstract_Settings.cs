@@ -13,6 +13,7 @@ namespace DraveLin
     public class Task_Abstract_Settings : Form
     {
         private DataGridView dgvTasks = new DataGridView();
+        private ComboBox cmbTask = new ComboBox();
 
         public Task_Abstract_Settings()
         {
@@ -22,30 +23,35 @@ namespace DraveLin
             {
                 tasks.ReadXml(reader);
             }
-            DataGridViewComboBoxColumn task = new DataGridViewComboBoxColumn();
-            task.Name = "Task";
-            task.HeaderText = "Task of the abstract";
-            task.ValueMember = "Id";
-            task.DisplayMember = "Text";
             DataTable choices = new DataTable();
             choices.Columns.Add("Id", typeof(int));
             choices.Columns.Add("Text", typeof(string));
             foreach (DataRow row in tasks.Tables[0].Rows)
                 choices.Rows.Add(Convert.ToInt32(row["SNo"]), row["SNo"] + " " + row["task"]);
-            task.DataSource = choices;
-            // Mono's grid paints a combo cell's value, not its display member, so the text is given here.
+            // The task column holds the task's number and shows its text; it is chosen in the box
+            // below the grid, since Mono's grid can't edit a combo box cell.
             dgvTasks.CellFormatting += (s, e) => { if (e.ColumnIndex == 1 && e.Value is int) { e.Value = choices.Select("Id = " + e.Value)[0]["Text"]; e.FormattingApplied = true; } };
-            task.Width = 420;
             dgvTasks.Name = "dgvTasks";
             dgvTasks.Location = new Point(12, 12);
             dgvTasks.Size = new Size(660, 320);
             dgvTasks.AllowUserToAddRows = false;
+            dgvTasks.ReadOnly = true;
+            dgvTasks.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvTasks.Columns.Add("Item", "Item");
-            dgvTasks.Columns[0].ReadOnly = true;
             dgvTasks.Columns[0].Width = 180;
-            dgvTasks.Columns.Add(task);
+            dgvTasks.Columns.Add("Task", "Task of the abstract");
+            dgvTasks.Columns[1].Width = 420;
             foreach (PEDefaults.TaskSettingsRow row in ProESTMDI.ME.dsDefaults.TaskSettings)
                 dgvTasks.Rows.Add(row.Item, row.AbsId);
+            cmbTask.Name = "cmbTask";
+            cmbTask.DropDownStyle = ComboBoxStyle.DropDownList;
+            cmbTask.Location = new Point(12, 341);
+            cmbTask.Width = 480;
+            cmbTask.DataSource = choices;
+            cmbTask.DisplayMember = "Text";
+            cmbTask.ValueMember = "Id";
+            dgvTasks.CurrentCellChanged += (s, e) => { if (dgvTasks.CurrentRow != null) cmbTask.SelectedValue = dgvTasks.CurrentRow.Cells[1].Value; };
+            cmbTask.SelectionChangeCommitted += (s, e) => { if (dgvTasks.CurrentRow != null) dgvTasks.CurrentRow.Cells[1].Value = cmbTask.SelectedValue; };
             btnOK.Name = "btnOK";
             btnOK.Text = "OK";
             btnOK.Location = new Point(516, 340);
@@ -53,7 +59,7 @@ namespace DraveLin
             btnCancel.Text = "Cancel";
             btnCancel.Location = new Point(597, 340);
             btnCancel.DialogResult = DialogResult.Cancel;
-            Controls.AddRange(new Control[] { dgvTasks, btnOK, btnCancel });
+            Controls.AddRange(new Control[] { dgvTasks, cmbTask, btnOK, btnCancel });
             CancelButton = btnCancel;
             Name = "Task_Abstract_Settings";
             Text = "Task / Abstract Settings";
@@ -63,7 +69,6 @@ namespace DraveLin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            dgvTasks.EndEdit();
             for (int i = 0; i < dgvTasks.Rows.Count; i++)
                 ProESTMDI.ME.dsDefaults.TaskSettings[i].AbsId = Convert.ToInt32(dgvTasks.Rows[i].Cells[1].Value);
             ProESTMDI.ME.dsDefaults.AcceptChanges();
