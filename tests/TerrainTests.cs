@@ -81,6 +81,10 @@ namespace Tests
             var contour = Assert.Single(Log("layer POLYLINE").Where(l => l.Contains("layer=Contours 101.5 ")));
             var v = contour.Substring(contour.IndexOf('[') + 1).TrimEnd(']').Split(' ');
             Assert.Equal(new[] { "(20,25,101.5)", "(30,0,101.5)" }, new[] { v.First(), v.Last() }.OrderBy(p => p));
+            // The levels are drawn from the top down, as the colour ramp runs.
+            var levels = Log("layer POLYLINE").Select(l => double.Parse(l.Split(new[] { "layer=Contours " }, StringSplitOptions.None)[1].Split(' ')[0])).Distinct().ToArray();
+            Assert.Equal(levels.OrderByDescending(l => l), levels);
+            Assert.Equal(101.5, levels[0]);
             File.Delete(file);
         }
 

@@ -509,9 +509,12 @@ namespace TerrainLib
                     int cntStep = 0;
                     Acad3DPolyline objPoly_Line = null;
 
-                    // This walks the levels on the same steps as the triangle pass, so the key built
-                    // here matches the keys stored there.
-                    for (double i = (int)MinLevel; i <= MaxLevel; i += ContourIntervel)
+                    // This walks the levels from the top down, on the same steps as the triangle
+                    // pass, so the key built here matches the keys stored there.
+                    List<double> steps = new List<double>();
+                    for (double i = (int)MinLevel; i <= MaxLevel; i += ContourIntervel) steps.Add(i);
+                    steps.Reverse();
+                    foreach (double i in steps)
                     {
                         Level = System.Convert.ToDouble(i);
                         //For Layer Create
