@@ -429,6 +429,11 @@ namespace TerrainLib
             PELine objContourLine = null;
             htLevelLinesArray = new System.Collections.Hashtable();
             objLinesList = new List<PELine>();
+            // The contour levels start at the whole-number part of MinLevel and step by the
+            // interval. Example: min 101.7 with interval 0.5 gives 101, 101.5, 102 and so on.
+            List<double> steps = new List<double>();
+            if (Contours)
+                for (double i = (int)MinLevel; i <= MaxLevel; i += ContourIntervel) steps.Add(i);
 
             foreach (Triangle CurrentTriangle in TriangleList)
             {
@@ -456,10 +461,7 @@ namespace TerrainLib
                     objFace.Layer = LayerName;
                     if (Contours)
                     {
-                        // Levels start at the whole-number part of MinLevel and step by the
-                        // interval. Example: min 101.7 with interval 0.5 gives 101, 101.5, 102 and
-                        // so on.
-                        for (double i = (int)MinLevel; i <= MaxLevel; i += ContourIntervel)
+                        foreach (double i in steps)
                         {
                             objContourLine = getConturLine(Pt1, Pt2, Pt3, i, ScanRadius);
 
@@ -509,10 +511,8 @@ namespace TerrainLib
                     int cntStep = 0;
                     Acad3DPolyline objPoly_Line = null;
 
-                    // This walks the levels from the top down, on the same steps as the triangle
-                    // pass, so the key built here matches the keys stored there.
-                    List<double> steps = new List<double>();
-                    for (double i = (int)MinLevel; i <= MaxLevel; i += ContourIntervel) steps.Add(i);
+                    // This walks the levels the triangle pass collected from the top down, so the
+                    // key built here matches the keys stored there.
                     steps.Reverse();
                     foreach (double i in steps)
                     {
