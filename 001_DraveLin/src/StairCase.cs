@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -19,27 +20,24 @@ namespace DraveLin
 
         public StairCase()
         {
-            cmbStair.Name = "cmbStair";
-            cmbStair.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbStair.Width = 278;
+            List<object> groups = new List<object>();
             foreach (DataRow row in ProESTMDI.ME.dsbuildingDBase.StairCase.Select("FID='" + Program.CurrentFloor + "'"))
-                if (!cmbStair.Items.Contains(row["GP"])) cmbStair.Items.Add(row["GP"]);
-            if (cmbStair.Items.Count > 0) cmbStair.SelectedIndex = 0;
-            AddRow(cmbStair, 28);
+                if (!groups.Contains(row["GP"])) groups.Add(row["GP"]);
+            AddChoice(cmbStair, "cmbStair", groups.ToArray());
             AddNumber("txtCore", "Core", 0.05);
-            cmbSide.Name = "cmbSide";
-            cmbSide.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbSide.Width = 278;
-            cmbSide.Items.AddRange(new object[] { "Right side", "Left side", "Both sides" });
-            cmbSide.SelectedIndex = 0;
-            AddRow(cmbSide, 28);
-            cmbPosts.Name = "cmbPosts";
-            cmbPosts.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbPosts.Width = 278;
-            cmbPosts.Items.AddRange(new object[] { "Post on every step", "Post on every second step", "Post on every third step" });
-            cmbPosts.SelectedIndex = 0;
-            AddRow(cmbPosts, 28);
+            AddChoice(cmbSide, "cmbSide", "Right side", "Left side", "Both sides");
+            AddChoice(cmbPosts, "cmbPosts", "Post on every step", "Post on every second step", "Post on every third step");
             Finish("StairCase", "Staircase Railing");
+        }
+
+        private void AddChoice(ComboBox box, string name, params object[] items)
+        {
+            box.Name = name;
+            box.DropDownStyle = ComboBoxStyle.DropDownList;
+            box.Width = 278;
+            box.Items.AddRange(items);
+            if (items.Length > 0) box.SelectedIndex = 0;
+            AddRow(box, 28);
         }
 
         protected override bool Accept()
