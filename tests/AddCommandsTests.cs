@@ -16,8 +16,6 @@ namespace Tests
     /// </summary>
     public class AddCommandsTests
     {
-        static BuildingDBase Data => ProESTMDI.ME.dsbuildingDBase;
-
         static User.Run Play(Action<User> scenario, string session) =>
             User.Play(scenario, folder =>
             {

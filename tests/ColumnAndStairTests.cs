@@ -22,8 +22,6 @@ namespace Tests
                 File.WriteAllText(Path.Combine(folder, "session.txt"), session);
             });
 
-        static BuildingDBase Data => ProESTMDI.ME.dsbuildingDBase;
-
         /// <summary>Opens the house on storey G (+0), with the column layer the drawing wizard leaves.</summary>
         static Form Start(User user)
         {

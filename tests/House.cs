@@ -15,6 +15,9 @@ namespace Tests
     {
         public static readonly string[] Storeys = { "Plinth", "G (+0)", "G (+1)" };
 
+        /// <summary>The open project, in the program's process.</summary>
+        public static BuildingDBase Data => ProESTMDI.ME.dsbuildingDBase;
+
         public static void Fill(BuildingDBase ds)
         {
             ds.Temp.AddTempRow("0;100;0;", "100;0;0;", 0, 0, "", true, false);

@@ -21,8 +21,6 @@ namespace Tests
                 if (session != null) File.WriteAllText(Path.Combine(folder, "session.txt"), session);
             });
 
-        static BuildingDBase Data => ProESTMDI.ME.dsbuildingDBase;
-
         static BuildingDBase.FDRow Storey(string name) => Data.FD.Cast<BuildingDBase.FDRow>().First(f => f.FN == name);
 
         static string[] Grid(User user, Form form, string grid, string property) => user.On(form, () =>

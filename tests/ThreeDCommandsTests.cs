@@ -21,8 +21,6 @@ namespace Tests
     {
         static User.Run Play(Action<User> scenario, Action<BuildingDBase> change) => User.Play(scenario, folder => Write(folder, change));
 
-        static BuildingDBase Data => ProESTMDI.ME.dsbuildingDBase;
-
         static BuildingDBase.FDRow Storey(BuildingDBase ds, string name) => ds.FD.Cast<BuildingDBase.FDRow>().First(f => f.FN == name);
 
         /// <summary>An outline as the Add commands keep it: ';'-joined vertices and bulges, area and length.</summary>

@@ -17,8 +17,6 @@ namespace Tests
     /// </summary>
     public class WizardTests
     {
-        static BuildingDBase Data => ProESTMDI.ME.dsbuildingDBase;
-
         // Handles are given out from 102 in the order drawn: columns 102-105, table 106, note 107,
         // roof 108, ridge 109, slope edge 10A, door mark 10B.
         const string Plan = @"pline 0,0 0.3,0 0.3,0.3 0,0.3 closed
