@@ -233,6 +233,8 @@ namespace DraveLin
                             Lineobj1 = null;
                             Lineobj2 = null;
                         }
+                        dLine = tmplineObj.StartPoint;
+                        eLine = tmplineObj.EndPoint;
                         // Since the base is always present, a count below 2 means no pair
                         // qualified. The slopes are then grouped by which end of the base they
                         // start from.
@@ -263,6 +265,10 @@ namespace DraveLin
                                             SameMaxLineVal = line;
                                             PLineMaxPrevLineVal = line.EndPoint;
                                         }
+                                        else if (SameMaxPrevLineVal == null || Math.Round(((double[])SameMaxPrevLineVal.EndPoint)[2], decimalUpto) < Math.Round(ePLineNext[2], decimalUpto))
+                                        {
+                                            SameMaxPrevLineVal = line;
+                                        }
                                     }
                                     else
                                     {
@@ -282,6 +288,10 @@ namespace DraveLin
                                             DiffMaxPrevLineVal = DiffMaxLineVal;
                                             DiffMaxLineVal = line;
                                             ePoint = line.EndPoint;
+                                        }
+                                        else if (DiffMaxPrevLineVal == null || Math.Round(((double[])DiffMaxPrevLineVal.EndPoint)[2], decimalUpto) < Math.Round(ePLineNext[2], decimalUpto))
+                                        {
+                                            DiffMaxPrevLineVal = line;
                                         }
                                     }
                                     else
