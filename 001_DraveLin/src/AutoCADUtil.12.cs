@@ -200,13 +200,13 @@ namespace DraveLin
 
                                     if (drArr.Length == 0)
                                     {
-                                        dbStart = (double[])objLine.StartPoint;
-                                        dbEnd = (double[])objLine.EndPoint;
+                                        double[] dbWallStart = (double[])objLine.StartPoint;
+                                        double[] dbWallEnd = (double[])objLine.EndPoint;
 
                                         cnt2 = cnt2 + 1;
                                         strName = "Ex.WallO " + cnt2;
                                         BuildingDBase.LINERow objLineTable = ProESTMDI.ME.dsbuildingDBase.LINE.AddLINERow
-                                            ("Wall", dbStart[0], dbStart[1], dbStart[2], dbEnd[0], dbEnd[1], dbEnd[2], "", strName, objLine.Handle,
+                                            ("Wall", dbWallStart[0], dbWallStart[1], dbWallStart[2], dbWallEnd[0], dbWallEnd[1], dbWallEnd[2], "", strName, objLine.Handle,
                                             objLine.Length, 0, 0, 0, "", "", "", "", "", 0, 0, 0, 0, 0, false, false, true);
                                         SelLineWall = objLineTable;
                                     }
@@ -240,6 +240,7 @@ namespace DraveLin
                                     // Example: a wall of length 20 and an opening line from x=5 to
                                     // x=8 (length 3) give offset 5 and width 20 - 5 - 3 = 12.
                                     double OWidth_Calculated = Math.Round(SelLineWall.L - FDisttLine - Length, 4);
+                                    ArcID = null;
                                     ProESTMDI.ME.dsbuildingDBase.Opening.AddOpeningRow
                                     (SelLineWall, ArcID, FDisttLine, YOffsetValue, SelLineWall.View, Length, SelLineWall.ID, OHeight, OWidth_Calculated);
                                     polySectionLine.Delete();
@@ -312,6 +313,7 @@ namespace DraveLin
                                         // case.
                                         double OWidth_Calculated = Math.Round(ArcID.L - FDisttLine, 4);
                                         double FailAngle = 0;
+                                        SelLineWall = null;
 
                                         ProESTMDI.ME.dsbuildingDBase.Opening.AddOpeningRow
                                         (SelLineWall, ArcID, FDisttLine, YOffsetValue, ArcID.View, Length, ArcID.ID, OHeight, OWidth_Calculated);
@@ -679,10 +681,13 @@ namespace DraveLin
                 objRegion1.Rotate3D(dbCol, RoundRad, 90 * PI / 180);
                 RoundRad[0] = dbCol[0];
                 RoundRad[2] = dbCol[2] + 1;
-                // The top profile is oriented like the bottom one, but the region is deleted
-                // without being extruded.
+                // The top profile is oriented, raised and extruded like the bottom one, and the
+                // region is then deleted.
                 objRegion1.Rotate3D(dbCol, RoundRad, ObjLine.Angle + 90 * PI / 180);
                 dbStart[2]=dbCol[1] - dbAxis[1];
+                objRegion1.Move(dbCol,dbStart);
+                objACAD.Update();
+                ObjPoly1 = (AutoCAD.Common.Acad3DSolid)objACAD.ActiveDocument.ModelSpace.AddExtrudedSolidAlongPath(objRegion1, ObjPolyAxis);
 
                 objRegion1.Delete();
 
