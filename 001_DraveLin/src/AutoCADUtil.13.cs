@@ -45,8 +45,9 @@ namespace DraveLin
             }
             acadObj = PL;
             object obj = new object();
-            obj = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)(((Autodesk.AutoCAD.Interop.IAcadDocument)(objACAD.ActiveDocument)).ModelSpace)).AddRegion(acadObj);
-            reg = (Autodesk.AutoCAD.Interop.Common.AcadRegion)obj;
+            Autodesk.AutoCAD.Interop.Common.AcadEntity[] acadObjs = { acadObj };
+            obj = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)(((Autodesk.AutoCAD.Interop.IAcadDocument)(objACAD.ActiveDocument)).ModelSpace)).AddRegion(acadObjs);
+            reg = (Autodesk.AutoCAD.Interop.Common.AcadRegion)(((object[])obj)[0]);
         }
 
 
