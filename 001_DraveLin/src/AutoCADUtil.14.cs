@@ -97,11 +97,10 @@ namespace DraveLin
             foreach (object o in objLines)
             {
                 // The cast assumes Explode returns only lines. A bulged vertex yields an arc,
-                // which fails the cast outside the try and ends the whole method with an
-                // exception.
-                LW = (AcadLine)o;
+                // which fails the cast and that edge is skipped without railings.
                 try
                 {
+                    LW = (AcadLine)o;
                     startPoint = (double[])LW.StartPoint;
                     endPoint = (double[])LW.EndPoint;
 
@@ -143,6 +142,11 @@ namespace DraveLin
                 }
                 catch
                 {
+                }
+                finally
+                {
+                    // The exploded pieces are only needed for their end points.
+                    ((AcadEntity)o).Delete();
                 }
             }
         }
