@@ -50,15 +50,15 @@ namespace DraveLin
                 for (int i = 0; i < objSelectionSet.Count; i++)
                 {
                     objLWPolyLine = (AcadLWPolyline)objSelectionSet.Item(i);
-                    // Outlines are grouped as equal when area and perimeter match to four
-                    // decimals. Example: area 0.09 and length 1.2 give the key "0.0900;1.2000", so
-                    // every 300x300 square ends up in one group, whatever its position or
-                    // rotation.
-                    Key = Math.Round(objLWPolyLine.Area, 4).ToString("#0.0000") + ";" + Math.Round(objLWPolyLine.Length, 4).ToString("#0.0000");
                     // Closing the polyline before the area test keeps an open outline from being
                     // dropped, since its area is taken as closed. An outline that still has zero
                     // area is deleted in the else branch.
                     objLWPolyLine.Closed = true;
+                    // Outlines are grouped as equal when area and perimeter match to four
+                    // decimals. Example: area 0.09 and length 1.2 give the key "0.0900;1.2000", so
+                    // every 300x300 square ends up in one group, whatever its position or
+                    // rotation, and an open outline's length takes in its closing side.
+                    Key = Math.Round(objLWPolyLine.Area, 4).ToString("#0.0000") + ";" + Math.Round(objLWPolyLine.Length, 4).ToString("#0.0000");
                     objLWPolyLine.color = ACAD_COLOR.acRed;
 
                     if (objLWPolyLine.Closed && objLWPolyLine.Area != 0)
@@ -483,7 +483,7 @@ namespace DraveLin
         #region DrawArcWall
         /// <summary>
         /// Sweeps the wall section along its arc. Each active opening is then cut out, then its
-        /// lintel, and a sunshade is swept outside it. Openings are taken from the Opens rows for
+        /// lintel, and when HaveSunShade is set a sunshade is swept outside it. Openings are taken from the Opens rows for
         /// this wall, which must be active (ACT).
         /// </summary>
         static void DrawArcWall(ref IAcadApplication objACAD, int WallID, int WallRef, double WallFrom, double WallTo, double WallHeight, double WallBreadth,bool HaveSunShade,double Projection, double StTh, double EndTh)
@@ -590,6 +590,8 @@ namespace DraveLin
                          objArcOpen.Delete();
 
                         //sunshade
+                        if (HaveSunShade)
+                        {
                          ang1 = ((objOpn.X - objOpn.LO) / objArcPath2.Radius);
                          ang1 += objArcPath2.StartAngle;
                          ang2 = ang1 + ((objOpn.W + objOpn.LO + objOpn.RO) / objArcPath2.Radius);
@@ -616,6 +618,7 @@ namespace DraveLin
                          objACAD.ActiveDocument.ModelSpace.AddExtrudedSolidAlongPath(objRegion, objArcOpen);
                         objArcOpen.Delete();
                         objRegion.Delete();
+                        }
                     }
                 }
                 #endregion Openings
