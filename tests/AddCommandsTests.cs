@@ -262,8 +262,8 @@ namespace Tests
                 Assert.Equal("Slab0-StairCase 1", pit.Type);
                 var slab = Rows<BuildingDBase.SLABRow>(Data.SLAB).Single();
                 Assert.Equal(new[] { "SCO", "Staircase Open" }, new[] { slab.Cat, slab.Desc });
-                // -(SLF - SLT) x the negative area: -(-0.15 x -24).
-                Assert.Equal(new[] { 3.45, 3.6, 20, -24, -3.6 }, new[] { slab.LF, slab.LT, slab.P, slab.A, slab.Vol }, new Near());
+                // (SLF - SLT) x the negative area, against the slab's (SLF - SLT) x area: -0.15 x -24.
+                Assert.Equal(new[] { 3.45, 3.6, 20, -24, 3.6 }, new[] { slab.LF, slab.LT, slab.P, slab.A, slab.Vol }, new Near());
                 var stairs = Rows<BuildingDBase.StairCaseRow>(Data.StairCase);
                 Assert.Equal(new[] { "Flight1Of Slab0-StairCase1", "Flight2Of Slab0-StairCase1" }, stairs.Select(s => s.SCN));
                 Assert.All(stairs, s => Assert.Equal(pit.ID, s.LINERow.SID));

@@ -94,10 +94,11 @@ namespace DraveLin
                         // totals.
                         BuildingDBase.PLINERow drPLINE = ProESTMDI.ME.dsbuildingDBase.PLINE.AddPLINERow("SCO", strCoordinates, strBulges, objLWOPLine.Handle,
                             -objLWOPLine.Area, objLWOPLine.Length, 0, 0, "Slab" + iSlabNO + "-StairCase " + iLevel, "", "", 1, "", 0, 0, 0, 0, 0, false, false, "G1", "Slab" + iSlabNO + "-StairCase " + iLevel, true);
-                        // Plinth floors get no slab deduction. The volume is -(SLF - SLT) * area;
-                        // for example, SLF 3.15, SLT 3.0 and area 4 give -0.6.
+                        // Plinth floors get no slab deduction. The volume is (SLF - SLT) * area,
+                        // with the area negative; for example, SLF 3.15, SLT 3.0 and area -4 give
+                        // -0.6.
                         if (drFD.FN != "Plinth")
-                            ProESTMDI.ME.dsbuildingDBase.SLAB.AddSLABRow(drFD, drPLINE.Type, drFD.SLF, drFD.SLT, drPLINE.P, drPLINE.A, true, -(drFD.SLF - drFD.SLT) * drPLINE.A
+                            ProESTMDI.ME.dsbuildingDBase.SLAB.AddSLABRow(drFD, drPLINE.Type, drFD.SLF, drFD.SLT, drPLINE.P, drPLINE.A, true, (drFD.SLF - drFD.SLT) * drPLINE.A
                                 , "SCO", "", drPLINE, "Staircase Open", drOptions.RFSlab);
 
                         PEWizard.iMsgBox("Draw staircase flights.");
@@ -278,6 +279,7 @@ namespace DraveLin
 
                 double[] dblStart = null, dblEnd = null;
                 System.Collections.ArrayList alExplodedLines = new System.Collections.ArrayList();
+                System.Collections.ArrayList alSourcePolys = new System.Collections.ArrayList();
 
                 // Extended data pair: group 1001 holds the registered application name "Line", and
                 // slot 1 is filled per entity with the row ID.
@@ -346,6 +348,8 @@ namespace DraveLin
                         // segment of each polyline is recorded as the wall.
                         entities = objAcadLWPoly.Explode();
                         entityContainer = (object[])entities;
+                        alSourcePolys.Add(objAcadLWPoly);
+                        int iFirstSeg = alExplodedLines.Count;
 
                         foreach (object objEnt in (Array)entityContainer)
                         {
@@ -358,9 +362,9 @@ namespace DraveLin
                             {
                             }
                         }
-                        // alExplodedLines is never cleared, so index 0 stays the first segment of
-                        // the first polyline processed.
-                        objAcadLine = (AcadLine)alExplodedLines[0];
+                        // alExplodedLines keeps the segments of every polyline, so this polyline's
+                        // first segment is at iFirstSeg.
+                        objAcadLine = (AcadLine)alExplodedLines[iFirstSeg];
 
                         getEndPtsLine(objAcadLine, out dblStart, out dblEnd);
                         start[0] = dblStart[0]; start[1] = dblStart[1]; start[2] = dblStart[2];
@@ -448,12 +452,13 @@ namespace DraveLin
                         objACAD.ActiveDocument.ModelSpace.AddText(strLineName, CenterPos, drLayerAndColor.TextSize).Rotate(CenterPos, 0 - 0);
                 }
 
-                // Removes the temporary exploded segments and the source polyline so they are not
-                // counted again. entityContainer and objAcadLWPoly refer only to the last polyline
+                // Removes the temporary exploded segments and the source polylines so they are not
+                // counted again. alExplodedLines and alSourcePolys cover every polyline
                 // processed.
-                foreach (AcadLine objAcadline in (Array)entityContainer)
+                foreach (AcadLine objAcadline in alExplodedLines)
                     objAcadline.Delete();
-                objAcadLWPoly.Delete();
+                foreach (AcadLWPolyline objPoly in alSourcePolys)
+                    objPoly.Delete();
             }
             catch { }
         }
