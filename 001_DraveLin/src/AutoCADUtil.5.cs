@@ -53,6 +53,7 @@ namespace DraveLin
                 ((IAcadRegion)reg).Move(MidPt, startpt);
 
 
+                PP1 = new double[3];
                 PP1[0] = startpt[0] + 1;
                 PP1[1] = startpt[1];
                 PP1[2] = startpt[2];
@@ -529,6 +530,8 @@ namespace DraveLin
                         try
                         {
                             pLine = (AcadLine)(lstOfAddedLine[p]);
+                            if (pLine == pLineNext)
+                                continue;
                             pStartNext = (double[])(((IAcadLine)pLine).StartPoint);
                             pEndNext = (double[])(((IAcadLine)pLine).EndPoint);
 
