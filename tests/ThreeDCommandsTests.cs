@@ -140,6 +140,7 @@ namespace Tests
                 var main = Open(user, "G (+0)");
                 var straight = Data.Ramp[0];
                 var curved = Data.Ramp[1];
+                var forward = Data.Ramp[2];
                 Assert.EndsWith("for G (+0) storey.", Pick(user, main, "activeStoreyToolStripMenuItem4"));
                 // 1.5 x 0.15 along the line from (40,10,0.45) to (44.2,10,3.6), 5.25 long.
                 Near(1.18125, straight.Qty);
@@ -148,6 +149,8 @@ namespace Tests
                 // 1.5 x 0.15 along a quarter circle of radius 2 (angles to 5 places), in 157 treads.
                 Near(1.18125, straight.Qty);
                 Near(0.225 * 2 * 1.5708, curved.Qty);
+                // Drawn from its start point, the same ramp follows the same centre line.
+                Near(0.225 * 2 * 1.5708, forward.Qty);
                 user.Quit(main);
             }, ds =>
             {
@@ -155,12 +158,14 @@ namespace Tests
                 ds.Ramp.AddRampRow(Storey(ds, "G (+0)"), "Ramp1", 0.45, 3.6, 1.5, 0.15, 80, true, 0, line, null);
                 var arc = ds.ARC.AddARCRow("Ramp", 0, Math.PI / 2, 2, 50, 10, 0, "", "Ramp2", "", Math.PI, 0, 0, 0, "", "", "", "", "", 0, 0, 0, Math.PI / 2, 0, false, false, true);
                 ds.Ramp.AddRampRow(Storey(ds, "G (+1)"), "Ramp2", 3.6, 6.75, 1.5, 0.15, 80, true, 0, null, arc);
+                var forward = ds.ARC.AddARCRow("Ramp", 0, Math.PI / 2, 2, 50, 10, 0, "", "Ramp3", "", Math.PI, 0, 0, 0, "", "", "", "", "", 52, 10, 0, Math.PI / 2, 0, false, false, true);
+                ds.Ramp.AddRampRow(Storey(ds, "G (+1)"), "Ramp3", 3.6, 6.75, 1.5, 0.15, 80, true, 0, null, forward);
             });
             run.Passed();
             var solids = Solids(run);
-            Assert.Equal(2 + 157, solids.Length);
+            Assert.Equal(2 + 2 * 157, solids.Length);
             Near(1.18125, solids[0]);
-            Near(0.225 * 2 * 1.5708, solids.Skip(2).Sum());
+            Near(2 * 0.225 * 2 * 1.5708, solids.Skip(2).Sum());
         }
 
         [Fact]

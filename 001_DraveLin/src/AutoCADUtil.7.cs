@@ -36,8 +36,8 @@ namespace DraveLin
 
             foreach (AcadBlock asp in objACAD.ActiveDocument.Blocks)
             {
-                // Deleting a block that is still in use throws; the empty catch ignores that and
-                // keeps the old definition, so Blocks.Add then reuses the name.
+                // Deleting a block that is still in use throws; the catch then empties the old
+                // definition, so Blocks.Add reuses the name and the new prism replaces the old one.
                 try
                 {
                     if (asp.Name == BlkName)
@@ -45,6 +45,8 @@ namespace DraveLin
                 }
                 catch
                 {
+                    for (int k = asp.Count - 1; k >= 0; k--)
+                        asp.Item(k).Delete();
                 }
             }
 
@@ -206,9 +208,8 @@ namespace DraveLin
                 // the direction the row was drawn.
                 if ((Math.Round(SP1[0],5) == Math.Round(SP2[0],5) && Math.Round(SP1[1],5) == Math.Round(SP2[1],5)))
                 {
-                    // The forward case uses the centreline radius minus half the width, while the
-                    // backward case uses the full radius. Both extend one end by errorAng.
-                    arcU = (AcadArc)objACAD.ActiveDocument.ModelSpace.AddArc(arc.Center, drArc.R - FlightWidth / 2, drArc.SA +  (angOff *i), drArc.SA + (angOff *(i+1)) + errorAng);
+                    // Both cases use the centreline radius and extend one end by errorAng.
+                    arcU = (AcadArc)objACAD.ActiveDocument.ModelSpace.AddArc(arc.Center, drArc.R, drArc.SA +  (angOff *i), drArc.SA + (angOff *(i+1)) + errorAng);
                 }
                 else
                 {                   
@@ -224,6 +225,7 @@ namespace DraveLin
 
                 // Each extrusion uses a fresh copy, because extruding along the path reorients the
                 // region, so the initial section must stay untouched for the next tread.
+                if (regCopy != null) regCopy.Delete();
                 regCopy = (AcadRegion)regInitial.Copy();
                 vol += ExtrudeArcs(ref objACAD , regCopy, arcU, FlightWidth, Thickness, 0).Volume;
 
@@ -236,7 +238,7 @@ namespace DraveLin
             arc.Delete();
             arcHid.Delete();
             regInitial.Delete();
-            // Only the last copy is deleted here; earlier copies are left in model space.
+            // The last copy is deleted here; earlier copies are deleted before the next is made.
             regCopy.Delete();
             return vol;
         }
@@ -351,15 +353,15 @@ namespace DraveLin
                     SelectEntitiesOnScreen_MultipleFilter(ref objACAD, ref AcadExcavationSel, "SELSETTemp", Dxfs, DataValues, TopLeftPoint, BottomRightPoint, AcSelect.acSelectionSetCrossing);
                     double[] sPoint;
                     double[] innP = new double[3];
-                    // datam starts at MaxValue and is never reset per polyline, so each row stores
-                    // the lowest terrain level found so far across all polylines. If no terrain
-                    // point is found it stays at MaxValue.
+                    // datam is reset for each polyline, so each row stores the lowest terrain
+                    // level found at its own vertices, or 0 if no terrain point is found.
                     double datam = double.MaxValue;
                     if (AcadExcavationSel.Count > 0)
                     {
                         creAgain = false;
                         foreach (AcadLWPolyline objPline in AcadExcavationSel)
                         {
+                            datam = double.MaxValue;
                             sPoint = (double[])objPline.Coordinates;
                             string pnts = "";
                             string blgs = "";
@@ -381,6 +383,7 @@ namespace DraveLin
                                 }
                             }
 
+                            if (datam == double.MaxValue) datam = 0;
                             // Nr is incremented inside the expression, so the row and the label
                             // text below share the same region number.
                             ProESTMDI.ME.dsbuildingDBase.AreaExcavation.AddAreaExcavationRow("Region " + (Nr = Nr + 1).ToString(), datam, 0.3, objPline.Area, pnts, blgs, 1, 2, true, true, 0, 0);

@@ -171,6 +171,8 @@ namespace Autodesk.AutoCAD.Interop.Common
     public interface IAcadBlock : IAcadObject
     {
         string Name { get; }
+        int Count { get; }
+        AcadEntity Item(object Index);
         AcadLine AddLine(object StartPoint, object EndPoint);
         AcadLWPolyline AddLightWeightPolyline(object VerticesList);
         AcadPolyline AddPolyline(object VerticesList);
