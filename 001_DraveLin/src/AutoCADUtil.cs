@@ -341,9 +341,11 @@ namespace DraveLin
             {
                 AcadSelectionSet sset = null;
                 // For every group, the texts whose string equals the group name are renamed, and
-                // then the group is deleted. Deleting a group while iterating Groups may break the
-                // enumeration. Any failure is passed on to the caller.
-                foreach (AcadGroup grp in objACAD.ActiveDocument.Groups)
+                // then the group is deleted. The groups are copied to a list first, so deleting
+                // one does not disturb the loop. Any failure is passed on to the caller.
+                List<AcadGroup> grpList = new List<AcadGroup>();
+                foreach (AcadGroup g in objACAD.ActiveDocument.Groups) grpList.Add(g);
+                foreach (AcadGroup grp in grpList)
                 {
                     short[] sFilter = new short[2];
                     object[] sData = new object[2];
@@ -422,7 +424,10 @@ namespace DraveLin
             try
             {
                 AcadSelectionSet sset = null;
-                foreach (AcadGroup grp in objACAD.ActiveDocument.Groups)
+                // The groups are copied to a list first, so deleting one does not disturb the loop.
+                List<AcadGroup> grpList = new List<AcadGroup>();
+                foreach (AcadGroup g in objACAD.ActiveDocument.Groups) grpList.Add(g);
+                foreach (AcadGroup grp in grpList)
                 {
                     short[] sFilter = new short[2];
                     object[] sData = new object[2];
