@@ -71,6 +71,7 @@ namespace DraveLin
 
             foreach (string SCN in alNoOfStairs)
             {
+                Railing_End_check = 0;
                 do
                 {
                 // Rows for this stair on this floor, in the order Select returns them. That order
@@ -221,10 +222,9 @@ namespace DraveLin
                         Pntstemp1[2] + arow.R}));
 
 
-                            Pntstemp1[0] = Pntstemp1[0] + arow.T * Math.Cos((((IAcadLine)(((AcadLine)line0)))).Angle);
+                            Pntstemp1[0] = Pntstemp1[0] + 2 * (arow.T * Math.Cos((((IAcadLine)(((AcadLine)line0)))).Angle));
                             // With "One" the cursor skips two steps and Rnum is bumped once more,
-                            // so a post goes on every other step. X moves one going while Y and Z
-                            // move two, so the spacing is not even on diagonal flights.
+                            // so a post goes on every other step. X, Y and Z all move two steps.
                             Pntstemp1[1] = Pntstemp1[1] + 2 * (arow.T * Math.Sin((((IAcadLine)(((AcadLine)line0)))).Angle));
                             Pntstemp1[2] = Pntstemp1[2] + 2 * (arow.R);
                             Rnum++;
@@ -236,7 +236,7 @@ namespace DraveLin
                         Pntstemp1[2] + arow.R}));
 
 
-                            Pntstemp1[0] = Pntstemp1[0] + arow.T * Math.Cos((((IAcadLine)(((AcadLine)line0)))).Angle);
+                            Pntstemp1[0] = Pntstemp1[0] + 3 * (arow.T * Math.Cos((((IAcadLine)(((AcadLine)line0)))).Angle));
                             // With "Two" the cursor jumps three steps and Rnum skips two, so a
                             // post goes on every third step.
                             Pntstemp1[1] = Pntstemp1[1] + 3 * (arow.T * Math.Sin((((IAcadLine)(((AcadLine)line0)))).Angle));
@@ -712,6 +712,12 @@ namespace DraveLin
 
 
 
+                if (lstRailingFlightsPnts.Count == 0 && _lstStairCases.Count > 0)
+                {
+                    lstRailingFlightsPnts.Add(new double[3] { _lstStairCases[0].StPnts[0], _lstStairCases[0].StPnts[1], _lstStairCases[0].StPnts[2] + RailngHeight });
+                    lstRailingFlightsPnts.Add(new double[3] { _lstStairCases[0].EdPnts[0], _lstStairCases[0].EdPnts[1], _lstStairCases[0].EdPnts[2] + RailngHeight });
+                }
+
                 List<double> lsttempRailingFlightspnts = new List<double>();
 
                 lsttempRailingFlightspnts.Clear();
@@ -721,7 +727,7 @@ namespace DraveLin
                 }
 
                // All railing points are flattened into one array for a single 3D polyline. A stair
-               // with no landings leaves it empty, and the index reads below then throw.
+               // with no landings uses the start and end of its single flight.
                Acad3DPolyline tempRail = ((AcadModelSpace)(objACAD.ActiveDocument.ModelSpace)).Add3DPoly(lsttempRailingFlightspnts.ToArray());
                AcadRegion RailingRegion = null;
                // The railing profile uses the last flight's WidTop and Hight, since Width and H
