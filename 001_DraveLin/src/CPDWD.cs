@@ -71,9 +71,9 @@ namespace DraveLin
             try
             {
                 DataRow dr = ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.NewRow();
-                // Needs a selected row; the blank row goes directly below it, so selecting row 2
-                // puts the new row at index 3.
-                int rowIndex = dgvCpwd.SelectedRows[0].Index;
+                // Needs a selected row; the blank row goes directly below its IPC_BOQ row, found
+                // through the bound item, so selecting table row 2 puts the new row at index 3.
+                int rowIndex = ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.IndexOf(((DataRowView)dgvCpwd.SelectedRows[0].DataBoundItem).Row);
                 ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.InsertAt(dr, rowIndex + 1);
                 RecomputeAmounts();
             }
@@ -89,7 +89,8 @@ namespace DraveLin
                 System.Diagnostics.Process[] ExcelProc = System.Diagnostics.Process.GetProcessesByName("Excel");
                 foreach (System.Diagnostics.Process proc in ExcelProc)
                 {
-                    proc.Kill();
+                    if (proc.MainWindowHandle == IntPtr.Zero)
+                        proc.Kill();
                 }
                 ExcelReport();
             }
@@ -265,8 +266,8 @@ namespace DraveLin
         }
 
         /// <summary>
-        /// Grid row indexes are used directly as IPC_BOQ row indexes. That only holds while the
-        /// binding shows the table in its own order, unsorted and unfiltered.
+        /// Grid row indexes are mapped to IPC_BOQ row indexes through each row's bound item, so
+        /// sorting or deleted rows do not shift the move.
         /// </summary>
         private void dgvCpwd_DragDrop(object sender, DragEventArgs e)
         {
@@ -274,10 +275,12 @@ namespace DraveLin
             {
                 Point clientPoint = dgvCpwd.PointToClient(new Point(e.X, e.Y));
                 rowIndexOfItemUnderMouseToDrop = this.dgvCpwd.HitTest(clientPoint.X, clientPoint.Y).RowIndex;
+                int tableIndexFrom = ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.IndexOf(((DataRowView)dgvCpwd.Rows[rowIndexFromMouseDown].DataBoundItem).Row);
+                int tableIndexTo = ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.IndexOf(((DataRowView)dgvCpwd.Rows[rowIndexOfItemUnderMouseToDrop].DataBoundItem).Row);
 
                 // The values are copied into a new row before RemoveAt, so the moved item is
                 // rebuilt from the copy rather than from the removed row.
-                Object[] rowFrom = ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows[rowIndexFromMouseDown].ItemArray;
+                Object[] rowFrom = ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows[tableIndexFrom].ItemArray;
 
                 DataRow dr = ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.NewRow();
                 dr.ItemArray = rowFrom;
@@ -285,8 +288,8 @@ namespace DraveLin
                 this.dgvCpwd.Rows[rowIndexOfItemUnderMouseToDrop].Selected = true;
 
                 
-                ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.RemoveAt(rowIndexFromMouseDown);
-                ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.InsertAt(dr, rowIndexOfItemUnderMouseToDrop);
+                ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.RemoveAt(tableIndexFrom);
+                ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.Rows.InsertAt(dr, tableIndexTo);
                 RecomputeAmounts();
             }
             catch { }
