@@ -151,9 +151,9 @@ namespace DraveLin
                                 FootLT = (float)(Convert.ToDouble(TempRow2.LT) - OptionsDefaultsrow.Datam);
                                 FootLF = (float)(Convert.ToDouble(TempRow2.LF) - OptionsDefaultsrow.Datam);
                             }
-                            // On step 2 the pedestal levels override the "Footing 2" levels
-                            // whenever a TempRow3 exists.
-                            if (TempRow3 != null)
+                            // On step 2 the pedestal levels are used only when no "Footing 2"
+                            // row exists.
+                            else if (TempRow3 != null)
                             {
                                 FootLT = (float)(Convert.ToDouble(TempRow3.LT) - OptionsDefaultsrow.Datam);
                                 FootLF = (float)(Convert.ToDouble(TempRow3.LF) - OptionsDefaultsrow.Datam);
