@@ -20,9 +20,9 @@ namespace DraveLin
         /// </summary>
         private void Walls2D(float DrawStXPosition, Brush ColBru, Pen WallPen, double temMinX, double temMinY)
         {
-            // The first selected cell decides which row counts as selected, so this throws if the
-            // grid has no selected cell.
-            var dgvr = dgvInnerWalls.Rows[dgvInnerWalls.SelectedCells[0].RowIndex];
+            // The first selected cell decides which row counts as selected. With no selected
+            // cell, dgvr is null.
+            var dgvr = dgvInnerWalls.SelectedCells.Count > 0 ? dgvInnerWalls.Rows[dgvInnerWalls.SelectedCells[0].RowIndex] : null;
             var penR = new Pen(Color.Red, 2f) {DashStyle = DashStyle.Solid};
             var penW = new Pen(Color.White, 2f) {DashStyle = DashStyle.Solid};
 
@@ -83,7 +83,7 @@ namespace DraveLin
         /// </summary>
         private void OuterWalls2D(float DrawStXPosition, Brush ColBru, Pen WallPen, double temMinX, double temMinY)
         {
-            var dgvr = dgvOuterWalls.Rows[dgvOuterWalls.SelectedCells[0].RowIndex];
+            var dgvr = dgvOuterWalls.SelectedCells.Count > 0 ? dgvOuterWalls.Rows[dgvOuterWalls.SelectedCells[0].RowIndex] : null;
             var penR = new Pen(Color.Red, 2f) { DashStyle = DashStyle.Solid};
             var penW = new Pen(Color.White, 2f);
             // This also sets the caller's WallPen to a solid style, so the change outlives this
@@ -249,9 +249,9 @@ namespace DraveLin
 
             Pen penW = new Pen(Color.White, 1f);
             penW.DashStyle = penR.DashStyle = DashStyle.Solid;
-            // The selection comes from the first selected cell and is not wrapped in a try, so an
-            // empty selection throws here.
-            dgvr = dgvSlab.Rows[dgvSlab.SelectedCells[0].RowIndex];
+            // The selection comes from the first selected cell. With an empty selection, dgvr
+            // stays null.
+            if (dgvSlab.SelectedCells.Count > 0) dgvr = dgvSlab.Rows[dgvSlab.SelectedCells[0].RowIndex];
             foreach (BuildingDBase.SLABRow row in ProESTMDI.ME.dsbuildingDBase.SLAB.Rows)
             {
 
@@ -273,13 +273,13 @@ namespace DraveLin
                         // Slabs are matched on the grid's first column against SN. A match is
                         // filled with the caller's ColBru whatever ACT is. Inactive slabs that
                         // don't match are outlined red, and the rest white at 1px.
-                        if (dgvr.Cells[0].Value.ToString() == row.SN && row.ACT == true)
+                        if (dgvr != null && dgvr.Cells[0].Value.ToString() == row.SN && row.ACT == true)
                             objDrawings.GSPolygonFill(GrPlanView, ColBru, strPoints);
-                        else if (dgvr.Cells[0].Value.ToString() == row.SN && row.ACT == false)
+                        else if (dgvr != null && dgvr.Cells[0].Value.ToString() == row.SN && row.ACT == false)
                         {
                             objDrawings.GSPolygonFill(GrPlanView, ColBru, strPoints);
                         }
-                        else if (dgvr.Cells[0].Value.ToString() != row.SN && row.ACT == false)
+                        else if ((dgvr == null || dgvr.Cells[0].Value.ToString() != row.SN) && row.ACT == false)
                             objDrawings.GSPolygon(GrPlanView, penR, strPoints);
                         else
                             objDrawings.GSPolygon(GrPlanView, penW, strPoints);
@@ -301,8 +301,8 @@ namespace DraveLin
             Pen penW = new Pen(Color.White, 2f);
             penW.DashStyle = penR.DashStyle = DashStyle.Solid;
             var LblFont = new Font("Verdana", 5f);
-            // This throws when the footing grid has no selected cell.
-            DataGridViewRow dgvr = dgvFootings.Rows[dgvFootings.SelectedCells[0].RowIndex];
+            // This is null when the footing grid has no selected cell.
+            DataGridViewRow dgvr = dgvFootings.SelectedCells.Count > 0 ? dgvFootings.Rows[dgvFootings.SelectedCells[0].RowIndex] : null;
             foreach (BuildingDBase.FootingsRow row in ProESTMDI.ME.dsbuildingDBase.Footings.Rows)
             {
 
@@ -336,11 +336,11 @@ namespace DraveLin
                     // A footing matched on CN gets the yellow 5px outline, whether or not it is
                     // active. Inactive, unmatched footings are drawn red, and the others white,
                     // both at 2px.
-                    if (dgvr.Cells[0].Value.ToString() == row.CN && row.ACT == true)
+                    if (dgvr != null && dgvr.Cells[0].Value.ToString() == row.CN && row.ACT == true)
                         objDrawings.GSPolygon(GrPlanView, penRed, strPoints);
-                    else if (dgvr.Cells[0].Value.ToString() == row.CN && row.ACT == false)
+                    else if (dgvr != null && dgvr.Cells[0].Value.ToString() == row.CN && row.ACT == false)
                         objDrawings.GSPolygon(GrPlanView, penRed, strPoints);
-                    else if (dgvr.Cells[0].Value.ToString() != row.CN && row.ACT == false)
+                    else if ((dgvr == null || dgvr.Cells[0].Value.ToString() != row.CN) && row.ACT == false)
                         objDrawings.GSPolygon(GrPlanView, penR, strPoints);
                     else
                         objDrawings.GSPolygon(GrPlanView, penW, strPoints);
@@ -359,8 +359,8 @@ namespace DraveLin
             Pen penW = new Pen(Color.White, 2f);
             penW.DashStyle = penR.DashStyle = DashStyle.Solid;
             var LblFont = new Font("Verdana", 5f);
-            // This throws when the levelling-course grid has no selected cell.
-            DataGridViewRow dgvr = dgvLvlCourse.Rows[dgvLvlCourse.SelectedCells[0].RowIndex];
+            // This is null when the levelling-course grid has no selected cell.
+            DataGridViewRow dgvr = dgvLvlCourse.SelectedCells.Count > 0 ? dgvLvlCourse.Rows[dgvLvlCourse.SelectedCells[0].RowIndex] : null;
             foreach (BuildingDBase.PCCRow row in ProESTMDI.ME.dsbuildingDBase.PCC.Rows)
             {
 
@@ -388,11 +388,11 @@ namespace DraveLin
                             );
                     // The selected course is outlined yellow, inactive ones red, and the rest
                     // white.
-                    if (dgvr.Cells[0].Value.ToString() == row.CN && row.ACT == true)
+                    if (dgvr != null && dgvr.Cells[0].Value.ToString() == row.CN && row.ACT == true)
                         objDrawings.GSPolygon(GrPlanView, penRed, strPoints);
-                    else if (dgvr.Cells[0].Value.ToString() == row.CN && row.ACT == false)
+                    else if (dgvr != null && dgvr.Cells[0].Value.ToString() == row.CN && row.ACT == false)
                         objDrawings.GSPolygon(GrPlanView, penRed, strPoints);
-                    else if (dgvr.Cells[0].Value.ToString() != row.CN && row.ACT == false)
+                    else if ((dgvr == null || dgvr.Cells[0].Value.ToString() != row.CN) && row.ACT == false)
                         objDrawings.GSPolygon(GrPlanView, penR, strPoints);
                     else
                         objDrawings.GSPolygon(GrPlanView, penW, strPoints);
