@@ -148,7 +148,7 @@ namespace Tests
         }
 
         [Fact]
-        public void An_inner_wall_set_as_outer_wall_moves_with_its_door_on_every_storey()
+        public void An_inner_wall_set_as_outer_wall_moves_with_its_doors_on_every_storey()
         {
             Play(user =>
             {
@@ -164,8 +164,15 @@ namespace Tests
                 user.Post(lm, menu.PerformClick);
                 user.Until(() => Data.WALL.Count == 0, 10, "the inner walls to go");
                 Assert.Equal(new[] { "E1", "E1", "W1", "W1" }, Data.ExtWall.Cast<BuildingDBase.ExtWallRow>().Select(w => w.WN).OrderBy(n => n));
-                Assert.All(Data.Opens.Cast<BuildingDBase.OpensRow>().Where(o => o.RowState != System.Data.DataRowState.Deleted), o => Assert.Equal("W1", o.ExtWallRow.WN));
+                var doors = Data.Opens.Cast<BuildingDBase.OpensRow>().Where(o => o.RowState != System.Data.DataRowState.Deleted).ToArray();
+                Assert.All(doors, o => Assert.Equal("W1", o.ExtWallRow.WN));
+                Assert.Equal(new[] { 1.0, 1.0, 3.0, 3.0 }, doors.Select(o => o.X).OrderBy(x => x));
                 user.Quit(main);
+            }, ds =>
+            {
+                // A second door on the wall on each storey.
+                foreach (var wall in ds.WALL.Cast<BuildingDBase.WALLRow>().ToArray())
+                    ds.Opens.AddOpensRow(wall.FDRow, "W1", wall, null, 3, 0, 0.9, 2.1, 0.15, 0.15, 0.15, 0.1, 0.075, 0.6, "Front", false, true, "None");
             }).Passed();
         }
 

@@ -151,20 +151,20 @@ namespace DraveLin
                                 case "beam":
                                     // Beams are matched on grid cell 0; walls, below, are matched
                                     // on cell 1.
-                                    if (curBeam.Cells[0].Value.ToString() == drLines.LN)
+                                    if (curBeam != null && curBeam.Cells[0].Value.ToString() == drLines.LN)
                                         objDrawings.GSLine(GrPlanView, penBeamSelect, (float)(dis + ((drLines.SX - Xval) * VarDatam)), (float)((drLines.SY - (Yval)) * VarDatam), (float)(dis + ((drLines.EX - Xval) * VarDatam)), (float)((drLines.EY - (Yval)) * VarDatam));
                                     else
                                         objDrawings.GSLine(GrPlanView, Pens.Blue, (float)(dis + ((drLines.SX - Xval) * VarDatam)), (float)((drLines.SY - (Yval)) * VarDatam), (float)(dis + ((drLines.EX - Xval) * VarDatam)), (float)((drLines.EY - (Yval)) * VarDatam));
                                     break;
 
                                 case "wall":
-                                    if (curInWall.Cells[1].Value.ToString() == drLines.LN)
+                                    if (curInWall != null && curInWall.Cells[1].Value.ToString() == drLines.LN)
                                         objDrawings.GSLine(GrPlanView, penWalls, (float)(dis + ((drLines.SX - Xval) * VarDatam)), (float)((drLines.SY - (Yval)) * VarDatam), (float)(dis + ((drLines.EX - Xval) * VarDatam)), (float)((drLines.EY - (Yval)) * VarDatam));
                                     else
                                         objDrawings.GSLine(GrPlanView, Pens.White, (float)(dis + ((drLines.SX - Xval) * VarDatam)), (float)((drLines.SY - (Yval)) * VarDatam), (float)(dis + ((drLines.EX - Xval) * VarDatam)), (float)((drLines.EY - (Yval)) * VarDatam));
                                     break;
                                 case "extwall":
-                                    if (curOutWall.Cells[1].Value.ToString() == drLines.LN)
+                                    if (curOutWall != null && curOutWall.Cells[1].Value.ToString() == drLines.LN)
                                         objDrawings.GSLine(GrPlanView, penWalls, (float)(dis + ((drLines.SX - Xval) * VarDatam)), (float)((drLines.SY - (Yval)) * VarDatam), (float)(dis + ((drLines.EX - Xval) * VarDatam)), (float)((drLines.EY - (Yval)) * VarDatam));
                                     else
                                         objDrawings.GSLine(GrPlanView, Pens.White, (float)(dis + ((drLines.SX - Xval) * VarDatam)), (float)((drLines.SY - (Yval)) * VarDatam), (float)(dis + ((drLines.EX - Xval) * VarDatam)), (float)((drLines.EY - (Yval)) * VarDatam));
@@ -196,7 +196,7 @@ namespace DraveLin
                                 // The arc box has its left edge at CX-R and its top at CY+R, with
                                 // width and height both 2R, in the same shifted and scaled units
                                 // as the lines.
-                                if (curBeam.Cells[0].Value.ToString() == drArc.LN)
+                                if (curBeam != null && curBeam.Cells[0].Value.ToString() == drArc.LN)
                                     objDrawings.GSArc(GrPlanView, penBeamSelect, (float)(dis + ((drArc.CX - Xval - drArc.R) * VarDatam)), (float)(((drArc.CY - Yval) + drArc.R) * VarDatam), (float)(2 * drArc.R) * VarDatam, (float)(2 * drArc.R) * VarDatam, angle, angle1);
                                 else
                                     objDrawings.GSArc(GrPlanView, penBeam, (float)(dis + ((drArc.CX - Xval - drArc.R) * VarDatam)), (float)(((drArc.CY - Yval) + drArc.R) * VarDatam), (float)(2 * drArc.R) * VarDatam, (float)(2 * drArc.R) * VarDatam, angle, angle1);
@@ -253,7 +253,7 @@ namespace DraveLin
                                 }
                                 // The selected column is filled red; all the others are outlined
                                 // with the dotted footing pen.
-                                if (curC.Cells[1].Value.ToString() == Clmname)
+                                if (curC != null && curC.Cells[1].Value.ToString() == Clmname)
                                     objDrawings.GSPolygonFill(GrPlanView, brshrd, pt);
                                 else
                                     objDrawings.GSPolygon(GrPlanView, penFooting, pt);
@@ -311,8 +311,8 @@ namespace DraveLin
                 {
 
 
-                    // Each opening is drawn against every LINE row, active or not, whose category
-                    // is wall or extwall. The WALL and ExtWall parents fetched here are not used
+                    // Each opening is drawn only against the active LINE row whose name matches
+                    // its wall name. The WALL and ExtWall parents fetched here are not used
                     // for the position.
                     BuildingDBase.WALLRow drIWall = drOOpen.WALLRow;
                     BuildingDBase.ExtWallRow drOWall = drOOpen.ExtWallRow;
@@ -328,6 +328,7 @@ namespace DraveLin
 
                     foreach (BuildingDBase.LINERow drLines in ProESTMDI.ME.dsbuildingDBase.LINE.Rows)
                     {
+                        if (!drLines.ACT || drLines.LN != drOOpen.WN) continue;
                         double[] start = { drLines.SX, drLines.SY };
                         double[] end = { drLines.EX, drLines.EY };
                         // The slope comes back in degrees and is turned into radians, so the
@@ -338,13 +339,13 @@ namespace DraveLin
                             case "extwall":
                                 // Openings compare grid cell 0 with the line name, so the
                                 // highlight follows the wall name rather than the opening itself.
-                                if (curOPENING.Cells[0].Value.ToString() == drLines.LN)
+                                if (curOPENING != null && curOPENING.Cells[0].Value.ToString() == drLines.LN)
                                     objDrawings.GSLine(GrPlanView, pen4l, (float)(dis + (((drLines.SX + (drOOpen.X * Math.Cos(theta))) - Xval) * VarDatam)), (float)(((drLines.SY + (drOOpen.X * Math.Sin(theta))) - Yval) * VarDatam), (float)(dis + (((drLines.SX + ((drOOpen.X + drOOpen.W) * Math.Cos(theta))) - Xval) * VarDatam)), (float)(((drLines.SY + ((drOOpen.X + drOOpen.W) * Math.Sin(theta))) - Yval) * VarDatam));
                                 else
                                     objDrawings.GSLine(GrPlanView, Pens.OrangeRed, (float)(dis + (((drLines.SX + (drOOpen.X * Math.Cos(theta))) - Xval) * VarDatam)), (float)(((drLines.SY + (drOOpen.X * Math.Sin(theta))) - Yval) * VarDatam), (float)(dis + (((drLines.SX + ((drOOpen.X + drOOpen.W) * Math.Cos(theta))) - Xval) * VarDatam)), (float)(((drLines.SY + ((drOOpen.X + drOOpen.W) * Math.Sin(theta))) - Yval) * VarDatam));
                                 break;
                             case "wall":
-                                if (curOPENING.Cells[0].Value.ToString() == drLines.LN)
+                                if (curOPENING != null && curOPENING.Cells[0].Value.ToString() == drLines.LN)
                                     objDrawings.GSLine(GrPlanView, pen4l, (float)(dis + (((drLines.SX + (drOOpen.X * Math.Cos(theta))) - Xval) * VarDatam)), (float)(((drLines.SY + (drOOpen.X * Math.Sin(theta))) - Yval) * VarDatam), (float)(dis + (((drLines.SX + ((drOOpen.X + drOOpen.W) * Math.Cos(theta))) - Xval) * VarDatam)), (float)(((drLines.SY + ((drOOpen.X + drOOpen.W) * Math.Sin(theta))) - Yval) * VarDatam));
                                 else
                                     objDrawings.GSLine(GrPlanView, Pens.OrangeRed, (float)(dis + (((drLines.SX + (drOOpen.X * Math.Cos(theta))) - Xval) * VarDatam)), (float)(((drLines.SY + (drOOpen.X * Math.Sin(theta))) - Yval) * VarDatam), (float)(dis + (((drLines.SX + ((drOOpen.X + drOOpen.W) * Math.Cos(theta))) - Xval) * VarDatam)), (float)(((drLines.SY + ((drOOpen.X + drOOpen.W) * Math.Sin(theta))) - Yval) * VarDatam));
@@ -500,7 +501,7 @@ namespace DraveLin
                                                     // Any failure while copying the opening is
                                                     // swallowed, and the old wall row is still removed
                                                     // on the next line.
-                                                    try { if (drarrOpen.Length != 0) { ProESTMDI.ME.dsbuildingDBase.Opens.AddOpensRow(drFD, drarrOpen[j].WN, (BuildingDBase.WALLRow)null, drWall, drarrOpen[j].X, drarrOpen[j].Y, drarrOpen[j].W, drarrOpen[j].H, drarrOpen[j].RO, drarrOpen[j].LO, drarrOpen[j].LH, drarrOpen[j].SST, drarrOpen[j].SET, drarrOpen[j].SP, drLines.View, false, true, string.Empty); ((DataRow)drarrOpen[j]).Delete(); } }
+                                                    try { if (drarrOpen.Length != 0) { foreach (BuildingDBase.OpensRow drOpen in drarrOpen) { if (drOpen.RowState != DataRowState.Deleted && drOpen.RowState != DataRowState.Detached && drOpen.WALLRow == drarrWall[j]) { ProESTMDI.ME.dsbuildingDBase.Opens.AddOpensRow(drFD, drOpen.WN, (BuildingDBase.WALLRow)null, drWall, drOpen.X, drOpen.Y, drOpen.W, drOpen.H, drOpen.RO, drOpen.LO, drOpen.LH, drOpen.SST, drOpen.SET, drOpen.SP, drLines.View, false, true, string.Empty); ((DataRow)drOpen).Delete(); } } } }
                                                     catch { }
                                                     ProESTMDI.ME.dsbuildingDBase.WALL.Rows.Remove((DataRow)drarrWall[j]);
                                                 }
