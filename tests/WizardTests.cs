@@ -228,6 +228,34 @@ select 10A
         }
 
         [Fact]
+        public void With_the_terrain_a_boundary_drawn_back_to_its_first_vertex_is_sampled_all_round()
+        {
+            Play(user =>
+            {
+                var wizard = NewProject(user, out var main);
+                user.On(wizard, () => User.All(wizard).OfType<CheckBox>().First(c => c.Name == "chkTerrain").Checked = true);
+                user.Press(wizard, "btnCommand");
+                Assert.Contains("Top Left", user.Answer("OK"));
+                Assert.Contains("Bottom Right", user.Answer("OK"));
+                var import = user.WaitFor("ImportPoints");
+                user.On(import, () => Get<TextBox>(import, "txtFile").Text = Path.Combine(user.Folder, "terrain.txt"));
+                user.Press(import, "btnOK");
+                Assert.Contains("Arrange drawing orientation", user.Answer("No"));
+                Assert.Contains("drawing oreintation done", user.Answer("OK"));
+                Assert.Contains("boundary polyline", user.Answer("OK"));
+                user.Until(() => user.On(wizard, () => Command(wizard).Enabled), 60, "the setup");
+                var levels = Data.Points.Cast<BuildingDBase.PointsRow>().GroupBy(p => (Math.Round(p.X, 6), Math.Round(p.Y, 6))).ToDictionary(g => g.Key, g => g.First().Z);
+                Assert.Equal(9.9, levels[(-1, -1)], 6);
+                Assert.Equal(10.7, levels[(7, 6)], 6);
+                // The last side, back down x = -1, is sampled too.
+                Assert.Contains(levels.Keys, k => k.Item1 == -1 && k.Item2 > -1 && k.Item2 < 6);
+                user.Post(wizard, wizard.Close);
+                Assert.Contains("Are you sure to abort", user.Answer("Yes"));
+                user.Quit(main);
+            }, Plan.Substring(0, Plan.IndexOf("at ")) + "pline -1,-1 7,-1 7,6 -1,6 -1,-1\nat -2,7\nat 8,-2\npick last\n", Terrain).Passed();
+        }
+
+        [Fact]
         public void Next_and_Back_only_turn_the_steps_and_closing_before_Finish_asks_to_abort()
         {
             Play(user =>

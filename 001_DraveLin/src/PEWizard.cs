@@ -213,6 +213,8 @@ namespace DraveLin
                                                         // the leftover distance carries across corners.
                                                         for (int i = 0; i < terrainPoint.Length; i = i + 2)
                                                         {
+                                                            if (i == (terrainPoint.Length - 2) && terrainPoint[0] == terrainPoint[i] && terrainPoint[1] == terrainPoint[i + 1])
+                                                                break;
                                                             sPt[0] = terrainPoint[i];
                                                             sPt[1] = terrainPoint[i + 1];
                                                             // When the outline does not repeat its first vertex
@@ -604,6 +606,8 @@ namespace DraveLin
                             // leftover distance carried across corners.
                             for (int i = 0; i < terrainPoint.Length; i = i + 2)
                             {
+                                if (i == (terrainPoint.Length - 2) && terrainPoint[0] == terrainPoint[i] && terrainPoint[1] == terrainPoint[i + 1])
+                                    break;
                                 sPt[0] = terrainPoint[i];
                                 sPt[1] = terrainPoint[i + 1];
                                 if ((terrainPoint[0] != (terrainPoint[terrainPoint.Length - 2])
@@ -1296,6 +1300,7 @@ namespace DraveLin
                 foreach (AcadLWPolyline poly in objSSet)
                 {
                     lstCoordn = (double[])poly.Coordinates;  //stores Polyline Coordinates(x,y)in an array of doubles
+                    pCount = 0;
                     for (int Cnt = 0; Cnt < lstCoordn.Length; Cnt++)
                     {
                         lwCoordinates += lstCoordn[Cnt].ToString() + ";";
