@@ -192,6 +192,13 @@ namespace Tests
             MathFunctions.GetVolumebetweenTwoTerrains(ref ground, ref higher, 100, out cut, out fill);
             Assert.Equal(0, cut, 6);
             Assert.Equal(400, fill, 6);
+            // A surface rising across the flat ground (z = 9.5 + x/10) is cut west of x = 5 and
+            // fill east of it: 20 x 1.25 and 20 x 11.25, less what the split triangles' pieces,
+            // measured by the mean of their corners, leave out on both sides.
+            var crossing = new DelaunayTriangulation2d().Triangulate(Grid(3, 10, (x, y) => 9.5 + x / 10), "202019042007");
+            MathFunctions.GetVolumebetweenTwoTerrains(ref ground, ref crossing, 100, out cut, out fill);
+            Assert.InRange(cut, 20, 25);
+            Assert.Equal(200, fill - cut, 3);
         }
 
         [Fact]

@@ -693,6 +693,13 @@ namespace TerrainLib {
                     fraction = ((Math.Round(Point4[2], 4)) - (Math.Round(Ypoint, 4))) / ((Math.Round(Point4[2], 4)) - (Math.Round(Point3[2], 4)));
                     NewPointT = GetPointDividing_TwoPoints_in_MN_Ratio3D(Point4, Point3, fraction);
 
+                } else if (Math.Round(Point3[2], 4) == Math.Round(Point4[2], 4)) {
+                    if (itestXZ != null)
+                        fraction = (Point3[0] - itestXZ[0]) / (Point3[0] - Point4[0]);
+                    else
+                        fraction = (Point3[1] - itestYZ[0]) / (Point3[1] - Point4[1]);
+                    NewPointT = GetPointDividing_TwoPoints_in_MN_Ratio3D(Point3, Point4, fraction);
+
                 } else {
                     fraction = ((Math.Round(Point3[2], 4)) - (Math.Round(Ypoint, 4))) / ((Math.Round(Point3[2], 4)) - (Math.Round(Point4[2], 4)));
                     NewPointT = GetPointDividing_TwoPoints_in_MN_Ratio3D(Point3, Point4, fraction);
@@ -778,6 +785,9 @@ namespace TerrainLib {
                 triACTOOL1v3[1] = tri1v3[1];
                 triACTOOL1v3[2] = tri1v3[2];
 
+                ZA = 0;
+                ZB = 0;
+                ZC = 0;
                 if (GetPlaneInnerPoint(ref triACTOOL1v1, ExistingTriangles, ScanRadius)) {
                     ZA = Math.Round(triACTOOL1v1[2] - tri1v1[2], 3);
 
@@ -977,7 +987,7 @@ namespace TerrainLib {
             // probes can reach it. The first design point's X must lie within that extended range,
             // otherwise itest stays null and the comparison below throws.
             InLinePoints.Insert(0, new double[] { InLinePoints[0][0] - 1000, InLinePoints[0][1] });
-            InLinePoints.Add(new double[] { InLinePoints[InLinePoints.Count - 1][0] + 1000, InLinePoints[0][1] });
+            InLinePoints.Add(new double[] { InLinePoints[InLinePoints.Count - 1][0] + 1000, InLinePoints[InLinePoints.Count - 1][1] });
             List<double[]> MirroredTempPoints = new List<double[]>();
 
 
@@ -996,6 +1006,7 @@ namespace TerrainLib {
             p2 = new double[] { Math.Round(FLine[0], DecimalPrecison), Math.Round(FLine[1], DecimalPrecison) };
 
             if (Math.Round(p2[0], DecimalPrecison) == Math.Round(itest[0], DecimalPrecison) && Math.Round(p2[1], DecimalPrecison) == Math.Round(itest[1], DecimalPrecison)) {
+                AngelandDist = 1.5 * (Math.PI);
                 IsMirrored = true;
 
             } else if (Math.Round(itest[1], DecimalPrecison) > Math.Round(p2[1], DecimalPrecison)) {
@@ -1055,6 +1066,7 @@ namespace TerrainLib {
             p1 = new double[] { Math.Round(FLine[FLine.Length - 2], DecimalPrecison), Math.Round(FLine[FLine.Length - 1], DecimalPrecison) };
             p2 = new double[] { Math.Round(FLine[FLine.Length - 2], DecimalPrecison), Math.Round(FLine[FLine.Length - 1], DecimalPrecison) };
             if (Math.Round(p2[0], DecimalPrecison) == Math.Round(itest[0], DecimalPrecison) && Math.Round(p2[1], DecimalPrecison) == Math.Round(itest[1], DecimalPrecison)) {
+                AngelandDist = 1.5 * (Math.PI);
                 IsMirrored = true;
             } else if (Math.Round(itest[1], DecimalPrecison) > Math.Round(p2[1], DecimalPrecison)) {
                 if (CutandFill == CutandFillSlopes.Both || CutandFill == CutandFillSlopes.Right)
