@@ -124,7 +124,7 @@ namespace DraveLin
         public static void MakeBlock(ref IAcadApplication objACAD, String BlkStr, AcadAcCmColor BlockColor)
         {
             // An existing block with the same name is deleted first so Add can create it again; a
-            // delete that fails, for example while the block is in use, is ignored.
+            // block still in use can't be deleted, so it is emptied and Add reuses it.
             foreach (AcadBlock thisBlock in ((IAcadBlocks)(((IAcadDocument)objACAD.ActiveDocument).Blocks)))
             {
                 try
@@ -137,6 +137,8 @@ namespace DraveLin
                 }
                 catch
                 {
+                    for (int k = thisBlock.Count - 1; k >= 0; k--)
+                        thisBlock.Item(k).Delete();
                 }
             }
             double[] BlockInsertionPoint = new double[3];
@@ -186,6 +188,8 @@ namespace DraveLin
                 }
                 catch
                 {
+                    for (int k = thisBlock.Count - 1; k >= 0; k--)
+                        thisBlock.Item(k).Delete();
                 }
             }
             basePnt[0] = 0; basePnt[1] = 0; basePnt[2] = 0;

@@ -540,6 +540,7 @@ namespace DraveLin
                 // segment i sits at LF plus i times TH2.
                 vO[2] = vO[2] + TH2 * i - Thickness;
                 ARC2.Move(ARC2.Center, vO);
+                if (objReg1 != null) objReg1.Delete();
                 objReg1 = (AcadRegion)objReg.Copy();
                 vl += ExtrudeArcs(ref objACAD, objReg1, ARC2, FlightWidth, Thickness, 0).Volume;
                 ARC2.Delete();
