@@ -100,10 +100,10 @@ namespace Tests
                 Assert.All(slabs, s => Assert.Equal(new[] { 3.45, 3.6, 80 }, new[] { s.LF, s.LT, s.RF }, new Near()));
                 Assert.Equal(new[] { "SKO", "SLAB" }, slabs.Select(s => s.Cat));
                 Assert.Equal(new[] { opening.ID, outline.ID }, slabs.Select(s => s.PID));
-                // The volume is stored as (SLF - SLT) x area for the slab, and -(SLF - SLT) x area
-                // for the opening, whose area is negative: -0.15 x 24 and -(-0.15 x -2).
+                // The volume is stored as (SLF - SLT) x area, and the opening's area is negative,
+                // so it takes off from the slab's: -0.15 x 24 and -0.15 x -2.
                 Assert.Equal(-3.6, slabs[1].Vol, 6);
-                Assert.Equal(-0.3, slabs[0].Vol, 6);
+                Assert.Equal(0.3, slabs[0].Vol, 6);
                 user.Quit(main);
             }, "pline 0,0 6,0 6,4 0,4 closed\npick last\npline 1,1 3,1 3,2 1,2 closed\npick last\n");
             run.Passed();

@@ -147,11 +147,11 @@ namespace DraveLin
                                     // the slab outline through outlinePL.ID. This ties each
                                     // opening row to the slab row it was picked for.
                                     BuildingDBase.PLINERow skPL = ProESTMDI.ME.dsbuildingDBase.PLINE.AddPLINERow("SKO", strI, strB, AcadPL.Handle, -AcadPL.Area,AcadPL.Length, 0, 0, result.Text + "-SkyOpen " + PLINESindex.ToString(), "", "", outlinePL.ID, "", 0, 0, 0, 0, 0, false, false, "G1", result.Text + "-SkyOpen " + PLINESindex.ToString(), true);
-                                    // The last value is the negated product of the SLF−SLT
-                                    // difference and the stored area. For example, with a
-                                    // difference of 0.15 and a stored area of −2, the value is
-                                    // 0.3.
-                                    ProESTMDI.ME.dsbuildingDBase.SLAB.AddSLABRow(drFD, skPL.Type, drFD.SLF, drFD.SLT, skPL.P, skPL.A, true, -((drFD.SLF - drFD.SLT) * ((skPL.A))), "SKO", "", skPL, "SkyOpen",drOpts.RFSlab);
+                                    // The last value is the product of the SLF−SLT difference
+                                    // and the stored negative area, so it takes off from the
+                                    // slab's. For example, with a difference of 0.15 and a stored
+                                    // area of −2, the value is −0.3.
+                                    ProESTMDI.ME.dsbuildingDBase.SLAB.AddSLABRow(drFD, skPL.Type, drFD.SLF, drFD.SLT, skPL.P, skPL.A, true, (drFD.SLF - drFD.SLT) * ((skPL.A)), "SKO", "", skPL, "SkyOpen",drOpts.RFSlab);
                                     if (PEWizard.cMsgBox("Click Yes to select another sky opening/staircase pit boundary?") == DialogResult.Yes)
                                         SKOut = true;
                                     else
