@@ -170,9 +170,9 @@ namespace DraveLin
 
                                 try
                                 {
-                                     // A sunshade failure is ignored so that the rest of the wall
-                                     // still draws.
-                                     if (inor.DIR != "None")
+                                     // A sunshade goes only on a wall that has one. A sunshade
+                                     // failure is ignored so that the rest of the wall still draws.
+                                     if (HaveSunShade && inor.DIR != "None")
                                      {
                                          sunshade[0] = tempins[0];
                                          sunshade[1] = tempins[1];
