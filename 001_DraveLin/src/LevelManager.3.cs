@@ -568,8 +568,8 @@ namespace DraveLin
 
         /// <summary>
         /// Draws wall lines that carry openings. The wall of the row chosen in dgvOpening gets a
-        /// thick yellow pen, the others OrangeRed. With no selection TempRow stays null and the
-        /// first compare throws.
+        /// thick yellow pen, the others OrangeRed. With no selection TempRow stays null and every
+        /// wall is OrangeRed.
         /// </summary>
         private void Openings2D(float DrawStXPosition, Brush ColBru, Pen BeamPen, double temMinX, double temMinY)
         {
@@ -597,7 +597,7 @@ namespace DraveLin
                 {
                     case "extwall":
                         // A line with several openings is drawn once for each opening row.
-                        if (TempRow.Cells[0].Value.ToString() == l.LN)
+                        if (TempRow != null && TempRow.Cells[0].Value.ToString() == l.LN)
                         {
                             objDrawings.GSLine(GrPlanView, BP, (float)(DrawStXPosition + ((l.SX - temMinX) * Datam)), (float)((l.SY - temMinY) * Datam), (float)(DrawStXPosition + ((l.EX - temMinX) * Datam)), (float)((l.EY - temMinY) * Datam));
                         }
@@ -607,7 +607,7 @@ namespace DraveLin
                         }
                         break;
                     case "wall":
-                        if (TempRow.Cells[0].Value.ToString() == l.LN)
+                        if (TempRow != null && TempRow.Cells[0].Value.ToString() == l.LN)
                         {
                             objDrawings.GSLine(GrPlanView, BP, (float)(DrawStXPosition + ((l.SX - temMinX) * Datam)), (float)((l.SY - temMinY) * Datam), (float)(DrawStXPosition + ((l.EX - temMinX) * Datam)), (float)((l.EY - temMinY) * Datam));
                         }
