@@ -4,9 +4,9 @@
 # AutoCAD stand-in's session script and log (see README.md).
 set -eo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
-dotnet build "$here/001_DraveLin/DraveLin.csproj" -nologo -clp:ErrorsOnly >&2
+dotnet build "$here/DraveLin/DraveLin.csproj" -nologo -clp:ErrorsOnly >&2
 for v in ACAD_SCRIPT ACAD_LOG; do [ -n "${!v}" ] && export $v="$(realpath -m "${!v}")"; done
 args=(); for a in "$@"; do args+=("$(realpath -m "$a")"); done
 export MONO_IOMAP=all LC_ALL=C
-cd "$here/001_DraveLin/bin/Debug/net48"
+cd "$here/DraveLin/bin/Debug/net48"
 if [ -n "$DISPLAY" ]; then exec mono DraveLin.exe "${args[@]}"; else exec xvfb-run -a mono DraveLin.exe "${args[@]}"; fi
