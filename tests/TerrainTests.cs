@@ -40,7 +40,7 @@ namespace Tests
         static List<Point> Grid(int n, double step, Func<double, double, double> z) =>
             (from i in Enumerable.Range(0, n) from j in Enumerable.Range(0, n) select new Point(i * step, j * step, z(i * step, j * step))).ToList();
 
-        // The plane z = 100 + 0.05x + 0.02y on a 5 m grid over 0..30 x 0..25 (42 points).
+        // A plane z = 100 + 0.05x + 0.02y on a 5 m grid over 0..30 x 0..25 (42 points).
         static List<Point> Plane() => Grid(7, 5, (x, y) => 100 + 0.05 * x + 0.02 * y).Where(p => p.Y <= 25).ToList();
 
         [Fact]
