@@ -59,7 +59,7 @@ namespace DraveLin
                 PP1[2] = startpt[2];
 
                 GetAcadStatus(ref objACAD);
-                ((IAcadRegion)reg).Rotate3D(startpt, PP1, 1.5707963267948966);
+                ((IAcadRegion)reg).Rotate3D(startpt, PP1, PI / 2);
 
                 newPoint1 = (double[])((IAcadArc)ArcPath).StartPoint;
                 AcadCircle cirl = null;
@@ -100,7 +100,7 @@ namespace DraveLin
                 newPoint[2] = startpt[2] + 1;
 
                 GetAcadStatus(ref objACAD);
-                ((IAcadRegion)reg).Rotate3D(startpt, newPoint, LineX.Angle + 1.5707963267948966);
+                ((IAcadRegion)reg).Rotate3D(startpt, newPoint, LineX.Angle + PI / 2);
                 newPoint[0] = startpt[0];
                 newPoint[1] = startpt[1];
                 // The region is lifted by LevelFrom plus half of Height, so its centroid sits

@@ -128,7 +128,7 @@ namespace DraveLin
                             // Inserts the "Railing" block at unit scale, rotated by π/2 radians
                             // (90°). The block must already exist in the drawing; when it does
                             // not, the insert throws and the catch skips the rest of that edge.
-                            objBlockRef = (AcadBlockReference)((IAcadModelSpace)((IAcadDocument)objAcad.ActiveDocument).ModelSpace).InsertBlock((insertionPoint), "Railing", 1, 1, 1, 1.5707963267948966, System.Reflection.Missing.Value);
+                            objBlockRef = (AcadBlockReference)((IAcadModelSpace)((IAcadDocument)objAcad.ActiveDocument).ModelSpace).InsertBlock((insertionPoint), "Railing", 1, 1, 1, PI / 2, System.Reflection.Missing.Value);
                         }
                     }
                     else
@@ -137,7 +137,7 @@ namespace DraveLin
                         insertionPoint[0] = startPoint[0] - ((startPoint[0] - endPoint[0]) * 0.5);
                         insertionPoint[1] = startPoint[1] - ((startPoint[1] - endPoint[1]) * 0.5);
                         insertionPoint[2] = 0;
-                        objBlockRef = (AcadBlockReference)((IAcadModelSpace)((IAcadDocument)objAcad.ActiveDocument).ModelSpace).InsertBlock((insertionPoint), "Railing", 1, 1, 1, 1.5707963267948966, System.Reflection.Missing.Value);
+                        objBlockRef = (AcadBlockReference)((IAcadModelSpace)((IAcadDocument)objAcad.ActiveDocument).ModelSpace).InsertBlock((insertionPoint), "Railing", 1, 1, 1, PI / 2, System.Reflection.Missing.Value);
                     }
                 }
                 catch

@@ -541,7 +541,7 @@ namespace DraveLin
                     Direction[2] = 0;
                     MainBarColBlkRef = ((Autodesk.AutoCAD.Interop.Common.IAcadModelSpace)(((Autodesk.AutoCAD.Interop.IAcadDocument)
                         (objAcad.ActiveDocument)).ModelSpace)).InsertBlock(Direction, "Railing", 1, 1, 1,
-                        1.5707963267948966, System.Reflection.Missing.Value);
+                        PI / 2, System.Reflection.Missing.Value);
                 }
             }
             catch (Exception ex)

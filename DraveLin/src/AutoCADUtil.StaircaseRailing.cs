@@ -122,7 +122,7 @@ namespace DraveLin
                             {
                                 // The step block is rotated a quarter turn from the flight line's
                                 // angle, so its width lies across the direction of travel.
-                                slope = s.Angle - 1.5707963267948966;
+                                slope = s.Angle - PI / 2;
                                 GetAcadStatus(ref objACAD);
                                 // The steps are drawn once; the second pass of two sides adds the left rail only.
                                 if (!(Stair.TwoSides && k == 2))

@@ -456,7 +456,7 @@ namespace DraveLin
                             string strShapePile = GetShape(pirow.PLINERow);
                             // Pile volume is |LT - LF| × PLINERow.A. Example: a span of 12 and A
                             // of 0.1256 give 1.5072.
-                            rptSch.BuildingReport.AddBuildingReportRow("Piles", "Piles", "Quantity", "", pirow.CN, strShapePile, System.Math.Round(pirow.PLINERow.P / 3.141592653589793, 3), System.Math.Round(pirow.PLINERow.A, 3), System.Math.Abs(pirow.LT - pirow.LF), 0, pirow.PLINERow.A, System.Math.Abs(pirow.LT - pirow.LF) * pirow.PLINERow.A, System.Math.Abs(pirow.LT - pirow.LF) * pirow.PLINERow.A * pirow.RF);
+                            rptSch.BuildingReport.AddBuildingReportRow("Piles", "Piles", "Quantity", "", pirow.CN, strShapePile, System.Math.Round(pirow.PLINERow.P / System.Math.PI, 3), System.Math.Round(pirow.PLINERow.A, 3), System.Math.Abs(pirow.LT - pirow.LF), 0, pirow.PLINERow.A, System.Math.Abs(pirow.LT - pirow.LF) * pirow.PLINERow.A, System.Math.Abs(pirow.LT - pirow.LF) * pirow.PLINERow.A * pirow.RF);
 
                         }
                     }
@@ -534,15 +534,15 @@ namespace DraveLin
                                 switch (Tapered)
                                 {
                                     case "Architectural":
-                                        rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, "Architectural Columns", "Quantity", "", crow.CN, strShapeCol, System.Math.Round(crow.PLINERow.P / 3.141592653589793, 3), crow.PLINERow.A, System.Math.Abs(crow.LT - crow.LF), crow.PLINERow.P, crow.PLINERow.A, crow.D5, crow.D5 * crow.RF);
+                                        rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, "Architectural Columns", "Quantity", "", crow.CN, strShapeCol, System.Math.Round(crow.PLINERow.P / System.Math.PI, 3), crow.PLINERow.A, System.Math.Abs(crow.LT - crow.LF), crow.PLINERow.P, crow.PLINERow.A, crow.D5, crow.D5 * crow.RF);
 
                                         continue;
                                     case "Tapered":
-                                        rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, "Tapered Columns", "Quantity", "", crow.CN, strShapeCol, System.Math.Round(crow.PLINERow.P / 3.141592653589793, 3), crow.PLINERow.A, System.Math.Abs(crow.LT - crow.LF), crow.PLINERow.P, crow.PLINERow.A, crow.D5, crow.D5 * crow.RF);
+                                        rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, "Tapered Columns", "Quantity", "", crow.CN, strShapeCol, System.Math.Round(crow.PLINERow.P / System.Math.PI, 3), crow.PLINERow.A, System.Math.Abs(crow.LT - crow.LF), crow.PLINERow.P, crow.PLINERow.A, crow.D5, crow.D5 * crow.RF);
 
                                         continue;
                                     case "Slanted":
-                                        rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, "Slanted Columns", "Quantity", "", crow.CN, strShapeCol, System.Math.Round(crow.PLINERow.P / 3.141592653589793, 3), crow.PLINERow.A, System.Math.Abs(crow.LT - crow.LF), crow.PLINERow.P, crow.PLINERow.A, crow.D5, crow.D5 * crow.RF);
+                                        rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, "Slanted Columns", "Quantity", "", crow.CN, strShapeCol, System.Math.Round(crow.PLINERow.P / System.Math.PI, 3), crow.PLINERow.A, System.Math.Abs(crow.LT - crow.LF), crow.PLINERow.P, crow.PLINERow.A, crow.D5, crow.D5 * crow.RF);
                                         continue;
                                     case "General":
                                         // A circular General column takes its values from its
@@ -551,7 +551,7 @@ namespace DraveLin
                                         // and A.
                                         if (strShapeCol == "Circle")
                                         {
-                                            rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, "Columns", "Quantity", "", crow.CN, strShapeCol, System.Math.Round(crow.PLINERow.P / 3.141592653589793, 3), crow.PLINERow.A, System.Math.Abs(crow.LT - crow.LF), crow.PLINERow.P, crow.PLINERow.A, crow.PLINERow.A * System.Math.Abs(crow.LT - crow.LF), crow.PLINERow.A * System.Math.Abs(crow.LT - crow.LF) * crow.RF);
+                                            rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, "Columns", "Quantity", "", crow.CN, strShapeCol, System.Math.Round(crow.PLINERow.P / System.Math.PI, 3), crow.PLINERow.A, System.Math.Abs(crow.LT - crow.LF), crow.PLINERow.P, crow.PLINERow.A, crow.PLINERow.A * System.Math.Abs(crow.LT - crow.LF), crow.PLINERow.A * System.Math.Abs(crow.LT - crow.LF) * crow.RF);
                                             break;
                                         }
                                         rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, "Columns", "Quantity", "", crow.CN, strShapeCol, crow.L, crow.B, System.Math.Abs(crow.LT - crow.LF), crow.P, crow.A, crow.A * System.Math.Abs(crow.LT - crow.LF), crow.A * System.Math.Abs(crow.LT - crow.LF) * crow.RF);
