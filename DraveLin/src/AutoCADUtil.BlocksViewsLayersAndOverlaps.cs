@@ -137,8 +137,7 @@ namespace DraveLin
                 }
                 catch
                 {
-                    for (int k = thisBlock.Count - 1; k >= 0; k--)
-                        thisBlock.Item(k).Delete();
+                    EmptyBlock(thisBlock);
                 }
             }
             double[] BlockInsertionPoint = new double[3];
@@ -188,8 +187,7 @@ namespace DraveLin
                 }
                 catch
                 {
-                    for (int k = thisBlock.Count - 1; k >= 0; k--)
-                        thisBlock.Item(k).Delete();
+                    EmptyBlock(thisBlock);
                 }
             }
             basePnt[0] = 0; basePnt[1] = 0; basePnt[2] = 0;

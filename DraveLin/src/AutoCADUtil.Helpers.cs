@@ -13,6 +13,16 @@ namespace DraveLin
         public const double PI = Math.PI;
 
         /// <summary>
+        /// Deletes every entity of the block. A block still inserted can't be deleted, so one that
+        /// is rebuilt under the same name is emptied instead, and its new contents replace the old.
+        /// </summary>
+        public static void EmptyBlock(AcadBlock block)
+        {
+            for (int k = block.Count - 1; k >= 0; k--)
+                block.Item(k).Delete();
+        }
+
+        /// <summary>
         /// Running numbers of the architectural, general, slanted and tapered columns added from
         /// the drawing; each names the next column of its kind.
         /// </summary>

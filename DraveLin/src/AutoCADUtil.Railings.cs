@@ -348,8 +348,7 @@ namespace DraveLin
                 }
                 acBlock = ((Autodesk.AutoCAD.Interop.Common.IAcadBlocks)((Autodesk.AutoCAD.Interop.IAcadDocument)(objACAD.ActiveDocument)).Blocks).Add(Insertionpoint, "OpeningImage");
                 // A block still in use is not deleted above, and Add returns it; its old contents go.
-                for (int k = acBlock.Count - 1; k >= 0; k--)
-                    acBlock.Item(k).Delete();
+                EmptyBlock(acBlock);
                 // The image is loaded from Window.jpg in the application startup folder. If the
                 // file is missing, the catch swallows the error and no raster is added.
                 acBlock.AddRaster(Application.StartupPath + "\\Window.jpg",
@@ -381,8 +380,7 @@ namespace DraveLin
             PLINERow[] PL = (PLINERow[])ProESTMDI.ME.dsbuildingDBase.PLINE.Select("Cat='Railing' and Self='" + drRailing.PLINERow.ID + "'");
             acBlock = ((Autodesk.AutoCAD.Interop.Common.IAcadBlocks)((Autodesk.AutoCAD.Interop.IAcadDocument)(objACAD.ActiveDocument)).Blocks).Add(Insertionpoint, "Railing");
             // A block still in use is not deleted above, and Add returns it; its old contents go.
-            for (int k = acBlock.Count - 1; k >= 0; k--)
-                acBlock.Item(k).Delete();
+            EmptyBlock(acBlock);
             // Stacking starts at the railing's LF plus BT, so the first profile sits on top of the
             // base band that AddBlockToPath extrudes at LF with height BT.
             double LevelFrom = drRailing.LF + drRailing.BT;
@@ -428,8 +426,7 @@ namespace DraveLin
             PLINERow[] PL = (PLINERow[])ProESTMDI.ME.dsbuildingDBase.PLINE.Select("Cat='SRailing'");
             acBlock = ((Autodesk.AutoCAD.Interop.Common.IAcadBlocks)((Autodesk.AutoCAD.Interop.IAcadDocument)(objACAD.ActiveDocument)).Blocks).Add(Insertionpoint, RailingName + "Railing");
             // A block still in use is not deleted above, and Add returns it; its old contents go.
-            for (int k = acBlock.Count - 1; k >= 0; k--)
-                acBlock.Item(k).Delete();
+            EmptyBlock(acBlock);
             // Staircase railing profiles are stacked from zero rather than from a base band.
             double LevelFrom = 0;
             for (int i = 0; i < PL.Length; i++)

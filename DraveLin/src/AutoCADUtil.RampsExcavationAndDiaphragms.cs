@@ -45,8 +45,7 @@ namespace DraveLin
                 }
                 catch
                 {
-                    for (int k = asp.Count - 1; k >= 0; k--)
-                        asp.Item(k).Delete();
+                    EmptyBlock(asp);
                 }
             }
 
