@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -155,6 +156,26 @@ select 10A
             }).Passed();
         }
 
+        /// <summary>
+        /// Runs Setup with the terrain: the window's picks, terrain.txt imported, the drawing left
+        /// as it lies and the boundary picked; returns the stored terrain levels by plan position.
+        /// </summary>
+        static Dictionary<(double, double), double> SetupWithTerrain(User user, Form wizard)
+        {
+            user.On(wizard, () => User.All(wizard).OfType<CheckBox>().First(c => c.Name == "chkTerrain").Checked = true);
+            user.Press(wizard, "btnCommand");
+            Assert.Contains("Top Left", user.Answer("OK"));
+            Assert.Contains("Bottom Right", user.Answer("OK"));
+            var import = user.WaitFor("ImportPoints");
+            user.On(import, () => Get<TextBox>(import, "txtFile").Text = Path.Combine(user.Folder, "terrain.txt"));
+            user.Press(import, "btnOK");
+            Assert.Contains("Arrange drawing orientation", user.Answer("No"));
+            Assert.Contains("drawing oreintation done", user.Answer("OK"));
+            Assert.Contains("boundary polyline", user.Answer("OK"));
+            user.Until(() => user.On(wizard, () => Command(wizard).Enabled), 60, "the setup");
+            return Data.Points.Cast<BuildingDBase.PointsRow>().GroupBy(p => (Math.Round(p.X, 6), Math.Round(p.Y, 6))).ToDictionary(g => g.Key, g => g.First().Z);
+        }
+
         /// <summary>A terrain sloping 1 in 10 to the east (z = 10 + x/10), in PNEZ format.</summary>
         static void Terrain(string folder) => File.WriteAllLines(Path.Combine(folder, "terrain.txt"),
             from x in new[] { -10, 10, 30 } from y in new[] { -10, 10, 30 } select $"P{x}{y},{y},{x},{10 + 0.1 * x}");
@@ -165,18 +186,7 @@ select 10A
             Play(user =>
             {
                 var wizard = NewProject(user, out var main);
-                user.On(wizard, () => User.All(wizard).OfType<CheckBox>().First(c => c.Name == "chkTerrain").Checked = true);
-                user.Press(wizard, "btnCommand");
-                Assert.Contains("Top Left", user.Answer("OK"));
-                Assert.Contains("Bottom Right", user.Answer("OK"));
-                var import = user.WaitFor("ImportPoints");
-                user.On(import, () => Get<TextBox>(import, "txtFile").Text = Path.Combine(user.Folder, "terrain.txt"));
-                user.Press(import, "btnOK");
-                Assert.Contains("Arrange drawing orientation", user.Answer("No"));
-                Assert.Contains("drawing oreintation done", user.Answer("OK"));
-                Assert.Contains("boundary polyline", user.Answer("OK"));
-                user.Until(() => user.On(wizard, () => Command(wizard).Enabled), 60, "the setup");
-                var levels = Data.Points.Cast<BuildingDBase.PointsRow>().GroupBy(p => (Math.Round(p.X, 6), Math.Round(p.Y, 6))).ToDictionary(g => g.Key, g => g.First().Z);
+                var levels = SetupWithTerrain(user, wizard);
                 Assert.Equal(9.9, levels[(-1, -1)], 6);
                 Assert.Equal(10.7, levels[(7, 6)], 6);
                 Assert.Equal(10.1, levels[(1, -1)], 6);
@@ -233,18 +243,7 @@ select 10A
             Play(user =>
             {
                 var wizard = NewProject(user, out var main);
-                user.On(wizard, () => User.All(wizard).OfType<CheckBox>().First(c => c.Name == "chkTerrain").Checked = true);
-                user.Press(wizard, "btnCommand");
-                Assert.Contains("Top Left", user.Answer("OK"));
-                Assert.Contains("Bottom Right", user.Answer("OK"));
-                var import = user.WaitFor("ImportPoints");
-                user.On(import, () => Get<TextBox>(import, "txtFile").Text = Path.Combine(user.Folder, "terrain.txt"));
-                user.Press(import, "btnOK");
-                Assert.Contains("Arrange drawing orientation", user.Answer("No"));
-                Assert.Contains("drawing oreintation done", user.Answer("OK"));
-                Assert.Contains("boundary polyline", user.Answer("OK"));
-                user.Until(() => user.On(wizard, () => Command(wizard).Enabled), 60, "the setup");
-                var levels = Data.Points.Cast<BuildingDBase.PointsRow>().GroupBy(p => (Math.Round(p.X, 6), Math.Round(p.Y, 6))).ToDictionary(g => g.Key, g => g.First().Z);
+                var levels = SetupWithTerrain(user, wizard);
                 Assert.Equal(9.9, levels[(-1, -1)], 6);
                 Assert.Equal(10.7, levels[(7, 6)], 6);
                 // The last side, back down x = -1, is sampled too.
