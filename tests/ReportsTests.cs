@@ -32,14 +32,27 @@ namespace Tests
 
         static string Parameter(Form report) => User.All(report).First(c => c.Name == "parameters").Text;
 
-        /// <summary>The house with a slab on G (+0) and a footing below C1.</summary>
+        /// <summary>
+        /// The house with a slab on G (+0) and one 4 x 5 on the plinth, a footing below C1, a round
+        /// one 1 across at (10.5, 10) and one with its volume given (TA 1, Vol 0.5), and a round
+        /// column C5 0.4 across at (10.2, 10) on G (+0), each 0.45 or 3.15 high.
+        /// </summary>
         static void SlabAndFooting(BuildingDBase ds)
         {
             var fd = ds.FD.Cast<BuildingDBase.FDRow>().First(f => f.FN == "G (+0)");
             var slab = ds.PLINE.AddPLINERow("Slab", "0;0;5.3;0;5.3;6.3;0;6.3;", "0;0;0;0;", "", 33.39, 23.2, 5.3, 6.3, "", "", "", 0, "", 0, 0, 0, 0, 0, false, true, "et", "S1", true);
             ds.SLAB.AddSLABRow(fd, "S1", fd.SLF, fd.SLT, 23.2, 33.39, true, 0, "", "", slab, "", 80);
+            var plinth = ds.FD.Cast<BuildingDBase.FDRow>().First(f => f.FN == "Plinth");
+            var floor = ds.PLINE.AddPLINERow("Slab", "0;0;4;0;4;5;0;5;", "0;0;0;0;", "", 20, 18, 4, 5, "", "", "", 0, "", 0, 0, 0, 0, 0, false, true, "et", "S0", true);
+            ds.SLAB.AddSLABRow(plinth, "S0", plinth.SLF, plinth.SLT, 18, 20, true, 0, "", "", floor, "", 80);
             var footing = ds.PLINE.AddPLINERow("Footing", "-0.45;-0.45;0.75;-0.45;0.75;0.75;-0.45;0.75;", "0;0;0;0;", "", 1.44, 4.8, 1.2, 1.2, "", "", "", 0, "", 0, 0, 0, 0, 0, false, true, "et", "F1", true);
             ds.Footings.AddFootingsRow("C1", "", 1.44, -1.5, -1.05, 0, 80, 0, footing, true);
+            var round = ds.PLINE.AddPLINERow("Footing", "10;10;11;10;", "1;1;", "", Math.PI / 4, Math.PI, 1, 1, "", "Circle", "", 0, "", 0, 0, 0, 0, 0, false, true, "et", "F2", true);
+            ds.Footings.AddFootingsRow("C2", "", Math.PI / 4, -1.5, -1.05, 0, 80, 0, round, true);
+            var given = ds.PLINE.AddPLINERow("Footing", "20;0;21;0;21;1;20;1;", "0;0;0;0;", "", 1, 4, 1, 1, "", "", "", 0, "", 0, 0, 0, 0, 0, false, true, "et", "F3", true);
+            ds.Footings.AddFootingsRow("C3", "", 1, -1.5, -1.05, 1, 80, 0.5, given, true);
+            var column = ds.PLINE.AddPLINERow("Column", "10;10;10.4;10;", "1;1;", "", 0.04 * Math.PI, 0.4 * Math.PI, 0.4, 0.4, "", "", "", 0, "", 0, 0, 0, 0, 0, false, true, "et", "C5", true);
+            ds.COL.AddCOLRow(fd, "C5", fd.CLF, fd.CLT, 0.04 * Math.PI, column.Vtx, column, 10.2, 10, 0, 0, "", "Circle", "General", "", "", 0.4, 0.4, 0.4 * Math.PI, 160, 0, false, false, true);
         }
 
         [Fact]
@@ -59,6 +72,26 @@ namespace Tests
                 Assert.Contains("G (+0) | Floor Area | Column | C1 | -0.09", areas);
                 Assert.Contains("Foundation | Footing Shuttering | Footing | C1 | 0.54", areas);
                 Assert.Contains("G (+0) | Columns | Quantity |  | C1 | Rectangle | 0.3 | 0.3 | 3.15 | 1.2 | 0.09", Report(user, main, "DraveLin.AreaBasedItems.rdlc"));
+                // Round outlines are measured across their diameter, wherever they stand: π x 1 x
+                // 0.45 and π x 0.4 x 3.15.
+                Assert.Contains("Foundation | Footing Shuttering | Footing | C2 | " + Math.PI * 0.45, areas);
+                Assert.Contains("G (+0) | Column Shuttering Area | Column | C5 | " + Math.PI * 0.4 * 3.15, areas);
+                // The outer wall's two long faces, 5 x 2.55, and the one sloped roof.
+                Assert.Equal(2, areas.Count(r => r == "G (+0) | Internal Plastering | Outer Wall | E1 | 12.75"));
+                Assert.Contains("Roof | Roof Plastering | Eaves Area | RF1 | 4.2", areas);
+
+                // The bill totals what the report measures.
+                var rows = areas.Select(r => r.Split(new[] { " | " }, StringSplitOptions.None)).ToArray();
+                double Measured(string storey, string item) => rows.Where(r => r[0] == storey && r[1] == item).Sum(r => double.Parse(r[4]));
+                var bill = user.On(main, () => new Report().WebReport()).Tables[0];
+                double Billed(string storey, string words) => bill.Select("Activity = '" + storey + "'").Where(r => ((string)r["Desc"]).StartsWith(words)).Sum(r => Convert.ToDouble(r["Quantity"]));
+                Assert.Equal(0.648 + Math.PI / 4 * 0.45 + 0.5, Billed("Foundation", "Reinforced cement concrete in footings"), 6);
+                Assert.Equal(Measured("Foundation", "Footing Shuttering"), Billed("Foundation", "Formwork to the sides of footings"), 6);
+                Assert.Equal(Measured("G (+0)", "Column Shuttering Area"), Billed("G (+0)", "Formwork to the faces of columns"), 6);
+                Assert.Equal(Measured("G (+0)", "Internal Plastering"), Billed("G (+0)", "Cement plaster on the internal faces"), 6);
+                // The plinth slab's bed of concrete, 20 x 0.1, as the report has it.
+                Assert.Contains("Plinth Composition | PCC Filling | Quantity | Plinth | Non Geometry | 2", volumes);
+                Assert.Equal(2, Billed("Foundation", "Plain cement concrete bed"), 6);
                 user.Quit(main);
             }, folder => Write(folder, SlabAndFooting)).Passed();
         }

@@ -244,8 +244,8 @@ namespace DraveLin
             // rows already in IPC_BOQ.
             if (Report == true)
             {
-                // Any exception below silently ends the measuring for every remaining item and
-                // floor. Rows added before it stay in rptSch, and the IPC_BOQ rows and viewer
+                // Any exception below ends the measuring for every remaining item and floor, and
+                // says so. Rows added before it stay in rptSch, and the IPC_BOQ rows and viewer
                 // setup further down still run.
                 try
                 {
@@ -438,7 +438,7 @@ namespace DraveLin
                                 y2 = System.Convert.ToDouble(vertex_points[1]);
                                 x3 = System.Convert.ToDouble(vertex_points[2]);
                                 y3 = System.Convert.ToDouble(vertex_points[3]);
-                                side = System.Math.Sqrt(System.Math.Pow((x2 + x3), 2) + System.Math.Pow((y2 + y3), 2));
+                                side = System.Math.Sqrt(System.Math.Pow((x2 - x3), 2) + System.Math.Pow((y2 - y3), 2));
                                 rptSch.BuildingReport.AddBuildingReportRow("Foundation", "Footing Shuttering", "Footing", "(2 * 3.14 × ( " + side.ToString() + " ÷ 2 ) ) * " + h1.ToString(), frow.CN, strShapeFoot, side, 1, h1, 1, (2 * System.Math.PI) * (side / 2) * h1, 1, 0);
 
                             }
@@ -635,7 +635,7 @@ namespace DraveLin
                                     y2 = System.Convert.ToDouble(vertex_points[1]);
                                     x3 = System.Convert.ToDouble(vertex_points[2]);
                                     y3 = System.Convert.ToDouble(vertex_points[3]);
-                                    side = System.Math.Sqrt(System.Math.Pow((x2 + x3), 2) + System.Math.Pow((y2 + y3), 2));
+                                    side = System.Math.Sqrt(System.Math.Pow((x2 - x3), 2) + System.Math.Pow((y2 - y3), 2));
                                     rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, sColShut, "Column", "(2 * 3.14 × ( " + side.ToString() + " ÷ 2 ) ) * " + h1.ToString(), crow.CN, strShapeCol, side, 1, h1, 1, (2 * System.Math.PI) * (side / 2) * h1, 1, 0);
 
                                 }
@@ -921,8 +921,8 @@ namespace DraveLin
                                 {
                                     rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, sIntPlast, "Outer Wall", "Left", ewrow.WN, "Rectangle", 1, ewrow.B, System.Math.Abs(ewrow.LT - ewrow.LF), 2 * (ewrow.B + System.Math.Abs(ewrow.LT - ewrow.LF)), -ewrow.B * System.Math.Abs(ewrow.LT - ewrow.LF), 0, 0);
                                     rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, sIntPlast, "Outer Wall", "Right", ewrow.WN, "Rectangle", 1, ewrow.B, System.Math.Abs(ewrow.LT - ewrow.LF), 2 * (ewrow.B + System.Math.Abs(ewrow.LT - ewrow.LF)), -ewrow.B * System.Math.Abs(ewrow.LT - ewrow.LF), 0, 0);
-                                    rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, sIntPlast, "Outer Wall", "Front", ewrow.WN, "Rectangle", ewrow.L, 1, System.Math.Abs(ewrow.LT - ewrow.LF), 2 * (ewrow.B + System.Math.Abs(ewrow.LT - ewrow.LF)), ewrow.B * System.Math.Abs(ewrow.LT - ewrow.LF), 0, 0);
-                                    rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, sIntPlast, "Outer Wall", "Back", ewrow.WN, "Rectangle", ewrow.L, 1, System.Math.Abs(ewrow.LT - ewrow.LF), 2 * (ewrow.B + System.Math.Abs(ewrow.LT - ewrow.LF)), ewrow.B * System.Math.Abs(ewrow.LT - ewrow.LF), 0, 0);
+                                    rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, sIntPlast, "Outer Wall", "Front", ewrow.WN, "Rectangle", ewrow.L, 1, System.Math.Abs(ewrow.LT - ewrow.LF), 2 * (ewrow.L + System.Math.Abs(ewrow.LT - ewrow.LF)), ewrow.L * System.Math.Abs(ewrow.LT - ewrow.LF), 0, 0);
+                                    rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, sIntPlast, "Outer Wall", "Back", ewrow.WN, "Rectangle", ewrow.L, 1, System.Math.Abs(ewrow.LT - ewrow.LF), 2 * (ewrow.L + System.Math.Abs(ewrow.LT - ewrow.LF)), ewrow.L * System.Math.Abs(ewrow.LT - ewrow.LF), 0, 0);
                                     rptSch.BuildingReport.AddBuildingReportRow(fdrow.FN, sIntPlast, "Outer Wall", "Top", ewrow.WN, "Rectangle", ewrow.L, ewrow.B, 1, 2 * (ewrow.B + ewrow.L), -ewrow.B * ewrow.L, 0, 0);
                                 }
                                 drT1 = ProESTMDI.ME.dsbuildingDBase.Opens.Select("EWID='" + ewrow.ID + "'");
@@ -1130,12 +1130,13 @@ namespace DraveLin
                     #endregion Foundation
 
                     //Roof Sloped
-                    if (ProESTMDI.ME.dsbuildingDBase.RoofVally.Rows.Count > 1)
+                    if (ProESTMDI.ME.dsbuildingDBase.RoofVally.Rows.Count > 0)
                         RoofSloped_ByTriangulation(ref rptSch);
 
                 }
                 catch
                 {
+                    PEWizard.wMsgBox(Program.Version + " finds it difficult to measure every item, so this report is not complete.");
                 }
             }
 
@@ -1360,7 +1361,7 @@ namespace DraveLin
                                     if (frow.TA == 0)
                                         sumQty += frow.A * Math.Abs(frow.LT - frow.LF);
                                     else
-                                        sumQty2 = frow.Vol;
+                                        sumQty += frow.Vol;
                                 }
                                 catch
                                 {
@@ -1404,13 +1405,13 @@ namespace DraveLin
                                     y2 = Convert.ToDouble(vertex_points[1]);
                                     x3 = Convert.ToDouble(vertex_points[2]);
                                     y3 = Convert.ToDouble(vertex_points[3]);
-                                    side = Math.Sqrt(Math.Pow((x2 + x3), 2) + Math.Pow((y2 + y3), 2));
+                                    side = Math.Sqrt(Math.Pow((x2 - x3), 2) + Math.Pow((y2 - y3), 2));
                                     sumArea += (2 * Math.PI) * (side / 2) * h1;
                                 }
                             }
                         }
                         // Decided on the TA left by the last active footing. Both branches write
-                        // the same shuttering total.
+                        // the same concrete and shuttering totals.
                         if (sumQty3 == 0)
                         {
                             desc = FindDescription("Footing Concrete");
@@ -1421,7 +1422,7 @@ namespace DraveLin
                         else
                         {
                             desc = FindDescription("Footing Concrete");
-                            ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.AddIPC_BOQRow("Foundation", desc, "", "Cum.", sumQty2);
+                            ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.AddIPC_BOQRow("Foundation", desc, "", "Cum.", sumQty);
                             desc = FindDescription("Footing Shuttering");
                             ProESTMDI.ME.dsbuildingDBase.IPC_BOQ.AddIPC_BOQRow("Foundation", desc, "", "Sqm.", sumArea);
                         }
@@ -1572,7 +1573,7 @@ namespace DraveLin
                                     y2 = Convert.ToDouble(vertex_points[1]);
                                     x3 = Convert.ToDouble(vertex_points[2]);
                                     y3 = Convert.ToDouble(vertex_points[3]);
-                                    side = Math.Sqrt(Math.Pow((x2 + x3), 2) + Math.Pow((y2 + y3), 2));
+                                    side = Math.Sqrt(Math.Pow((x2 - x3), 2) + Math.Pow((y2 - y3), 2));
                                     sumShut += (2 * Math.PI) * (side / 2) * h1;
                                 }
 
@@ -1721,7 +1722,7 @@ namespace DraveLin
                             {
                                 sumQty += wrow.L * wrow.B * Math.Abs(wrow.LT - wrow.LF);
                                 if (fdrow.FN != "Plinth")
-                                    sumArea += wrow.B * Math.Abs(wrow.LT - wrow.LF) + wrow.B * Math.Abs(wrow.LT - wrow.LF) + -wrow.B * Math.Abs(wrow.LT - wrow.LF) + -wrow.B * Math.Abs(wrow.LT - wrow.LF) + -wrow.B * wrow.L;
+                                    sumArea += wrow.L * Math.Abs(wrow.LT - wrow.LF) + wrow.L * Math.Abs(wrow.LT - wrow.LF) + -wrow.B * Math.Abs(wrow.LT - wrow.LF) + -wrow.B * Math.Abs(wrow.LT - wrow.LF) + -wrow.B * wrow.L;
 
                                 drT1 = ProESTMDI.ME.dsbuildingDBase.Opens.Select("WID='" + wrow.ID + "'");
                                 foreach (DataRow drrow10 in drT1)
@@ -1797,7 +1798,7 @@ namespace DraveLin
                                 // is written under sExtPlast.
                                 sumShut += ewrow.L * Math.Abs(ewrow.LT - ewrow.LF);
                                 if (fdrow.FN != "Plinth")
-                                    sumArea += ewrow.B * Math.Abs(ewrow.LT - ewrow.LF) + ewrow.B * Math.Abs(ewrow.LT - ewrow.LF) + -ewrow.B * Math.Abs(ewrow.LT - ewrow.LF) + -ewrow.B * Math.Abs(ewrow.LT - ewrow.LF);
+                                    sumArea += ewrow.L * Math.Abs(ewrow.LT - ewrow.LF) + ewrow.L * Math.Abs(ewrow.LT - ewrow.LF) + -ewrow.B * Math.Abs(ewrow.LT - ewrow.LF) + -ewrow.B * Math.Abs(ewrow.LT - ewrow.LF) + -ewrow.B * ewrow.L;
                                 drT1 = ProESTMDI.ME.dsbuildingDBase.Opens.Select("EWID='" + ewrow.ID + "'");
                                 sumQty += ewrow.L * ewrow.B * Math.Abs(ewrow.LT - ewrow.LF);
                                 foreach (DataRow drrow2 in drT1)
@@ -1960,7 +1961,7 @@ namespace DraveLin
                             {
                                 sumQty2 += srow.A * this.drOptions.PCEarth;
                                 sumQty3 += srow.A * this.drOptions.PCSand;
-                                sumQty5 += srow.A;
+                                sumQty5 += srow.A * this.drOptions.BelowFloorPCCThickness;
                                 sumQty4 += srow.A * this.drOptions.DPC;
                             }
                         }
@@ -1992,8 +1993,8 @@ namespace DraveLin
                     if (ProESTMDI.ME.dsbuildingDBase.RoofVally.Rows.Count > 0)
                     {
                         // Roof volume is the sum of the stored V over active RoofVally rows. This
-                        // section runs whenever RoofVally has any row, while the triangulated
-                        // report rows need more than one.
+                        // section runs whenever RoofVally has any row, as the triangulated report
+                        // rows do.
                         sumQty = 0;
                         sumArea = 0;
                         foreach (BuildingDBase.RoofVallyRow roofVallyRow in ProESTMDI.ME.dsbuildingDBase.RoofVally.Rows)
@@ -2007,6 +2008,7 @@ namespace DraveLin
                 }
                 catch
                 {
+                    PEWizard.wMsgBox(Program.Version + " finds it difficult to measure every item, so this report is not complete.");
                 }
             }
         }
@@ -2460,7 +2462,7 @@ namespace DraveLin
 
         /// <summary>
         /// For each active RoofVally row, adds an eaves row, a volume row and three rows per
-        /// triangulated face. The caller runs this only when RoofVally holds more than one row.
+        /// triangulated face. The caller runs this only when RoofVally holds a row.
         /// Each face is built from one base edge and the RoofSlope lines that start at its end
         /// points.
         /// </summary>
