@@ -118,8 +118,15 @@ namespace Tests
             var run = Play(user =>
             {
                 var main = Add(user, "addColumncapsToolStripMenuItem", ReferenceLines);
-                Prompts(user, "OK|Draw your column caps", "OK|Current Step: Column Caps");
-                user.Until(() => Data.CAPS.Count == 6, 10, "the new capitals");
+                Prompts(user, "OK|Draw your column caps");
+                // The first step's message is closed instead of pressing OK, for a second pass,
+                // which finds nothing new to store.
+                Form box = null;
+                user.Until(() => (box = User.Open().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.IsHandleCreated)) != null, 30, "the step's message");
+                user.Post(box, box.Close);
+                user.Until(() => !box.Visible || box.IsDisposed, 10, "the message to close");
+                Prompts(user, "OK|Current Step: Column Caps");
+                Assert.Equal(6, user.On(main, () => Data.CAPS.Count));
                 var caps = Rows<BuildingDBase.CAPSRow>(Data.CAPS).Skip(4).ToArray();
                 // The square crosses R1 (A) and R3 (1), the circle R2 (B) only.
                 Assert.Equal(new[] { "A1 CAP1", "B CAP1" }, caps.Select(c => c.CN));
@@ -136,6 +143,24 @@ namespace Tests
             Drawn(run, "erase CIRCLE", "ProEST_ScratchPad", "centre=(5,5,0) radius=0.5");
             // The circle's polyline is logged as added, before its bulges and closing are set.
             Drawn(run, "add LWPOLYLINE", "ProEST_ScratchPad", "[5,5.5 5,4.5 5,5.5]");
+            Drawn(run, "layer LWPOLYLINE", "ProEST_Caps", "[0.5,0.5 1.5,0.5 1.5,1.5 0.5,1.5] closed elevation=0 area=1");
+        }
+
+        [Fact]
+        public void A_pile_crossing_a_line_without_reference_data_on_the_reference_layer_is_reported_unstored()
+        {
+            Play(user =>
+            {
+                var main = Add(user, "addPilesToolStripMenuItem", () =>
+                {
+                    Program.objACAD.ActiveDocument.Layers.Add("ProEST_RefLines");
+                    Program.objACAD.ActiveDocument.ModelSpace.AddLine(new double[] { 0, 1.2, 0 }, new double[] { 3, 1.2, 0 }).Layer = "ProEST_RefLines";
+                    ReferenceLines();
+                });
+                Prompts(user, "OK|Draw your pile(s)", "OK|Current Step: Piles", "OK|difficult to store the Piles");
+                Assert.Equal(0, user.On(main, () => Data.Piles.Count));
+                user.Quit(main);
+            }, "pline 0.5,0.5 1.5,0.5 1.5,1.5 0.5,1.5 closed\n").Passed();
         }
 
         [Fact]

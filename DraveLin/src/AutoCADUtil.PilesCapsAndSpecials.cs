@@ -90,7 +90,7 @@ namespace DraveLin
                                 oData = (object[])oType;
                                 // Element 1 of the "Ref" extended data holds the reference line's
                                 // identifier. Line entities without that data throw an exception,
-                                // which ends the whole method.
+                                // which ends the whole method with a message.
                                 strPID = strPID + "R" + oData[1].ToString();
                                 foreach (AEC_AcadSort kvp in htRL)
                                 {
@@ -129,6 +129,7 @@ namespace DraveLin
             }
             catch
             {                
+                PEWizard.wMsgBox(Program.Version + " finds it difficult to store the Piles, so not all of them are stored.");
             }
         }
         #endregion
@@ -154,7 +155,7 @@ namespace DraveLin
                 bool loopDraw = true;
 
                 // The user may draw in several passes. Each pass that ends with a result other
-                // than OK repeats the selection and adds rows for whatever is on the scratch
+                // than OK repeats the selection and adds rows for whatever is new on the scratch
                 // layer.
                 do
                 {
@@ -180,6 +181,19 @@ namespace DraveLin
                         htRL = AECKeySorting(ReferenceNames.htRefLines);
                         foreach (AcadLWPolyline objPoly in ss)
                         {
+                            // A stored cap leaves the scratch layer, so a later pass does not
+                            // store it again.
+                            try
+                            {
+                                objPoly.Layer = "ProEST_Caps";
+                            }
+                            catch
+                            {
+                                ManagerLayer(ref objACAD, "Caps", AcColor.acCyan, TopLeftPoint, BottomRightPoint);
+                                objPoly.Layer = "ProEST_Caps";
+                                // The next pass is drawn on the scratch layer again.
+                                objACAD.ActiveDocument.ActiveLayer = objACAD.ActiveDocument.Layers.Item("ProEST_ScratchPad");
+                            }
                             FilterType[0] = 8;
                             FilterData[0] = "ProEST_RefLines";
                             FilterType[1] = 0;
@@ -231,6 +245,7 @@ namespace DraveLin
             }
             catch (Exception ex)
             {
+               PEWizard.wMsgBox(Program.Version + " finds it difficult to store the Column Caps, so not all of them are stored.");
                throw ex;                
             }
         }
