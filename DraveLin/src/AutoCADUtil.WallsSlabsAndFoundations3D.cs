@@ -127,7 +127,7 @@ namespace DraveLin
 
                             // The opening is drawn only if it and its right overhang fit inside
                             // this segment. Otherwise the whole segment is drawn as plain wall and
-                            // the loop ends.
+                            // the loop goes on with the next opening.
                             if (Math.Round(tempins[0] + distance + inor.W + inor.RO,3) <= Math.Round(temparap[0],3))
                             {
                                 AcadBlockReference acadblock = null;
@@ -241,7 +241,6 @@ namespace DraveLin
                                     "Wall_Block", temparap[0]-tempins[0], WallBreadth, WallHeight, acadline.Angle, FloorName, angle);
                                 }
                                 catch { }
-                                i = orow.Length - 1;
                             }
 
                             // The next segment starts where this one ended, rounded to 3 places,
