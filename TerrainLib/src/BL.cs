@@ -39,7 +39,7 @@ namespace TerrainLib
 
         public static double ExcavationDepth = 1.0;
         public static double Found_Cut_Slope = 0.5;
-        public static string Found_File_Path = System.Windows.Forms.Application.ExecutablePath + "\\Found_Coordinates.csv";
+        public static string Found_File_Path = System.Windows.Forms.Application.StartupPath + "\\Found_Coordinates.csv";
 
         public static double SectionInterval = 1;
         public static double RowSpan = 10.0;
@@ -47,7 +47,7 @@ namespace TerrainLib
 
         public static double TextLeftOffset = 10;
         public static double TextBottomOffset = 10;
-        public static string Profile_File_Path = System.Windows.Forms.Application.ExecutablePath + "\\Profile_Coordinates.csv";
+        public static string Profile_File_Path = System.Windows.Forms.Application.StartupPath + "\\Profile_Coordinates.csv";
 
         public static System.Collections.ArrayList arSlopedLines = null;
 
@@ -1140,8 +1140,7 @@ namespace TerrainLib
                 objACAD.ZoomExtents();
 
                 ContCoords = (double[])plTerrainBoundary.Coordinates;
-                // With RemoveInternalPoints false, PointsList is replaced by only the points
-                // inside the boundary.
+                // The survey points inside the boundary are removed (2D outline).
                 RemovePointsOnSelectedArea(ref PointsList, ContCoords, false, true);
 
                 Pt1L = new double[3];
@@ -1278,10 +1277,12 @@ namespace TerrainLib
                             // Passing Both asks for cut and fill on both sides of the section. The
                             // first entry of the returned data is the closed outline that is drawn
                             // next.
-                            outCrossSecData = MathFunctions.CrossSectionsOfTwoLines((double[])GroundLine.Coordinates, (double[])CrossLine.Coordinates, 0, 0, 3, out CSCutArea, out CSFillArea, MathFunctions.CutandFillSlopes.Both);
+                            outCrossSecData = MathFunctions.CrossSectionsOfTwoLines((double[])GroundLine.Coordinates, (double[])CrossLine.Coordinates, 0, 0, 3, out double StretchCutArea, out double StretchFillArea, MathFunctions.CutandFillSlopes.Both);
+                            CSCutArea += StretchCutArea;
+                            CSFillArea += StretchFillArea;
                             outCrossSecTotal.Add("CS " + CSVar.ToString());
-                            outCrossSecTotal.Add(CSCutArea);
-                            outCrossSecTotal.Add(CSFillArea);
+                            outCrossSecTotal.Add(StretchCutArea);
+                            outCrossSecTotal.Add(StretchFillArea);
                             outCrossSecDatas.Add(new System.Collections.ArrayList[] { outCrossSecTotal, outCrossSecData });
                             double[] offsetCSLinePS = (double[])(outCrossSecData[0]);
                             AcadLWPolyline offsetCSLine = objACAD.ActiveDocument.ModelSpace.AddLightWeightPolyline(offsetCSLinePS);
@@ -1294,7 +1295,7 @@ namespace TerrainLib
                     try
                     {
                         // One row is written per section line, not per stretch. It holds the areas
-                        // from the last stretch processed.
+                        // of all its stretches.
                         dsTerrainData.CrossSection.AddCrossSectionRow(drBoundary, "CS " + CSVar.ToString(), CSCutArea.ToString("#,#0.000"), CSFillArea.ToString("#,#0.000"));
                     }
                     catch
@@ -1770,6 +1771,12 @@ namespace TerrainLib
                 }
                 catch
                 {
+                    // Without its slopes the pad still fills the boundary, whose survey points
+                    // are gone.
+                    foreach (Point NT in NewTeraianPts)
+                    {
+                        if (!PointsList.Contains(NT)) PointsList.Add(NT);
+                    }
                 }
                 #endregion
 
@@ -1847,9 +1854,10 @@ namespace TerrainLib
                 degggrtooo = MathFunctions.GetSlopeOfLine2D(Ptptptpt3, Ptptptpt4);
 
 
-                // A heading of exactly 0 is treated as 360 before the half-angle is taken.
+                // A heading of exactly 0 is treated as 360, and the turn is taken within ±180
+                // degrees, before the half-angle is taken.
                 if (degggrtooo == 0) degggrtooo = 360;
-                degrtooo = (degggrtooo - degdifffder) * Math.PI / 180;
+                degrtooo = Math.IEEERemainder(degggrtooo - degdifffder, 360) * Math.PI / 180;
                 degrtooo = degrtooo / 2;
 
                 if (i != BoundaryXLength)
@@ -3196,11 +3204,11 @@ namespace TerrainLib
                     for (int j = 0; j < BottomPoints1.Count; j++)
                     {
                         twoDeTest[1] = ExtMin[1] - 10;
-                        Ptee1[0] = (ExtMin[0] + BottomPoints1[j]) / (VerScale * HozScale);
+                        Ptee1[0] = ExtMin[0] + BottomPoints1[j] * HozScale;
                         Ptee1[1] = ExtMin[1];
                         Ptee1[2] = ExtMin[2];
 
-                        Ptee2[0] = (ExtMin[0] + BottomPoints1[j]) / (VerScale * HozScale);
+                        Ptee2[0] = ExtMin[0] + BottomPoints1[j] * HozScale;
                         if (HRows == 1)
                         {
                             Ptee2[1] = ExtMax[1] + RowSpan;

@@ -257,6 +257,20 @@ namespace Autodesk.AutoCAD.Interop.Common
             return new[] { a1[0] + t * (a2[0] - a1[0]), a1[1] + t * (a2[1] - a1[1]), 0 };
         }
 
+        /// <summary>Two straights on one line in plan meet where their heights do, as in the upright plane that holds both.</summary>
+        static double[] Upright(Piece p, Piece q)
+        {
+            double dx = p.B[0] - p.A[0], dy = p.B[1] - p.A[1], len2 = dx * dx + dy * dy;
+            if (len2 < Eps || Math.Abs(dx * (q.A[1] - p.A[1]) - dy * (q.A[0] - p.A[0])) > Eps * Math.Sqrt(len2)) return null;
+            double S(double[] x) => ((x[0] - p.A[0]) * dx + (x[1] - p.A[1]) * dy) / len2;
+            double qa = S(q.A), qb = S(q.B);
+            if (Math.Abs(qb - qa) < Eps) return null;
+            double k = (q.B[2] - q.A[2]) / (qb - qa), rise = (p.B[2] - p.A[2]) - k;
+            if (Math.Abs(rise) < Eps) return null;
+            double t = (q.A[2] - qa * k - p.A[2]) / rise;
+            return new[] { p.A[0] + t * dx, p.A[1] + t * dy, 0 };
+        }
+
         // ---- intersections of curve pieces in plan ----
         public static List<double[]> Intersect(List<Piece> mine, List<Piece> other, bool extend)
         {
@@ -273,7 +287,7 @@ namespace Autodesk.AutoCAD.Interop.Common
             var cands = new List<double[]>();
             if (!p.IsArc && !q.IsArc)
             {
-                var x = LineLine(p.A, p.B, q.A, q.B);
+                var x = LineLine(p.A, p.B, q.A, q.B) ?? Upright(p, q);
                 if (x != null) cands.Add(x);
             }
             else if (p.IsArc && q.IsArc) cands.AddRange(CircleCircle(p, q));
