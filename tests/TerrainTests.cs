@@ -93,38 +93,34 @@ namespace Tests
         {
             string script = Path.GetTempFileName(), file = Path.GetTempFileName();
             File.WriteAllText(script, "at 100,0");   // the profile's draw position
-            Environment.SetEnvironmentVariable("ACAD_SCRIPT", script);
-            BL.objACAD = new AcadApplicationClass();
-            Environment.SetEnvironmentVariable("ACAD_SCRIPT", null);
             BL.TriangleList = new DelaunayTriangulation2d().Triangulate(Plane(), "202019042007");
-            var line = BL.objACAD.ActiveDocument.ModelSpace.AddLightWeightPolyline(new double[] { 0, 10, 30, 10 });
-            BL.dsTerrainData.ProfilesBoundary.AddProfilesBoundaryRow(line.Handle, 10, 0, 1, 1, "Interval");
+            // The line y = 10 from x = 0 to 30, drawn at the given horizontal scale in a drawing of its own.
+            void Profile(double scale)
+            {
+                Environment.SetEnvironmentVariable("ACAD_SCRIPT", script);
+                BL.objACAD = new AcadApplicationClass();
+                Environment.SetEnvironmentVariable("ACAD_SCRIPT", null);
+                var line = BL.objACAD.ActiveDocument.ModelSpace.AddLightWeightPolyline(new double[] { 0, 10, 30, 10 });
+                BL.dsTerrainData.ProfilesBoundary.Clear();
+                BL.dsTerrainData.ProfilesBoundary.AddProfilesBoundaryRow(line.Handle, 10, 0, 1, scale, "Interval");
+                var player = User.Beside(u => u.Answer("OK"));
+                BL.GetProfiles(worker, file);
+                player.Join();
+            }
 
-            var player = User.Beside(u => u.Answer("OK"));
-            BL.GetProfiles(worker, file);
-            player.Join();
-
+            Profile(1);
             // Along y = 10 the ground is 100.2 + 0.05x.
             Assert.Equal(new[] { "0 100.2", "10 100.7", "20 101.2", "30 101.7" },
                 File.ReadAllLines(file).Select(l => l.Split(',')).Select(c => c[0] + " " + Math.Round(double.Parse(c[3]), 6)));
 
             // Drawn twice as long, the chainages are marked under their points: 10 at x = 100 + 2 x 10.
-            File.WriteAllText(script, "at 100,0");
-            Environment.SetEnvironmentVariable("ACAD_SCRIPT", script);
-            BL.objACAD = new AcadApplicationClass();
-            Environment.SetEnvironmentVariable("ACAD_SCRIPT", null);
-            line = BL.objACAD.ActiveDocument.ModelSpace.AddLightWeightPolyline(new double[] { 0, 10, 30, 10 });
-            BL.dsTerrainData.ProfilesBoundary.Clear();
-            BL.dsTerrainData.ProfilesBoundary.AddProfilesBoundaryRow(line.Handle, 10, 0, 1, 2, "Interval");
-            player = User.Beside(u => u.Answer("OK"));
-            BL.GetProfiles(worker, file);
-            player.Join();
+            Profile(2);
             Assert.Contains(Log("add TEXT"), l => l.EndsWith("(120,-10.2,0) \"10.000\""));
             File.Delete(script); File.Delete(file);
         }
 
-        /// <summary>A pad drawn on the plane in a drawing of its own, levelled with cut slope 1 and fill slope 2.</summary>
-        static TerrainData.BoundaryRow CutPad(string name, double level, params double[] vertices)
+        /// <summary>A pad drawn on the plane in a drawing of its own, levelled at 100.3 with cut slope 1 and fill slope 2.</summary>
+        static TerrainData.BoundaryRow CutPad(string name, params double[] vertices)
         {
             BL.objACAD = new AcadApplicationClass();
             BL.PointsList = Plane();
@@ -136,7 +132,7 @@ namespace Tests
             pad.Closed = true;
             pad.Layer = "TAEC_Boundary";
             // As SelectBoundaries fills it (name, handle, low, high, level, cut, fill, area).
-            var row = BL.dsTerrainData.Boundary.AddBoundaryRow(name, pad.Handle, 100.35, 100.95, level, 1, 2, pad.Area);
+            var row = BL.dsTerrainData.Boundary.AddBoundaryRow(name, pad.Handle, 100.35, 100.95, 100.3, 1, 2, pad.Area);
             BL.CutBoundaries(ref pad, row);
             return row;
         }
@@ -148,20 +144,20 @@ namespace Tests
         public void CutBoundaries_levels_the_pad_at_the_boundary_rows_level()
         {
             // The sections at y = 5, 8, 10 over x = 5..15 cut the integral of 0.05x + 0.02y - 0.3.
-            Assert.Equal(new[] { "3.000", "3.600", "4.000" }, CutAreas(CutPad("B1", 100.3, 5, 5, 15, 5, 15, 10, 5, 10), "CS 0", "CS 1", "CS 2"));
+            Assert.Equal(new[] { "3.000", "3.600", "4.000" }, CutAreas(CutPad("B1", 5, 5, 15, 5, 15, 10, 5, 10), "CS 0", "CS 1", "CS 2"));
 
             // A U-shaped pad: the sections at y = 11 and 14 cross both arms, x = 5..8 and 12..15,
             // and take the cut of both.
-            Assert.Equal(new[] { "2.520", "2.880" }, CutAreas(CutPad("B2", 100.3, 5, 5, 15, 5, 15, 15, 12, 15, 12, 9.5, 8, 9.5, 8, 15, 5, 15), "CS 2", "CS 3"));
+            Assert.Equal(new[] { "2.520", "2.880" }, CutAreas(CutPad("B2", 5, 5, 15, 5, 15, 15, 12, 15, 12, 9.5, 8, 9.5, 8, 15, 5, 15), "CS 2", "CS 3"));
 
             // A square turned by 30 degrees, whose first corner turns from a heading of 300 to
             // one of 30: every corner gets its slope line, outward from the pad.
-            CutPad("B3", 100.3, 10, 8, 13.4641, 10, 11.4641, 13.4641, 8, 11.4641);
+            CutPad("B3", 10, 8, 13.4641, 10, 11.4641, 13.4641, 8, 11.4641);
             Assert.Equal(4, BL.arSlopedLines.Count);
 
             // A pad reaching past the surveyed ground, x = 30, has no ground to slope to at its
             // far corners, and still stands at its level.
-            CutPad("B4", 100.3, 25, 5, 35, 5, 35, 10, 25, 10);
+            CutPad("B4", 25, 5, 35, 5, 35, 10, 25, 10);
             var inside = new double[] { 27.5, 7.5, 0 };
             Assert.True(MathFunctions.GetPlaneInnerPoint(ref inside, BL.TriangleList, 50));
             Assert.Equal(100.3, inside[2], 6);
